@@ -1,0 +1,100 @@
+using Brinotro.Service.ActionCentre.Domain.Models;
+using System.Net.Http.Headers;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+
+namespace Brinotro.Service.ActionCentre.Domain.Extensions
+{
+    /// <summary>
+    /// Works out the pending approvers for each workflow step as a comma-separated e-mail string; a
+    /// step with no pending approvers gives an empty string.
+    /// </summary>
+    public static class Extensions
+    {
+
+        /// <summary>
+        /// Uses the manager approvals of the current stage; approvals without an approver are
+        /// skipped, and missing sections give an empty string.
+        /// </summary>
+        public static string GetPendingApproverEmails(this ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeRecord record)
+        {
+            switch (record.ManagementOfChangeStatus)
+            {
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.EndorsementByOioeInProgress:
+                    var moc = (record.Endorsement?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
+                    return string.Join(",", moc);
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.AuthorisationInProgress:
+                    var auth = (record.AuthorisationAndApproval?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
+                    return string.Join(",", auth);
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.CloseoutApprovalInProgress:
+                    var closeout = (record.CloseOut?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
+                    return string.Join(",", closeout);
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.ExtensionApprovalInProgress:
+                    // Only the latest extension request is pending, so earlier extensions are
+                    // ignored.
+                    var extension = (record.Extensions?.LastOrDefault()?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
+                    return string.Join(",", extension);
+                default:
+                    return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Operation instructions store the pending approver directly on the record, so this
+        /// returns that field as it stands, which may be null.
+        /// </summary>
+        public static string GetPendingApproverEmails(this ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionRecord record)
+        {
+            switch (record.OperationInstructionCurrentStep)
+            {
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionCurrentStep.OioeEndorsementInProgress:
+                    return record.EndorsedBy;
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionCurrentStep.OimApprovalInProgress:
+                    return record.ApprovedBy;
+                default:
+                    return string.Empty;
+            }
+        }
+
+
+        /// <summary>
+        /// Endorsement and approval steps take their approvers from the supplied list;
+        /// acknowledgement goes to each item's person in charge, so an e-mail may appear more than
+        /// once.
+        /// </summary>
+        public static string GetPendingApproverEmails(this EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionForm record, Brinotro.Core.Clients.EPRFAPI.ApproversAndDelegationResponse approvers)
+        {
+            switch (record.CurrentStep)
+            {
+                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OioeEndorsementInProgress:
+
+                    return (string.Join(",", approvers.OffshoreInstallationManagers.Select(x => x.Email)));
+                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OieApprovalInProgress:
+
+                    return (string.Join(",", approvers.OperationEngineers.Select(x => x.Email)));
+
+
+                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OimApprovalInProgress:
+
+                    return (string.Join(",", approvers.OperationManagers.Select(x => x.Email)));
+
+                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.SampAckgInProgress:
+
+                    return (string.Join(",", record.PurchaseRequisitionFormDetail.Items.Select(x => x.PersonInCharge.Email)));
+            }
+
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Converts to the server's local time zone and uses a 12-hour clock, for example
+        /// "2024-03-05 02:30 PM".
+        /// </summary>
+        public static string ToDateTimeString(this DateTimeOffset dateTime)
+        {
+            return dateTime.ToLocalTime().ToString("yyyy-MM-dd hh:mm tt");
+        }
+
+
+    }
+}

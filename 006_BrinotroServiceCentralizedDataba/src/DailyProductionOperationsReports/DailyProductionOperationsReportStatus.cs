@@ -1,0 +1,8 @@
+namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductionOperationsReports;
+
+public enum DailyProductionOperationsReportStatus
+{
+    Pending,
+    Rejected,
+    Approved
+}

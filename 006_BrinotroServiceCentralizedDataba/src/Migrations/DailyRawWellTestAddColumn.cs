@@ -1,0 +1,34 @@
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Npgsql;
+
+namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
+
+/// <summary>
+/// Adds the bottom hole pressure columns to DailyRawWellTest. This step always uses the configured
+/// connection string as is and never adds the environment suffix.
+/// </summary>
+public class DailyRawWellTestAddColumn
+{
+    public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
+    {
+        IConfiguration configuration = serviceProvider.GetRequiredService<IConfiguration>();
+        string? connectionString = configuration.GetConnectionString("Database");
+        await using var connection = new NpgsqlConnection(connectionString);
+        // ADD COLUMN has no IF NOT EXISTS, so a second run fails on the column that already
+        // exists.
+        const string query =
+@"ALTER TABLE IF EXISTS public.""DailyRawWellTest""
+    ADD COLUMN ""CalculatedBottomHolePressure"" numeric;
+ALTER TABLE IF EXISTS public.""DailyRawWellTest""
+    ADD COLUMN ""PercentageDifferenceBottomHolePressure"" numeric;";
+        var m_createdb = new NpgsqlCommand(query, connection);
+        await connection.OpenAsync();
+        await m_createdb.ExecuteNonQueryAsync();
+        await connection.CloseAsync();
+        var logger = serviceProvider.GetRequiredService<ILogger<DailyRawWellTestAddColumn>>();
+        logger.LogInformation($"{nameof(DailyRawWellTestAddColumn)} completed.");
+        return true;
+    }
+}

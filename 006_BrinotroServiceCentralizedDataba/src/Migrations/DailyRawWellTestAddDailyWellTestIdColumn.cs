@@ -1,0 +1,38 @@
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Npgsql;
+
+namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
+
+/// <summary>
+/// Links DailyRawWellTest rows to a DailyWellTest through a nullable DailyWellTestId. The
+/// connection string is used without the environment suffix.
+/// </summary>
+public class DailyRawWellTestAddDailyWellTestIdColumn
+{
+    public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
+    {
+        IConfiguration configuration = serviceProvider.GetRequiredService<IConfiguration>();
+        string? connectionString = configuration.GetConnectionString("Database");
+        await using var connection = new NpgsqlConnection(connectionString);
+        // NOT VALID skips checking rows that already exist, and only new writes are checked.
+        // Neither statement has an existence guard, so running this step again fails.
+        const string query =
+@"ALTER TABLE IF EXISTS public.""DailyRawWellTest""
+    ADD COLUMN ""DailyWellTestId"" bigint;
+ALTER TABLE IF EXISTS public.""DailyRawWellTest""
+    ADD CONSTRAINT ""FK_DailyRawWellTest_DailyWellTest_DailyWellTestId"" FOREIGN KEY (""DailyWellTestId"")
+    REFERENCES public.""DailyWellTest"" (""Id"") MATCH SIMPLE
+    ON UPDATE NO ACTION
+    ON DELETE SET NULL
+    NOT VALID;";
+        var m_createdb = new NpgsqlCommand(query, connection);
+        await connection.OpenAsync();
+        await m_createdb.ExecuteNonQueryAsync();
+        await connection.CloseAsync();
+        var logger = serviceProvider.GetRequiredService<ILogger<DailyRawWellTestAddDailyWellTestIdColumn>>();
+        logger.LogInformation($"{nameof(DailyRawWellTestAddDailyWellTestIdColumn)} completed.");
+        return true;
+    }
+}

@@ -1,0 +1,37 @@
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Npgsql;
+
+namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
+
+/// <summary>
+/// Adds an exclusion flag, with a default of false, to DailyRawWellTest. It also indexes the flag
+/// so rows can be filtered on it.
+/// </summary>
+public class DailyRawWellTestAddIsExcludedValidation
+{
+    public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
+    {
+        IConfiguration configuration = serviceProvider.GetRequiredService<IConfiguration>();
+        string? connectionString = configuration.GetConnectionString("Database");
+        await using var connection = new NpgsqlConnection(connectionString);
+        // ADD COLUMN is unguarded, so a repeat run fails here before the guarded CREATE INDEX is
+        // reached.
+        const string query =
+@"ALTER TABLE IF EXISTS public.""DailyRawWellTest""
+	ADD COLUMN ""IsExcludedValidation"" boolean DEFAULT false; 
+
+CREATE INDEX IF NOT EXISTS ""IX_DailyRawWellTest_IsExcludedValidation""
+    ON public.""DailyRawWellTest"" USING btree
+    (""IsExcludedValidation"" ASC NULLS LAST)
+    TABLESPACE pg_default;";
+        var m_createdb = new NpgsqlCommand(query, connection);
+        await connection.OpenAsync();
+        await m_createdb.ExecuteNonQueryAsync();
+        await connection.CloseAsync();
+        var logger = serviceProvider.GetRequiredService<ILogger<DailyRawWellTestAddIsExcludedValidation>>();
+        logger.LogInformation($"{nameof(DailyRawWellTestAddIsExcludedValidation)} completed.");
+        return true;
+    }
+}

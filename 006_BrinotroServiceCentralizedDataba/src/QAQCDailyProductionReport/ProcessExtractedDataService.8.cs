@@ -1,0 +1,333 @@
+using Brinotro.Core.Domain.OData.Services;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.CondensateCounterLevels;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.CustomMeters;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductionOperationsReports;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.FieldD;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.IoTCounterGasProducts;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.MeasuringPointReferences;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.MeasuringPoints;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.OPGURecords;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoirs;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Uniformances;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.VenterLogbooks;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.VirtualCounters;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.WaterGasRatios;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasProductions;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
+using Microsoft.EntityFrameworkCore;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading.Tasks;
+
+namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.QAQCDailyProductionReport;
+public partial class ProcessExtractedDataService: ProcessExtractedDataServicePEReportBase<QAQCDailyProductionReport>, IProcessExtractedDataService<QAQCDailyProductionReport>
+{
+    /// <summary>
+    /// Estimated gas for one day is the sum over all wells of uptime times estimated rate, plus
+    /// fuel gas and either flare or vent gas. For example, an uptime of 0.5 times a rate of 10
+    /// gives 5 for that well. Each uptime is awaited one after another, so each well costs its own
+    /// queries.
+    /// </summary>
+    private async Task<decimal> CalculateEstimatedGasTotalAsync(EstimatedWellProductionBase estimatedWellProductionBase, bool isFPSO = false)
+    {
+        decimal HL1_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-1", isFPSO);
+        decimal HL2_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-2", isFPSO);
+        decimal HL3_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-3", isFPSO);
+        decimal HL4_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-4", isFPSO);
+        decimal HL5_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-5", isFPSO);
+        decimal HL6_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-6", isFPSO);
+        decimal HL7_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-7", isFPSO);
+        decimal HL8_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-8", isFPSO);
+        decimal HL9_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-9", isFPSO);
+        decimal HL10_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-10", isFPSO);
+        // The well name passed here must match the stored short name exactly. This is why the
+        // sidetracked name "HL-11ST1" is used while the rate property is HL11.
+        decimal HL11_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-11ST1", isFPSO);
+        decimal HL12_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-12", isFPSO);
+
+        decimal HM1_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-1", isFPSO);
+        decimal HM2_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-2", isFPSO);
+        decimal HM3_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-3", isFPSO);
+        decimal HM4_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-4", isFPSO);
+        decimal HM5_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-5", isFPSO);
+
+        // The lookup name "BU-1ST1" pairs with the BU1ST1 rate property, and the two must be kept
+        // in step.
+        decimal BU1_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "BU-1ST1", isFPSO);
+        decimal BU2_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "BU-2", isFPSO);
+        decimal BU3_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "BU-3", isFPSO);
+
+        // LA wells read uptime from the LWP records, and every well above reads from the HIP
+        // records.
+        decimal LA1_UpTime = await GetTotalLWPUpTimeAsync(estimatedWellProductionBase.Date, "LA-1", isFPSO);
+        // The lookup name "LA-2RD" must match the stored LWP name, while the rate is read from
+        // LA2.
+        decimal LA2_UpTime = await GetTotalLWPUpTimeAsync(estimatedWellProductionBase.Date, "LA-2RD", isFPSO);
+        decimal LA3_UpTime = await GetTotalLWPUpTimeAsync(estimatedWellProductionBase.Date, "LA-3", isFPSO);
+
+        // FPSO totals add flare gas from the FPSO field record, while the other branch adds vent
+        // gas from the HIP field record.
+        if (isFPSO)
+        {
+            // Only the first field record for the date is used. When there is none, fuel and flare
+            // both count as 0.
+            var r = await _dailyFPSOFieldDService.Get().Where(x => x.Date == estimatedWellProductionBase.Date).FirstOrDefaultAsync();
+            // A null rate counts as 0, so that well adds nothing even when its uptime is positive.
+            return
+                HL1_UpTime * estimatedWellProductionBase.HL1.GetValueOrDefault() +
+                HL2_UpTime * estimatedWellProductionBase.HL2.GetValueOrDefault() +
+                HL3_UpTime * estimatedWellProductionBase.HL3.GetValueOrDefault() +
+                HL4_UpTime * estimatedWellProductionBase.HL4.GetValueOrDefault() +
+                HL5_UpTime * estimatedWellProductionBase.HL5.GetValueOrDefault() +
+                HL6_UpTime * estimatedWellProductionBase.HL6.GetValueOrDefault() +
+                HL7_UpTime * estimatedWellProductionBase.HL7.GetValueOrDefault() +
+                HL8_UpTime * estimatedWellProductionBase.HL8.GetValueOrDefault() +
+                HL9_UpTime * estimatedWellProductionBase.HL9.GetValueOrDefault() +
+                HL10_UpTime * estimatedWellProductionBase.HL10.GetValueOrDefault() +
+                HL11_UpTime * estimatedWellProductionBase.HL11.GetValueOrDefault() +
+                HL12_UpTime * estimatedWellProductionBase.HL12.GetValueOrDefault() +
+                HM1_UpTime * estimatedWellProductionBase.HM1.GetValueOrDefault() +
+                HM2_UpTime * estimatedWellProductionBase.HM2.GetValueOrDefault() +
+                HM3_UpTime * estimatedWellProductionBase.HM3.GetValueOrDefault() +
+                HM4_UpTime * estimatedWellProductionBase.HM4.GetValueOrDefault() +
+                HM5_UpTime * estimatedWellProductionBase.HM5.GetValueOrDefault() +
+                BU1_UpTime * estimatedWellProductionBase.BU1ST1.GetValueOrDefault() +
+                BU2_UpTime * estimatedWellProductionBase.BU2.GetValueOrDefault() +
+                BU3_UpTime * estimatedWellProductionBase.BU3.GetValueOrDefault() +
+                LA1_UpTime * estimatedWellProductionBase.LA1.GetValueOrDefault() +
+                LA2_UpTime * estimatedWellProductionBase.LA2.GetValueOrDefault() +
+                LA3_UpTime * estimatedWellProductionBase.LA3.GetValueOrDefault() +
+                (r?.GasFuel).GetValueOrDefault() +
+                (r?.GasFlare).GetValueOrDefault();
+        }
+        else
+        {
+            // When no HIP field record exists for the date, fuel and vent count as 0.
+            var r = await _dailyHIPFieldDService.Get().Where(x => x.Date == estimatedWellProductionBase.Date).FirstOrDefaultAsync();
+            return
+                HL1_UpTime * estimatedWellProductionBase.HL1.GetValueOrDefault() +
+                HL2_UpTime * estimatedWellProductionBase.HL2.GetValueOrDefault() +
+                HL3_UpTime * estimatedWellProductionBase.HL3.GetValueOrDefault() +
+                HL4_UpTime * estimatedWellProductionBase.HL4.GetValueOrDefault() +
+                HL5_UpTime * estimatedWellProductionBase.HL5.GetValueOrDefault() +
+                HL6_UpTime * estimatedWellProductionBase.HL6.GetValueOrDefault() +
+                HL7_UpTime * estimatedWellProductionBase.HL7.GetValueOrDefault() +
+                HL8_UpTime * estimatedWellProductionBase.HL8.GetValueOrDefault() +
+                HL9_UpTime * estimatedWellProductionBase.HL9.GetValueOrDefault() +
+                HL10_UpTime * estimatedWellProductionBase.HL10.GetValueOrDefault() +
+                HL11_UpTime * estimatedWellProductionBase.HL11.GetValueOrDefault() +
+                HL12_UpTime * estimatedWellProductionBase.HL12.GetValueOrDefault() +
+                HM1_UpTime * estimatedWellProductionBase.HM1.GetValueOrDefault() +
+                HM2_UpTime * estimatedWellProductionBase.HM2.GetValueOrDefault() +
+                HM3_UpTime * estimatedWellProductionBase.HM3.GetValueOrDefault() +
+                HM4_UpTime * estimatedWellProductionBase.HM4.GetValueOrDefault() +
+                HM5_UpTime * estimatedWellProductionBase.HM5.GetValueOrDefault() +
+                BU1_UpTime * estimatedWellProductionBase.BU1ST1.GetValueOrDefault() +
+                BU2_UpTime * estimatedWellProductionBase.BU2.GetValueOrDefault() +
+                BU3_UpTime * estimatedWellProductionBase.BU3.GetValueOrDefault() +
+                LA1_UpTime * estimatedWellProductionBase.LA1.GetValueOrDefault() +
+                LA2_UpTime * estimatedWellProductionBase.LA2.GetValueOrDefault() +
+                LA3_UpTime * estimatedWellProductionBase.LA3.GetValueOrDefault() +
+                (r?.GasFuel).GetValueOrDefault() +
+                (r?.GasVent).GetValueOrDefault();
+        }
+    }
+
+    /// <summary>
+    /// The condensate total uses the same uptime-times-rate sum as gas but adds no fuel, flare or
+    /// vent terms.
+    /// </summary>
+    private async Task<decimal> CalculateEstimatedCondensateTotalAsync(EstimatedWellProductionBase estimatedWellProductionBase, bool isFPSO = false)
+    {
+        decimal HL1_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-1", isFPSO);
+        decimal HL2_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-2", isFPSO);
+        decimal HL3_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-3", isFPSO);
+        decimal HL4_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-4", isFPSO);
+        decimal HL5_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-5", isFPSO);
+        decimal HL6_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-6", isFPSO);
+        decimal HL7_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-7", isFPSO);
+        decimal HL8_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-8", isFPSO);
+        decimal HL9_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-9", isFPSO);
+        decimal HL10_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-10", isFPSO);
+        decimal HL11_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-11ST1", isFPSO);
+        decimal HL12_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-12", isFPSO);
+
+        decimal HM1_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-1", isFPSO);
+        decimal HM2_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-2", isFPSO);
+        decimal HM3_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-3", isFPSO);
+        decimal HM4_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-4", isFPSO);
+        decimal HM5_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-5", isFPSO);
+
+        decimal BU1_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "BU-1ST1", isFPSO);
+        decimal BU2_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "BU-2", isFPSO);
+        decimal BU3_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "BU-3", isFPSO);
+
+        decimal LA1_UpTime = await GetTotalLWPUpTimeAsync(estimatedWellProductionBase.Date, "LA-1", isFPSO);
+        decimal LA2_UpTime = await GetTotalLWPUpTimeAsync(estimatedWellProductionBase.Date, "LA-2RD", isFPSO);
+        decimal LA3_UpTime = await GetTotalLWPUpTimeAsync(estimatedWellProductionBase.Date, "LA-3", isFPSO);
+
+        // Each rate is multiplied by the uptime of the matching well, so the pairing here must
+        // follow the uptime lookups above.
+        return
+            HL1_UpTime * estimatedWellProductionBase.HL1.GetValueOrDefault() +
+            HL2_UpTime * estimatedWellProductionBase.HL2.GetValueOrDefault() +
+            HL3_UpTime * estimatedWellProductionBase.HL3.GetValueOrDefault() +
+            HL4_UpTime * estimatedWellProductionBase.HL4.GetValueOrDefault() +
+            HL5_UpTime * estimatedWellProductionBase.HL5.GetValueOrDefault() +
+            HL6_UpTime * estimatedWellProductionBase.HL6.GetValueOrDefault() +
+            HL7_UpTime * estimatedWellProductionBase.HL7.GetValueOrDefault() +
+            HL8_UpTime * estimatedWellProductionBase.HL8.GetValueOrDefault() +
+            HL9_UpTime * estimatedWellProductionBase.HL9.GetValueOrDefault() +
+            HL10_UpTime * estimatedWellProductionBase.HL10.GetValueOrDefault() +
+            HL11_UpTime * estimatedWellProductionBase.HL11.GetValueOrDefault() +
+            HL12_UpTime * estimatedWellProductionBase.HL12.GetValueOrDefault() +
+            HM1_UpTime * estimatedWellProductionBase.HM1.GetValueOrDefault() +
+            HM2_UpTime * estimatedWellProductionBase.HM2.GetValueOrDefault() +
+            HM3_UpTime * estimatedWellProductionBase.HM3.GetValueOrDefault() +
+            HM4_UpTime * estimatedWellProductionBase.HM4.GetValueOrDefault() +
+            HM5_UpTime * estimatedWellProductionBase.HM5.GetValueOrDefault() +
+            BU1_UpTime * estimatedWellProductionBase.BU1ST1.GetValueOrDefault() +
+            BU2_UpTime * estimatedWellProductionBase.BU2.GetValueOrDefault() +
+            BU3_UpTime * estimatedWellProductionBase.BU3.GetValueOrDefault() +
+            LA1_UpTime * estimatedWellProductionBase.LA1.GetValueOrDefault() +
+            LA2_UpTime * estimatedWellProductionBase.LA2.GetValueOrDefault() +
+            LA3_UpTime * estimatedWellProductionBase.LA3.GetValueOrDefault();
+    }
+
+    /// <summary>
+    /// The water total follows the same per-well pattern as condensate, with the water rates
+    /// carried in the passed production base.
+    /// </summary>
+    private async Task<decimal> CalculateEstimatedWaterTotalAsync(EstimatedWellProductionBase estimatedWellProductionBase, bool isFPSO = false)
+    {
+        decimal HL1_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-1", isFPSO);
+        decimal HL2_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-2", isFPSO);
+        decimal HL3_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-3", isFPSO);
+        decimal HL4_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-4", isFPSO);
+        decimal HL5_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-5", isFPSO);
+        decimal HL6_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-6", isFPSO);
+        decimal HL7_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-7", isFPSO);
+        decimal HL8_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-8", isFPSO);
+        decimal HL9_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-9", isFPSO);
+        decimal HL10_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-10", isFPSO);
+        decimal HL11_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-11ST1", isFPSO);
+        decimal HL12_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HL-12", isFPSO);
+
+        decimal HM1_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-1", isFPSO);
+        decimal HM2_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-2", isFPSO);
+        decimal HM3_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-3", isFPSO);
+        decimal HM4_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-4", isFPSO);
+        decimal HM5_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "HM-5", isFPSO);
+
+        decimal BU1_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "BU-1ST1", isFPSO);
+        decimal BU2_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "BU-2", isFPSO);
+        decimal BU3_UpTime = await GetTotalHIPUpTimeAsync(estimatedWellProductionBase.Date, "BU-3", isFPSO);
+
+        decimal LA1_UpTime = await GetTotalLWPUpTimeAsync(estimatedWellProductionBase.Date, "LA-1", isFPSO);
+        decimal LA2_UpTime = await GetTotalLWPUpTimeAsync(estimatedWellProductionBase.Date, "LA-2RD", isFPSO);
+        decimal LA3_UpTime = await GetTotalLWPUpTimeAsync(estimatedWellProductionBase.Date, "LA-3", isFPSO);
+
+        // A null rate counts as 0. For example, uptime 1 with a rate of 3 adds 3, and an empty
+        // rate adds nothing.
+        return
+            HL1_UpTime * estimatedWellProductionBase.HL1.GetValueOrDefault() +
+            HL2_UpTime * estimatedWellProductionBase.HL2.GetValueOrDefault() +
+            HL3_UpTime * estimatedWellProductionBase.HL3.GetValueOrDefault() +
+            HL4_UpTime * estimatedWellProductionBase.HL4.GetValueOrDefault() +
+            HL5_UpTime * estimatedWellProductionBase.HL5.GetValueOrDefault() +
+            HL6_UpTime * estimatedWellProductionBase.HL6.GetValueOrDefault() +
+            HL7_UpTime * estimatedWellProductionBase.HL7.GetValueOrDefault() +
+            HL8_UpTime * estimatedWellProductionBase.HL8.GetValueOrDefault() +
+            HL9_UpTime * estimatedWellProductionBase.HL9.GetValueOrDefault() +
+            HL10_UpTime * estimatedWellProductionBase.HL10.GetValueOrDefault() +
+            HL11_UpTime * estimatedWellProductionBase.HL11.GetValueOrDefault() +
+            HL12_UpTime * estimatedWellProductionBase.HL12.GetValueOrDefault() +
+            HM1_UpTime * estimatedWellProductionBase.HM1.GetValueOrDefault() +
+            HM2_UpTime * estimatedWellProductionBase.HM2.GetValueOrDefault() +
+            HM3_UpTime * estimatedWellProductionBase.HM3.GetValueOrDefault() +
+            HM4_UpTime * estimatedWellProductionBase.HM4.GetValueOrDefault() +
+            HM5_UpTime * estimatedWellProductionBase.HM5.GetValueOrDefault() +
+            BU1_UpTime * estimatedWellProductionBase.BU1ST1.GetValueOrDefault() +
+            BU2_UpTime * estimatedWellProductionBase.BU2.GetValueOrDefault() +
+            BU3_UpTime * estimatedWellProductionBase.BU3.GetValueOrDefault() +
+            LA1_UpTime * estimatedWellProductionBase.LA1.GetValueOrDefault() +
+            LA2_UpTime * estimatedWellProductionBase.LA2.GetValueOrDefault() +
+            LA3_UpTime * estimatedWellProductionBase.LA3.GetValueOrDefault();
+    }
+
+    /// <summary>
+    /// Returns the uptime for one well on one date from the platform results, falling back to the
+    /// metered uptime unless only platform uptime is requested.
+    /// </summary>
+    private async Task<decimal> GetTotalHIPUpTimeAsync(DateTimeOffset date, string wellName, bool isFPSOUpTimeOnly = false)
+    {
+        // Global query filters are skipped so the lookup sees every daily record for this date and
+        // well short name.
+        var dailyHIP = await _remoteContext.DailyHIPs.IgnoreQueryFilters().FirstOrDefaultAsync(x => x.Date == date && x.WellShortName == wellName);
+        // Results are read without tracking because they are only used to pick a value and are
+        // never saved.
+        var uniformanceResults = await _remoteContext.UniformanceResults.AsNoTracking().IgnoreQueryFilters()
+            .Where(x => x.SourceId == dailyHIP.Id && x.SourceEntity == nameof(DailyHIP))
+            .Select(x => new UniformanceResult(x)).ToListAsync();
+        // Only the first result whose property name is "UpTime" is used. If there is none, the
+        // uptime is 0, not null.
+        decimal fpsoValue = uniformanceResults.FirstOrDefault(x => x.PropertyName == "UpTime")?.UniformanceValue ?? 0;
+
+        // In FPSO mode only the platform uptime counts, with no meter fallback, so a well with no
+        // platform value contributes 0.
+        if (isFPSOUpTimeOnly)
+            return fpsoValue;
+
+        decimal wbValue = (await _metering03WB2MHubService.Get().Where(x => x.Date == date && x.Itemname == wellName).FirstOrDefaultAsync())?.UpTime ?? 0;
+        // Platform uptime wins whenever it is above zero. A platform value of exactly zero is
+        // treated as absent, so the metered uptime is used instead. For example, platform 0 and
+        // meter 0.75 gives 0.75, while platform 0.5 and meter 0.75 gives 0.5.
+        return fpsoValue > 0 ? fpsoValue : wbValue;
+    }
+
+    /// <summary>
+    /// This is the LWP counterpart of the HIP lookup. The well is matched on the LWP name, and the
+    /// same platform-then-meter precedence applies.
+    /// </summary>
+    private async Task<decimal> GetTotalLWPUpTimeAsync(DateTimeOffset date, string wellName, bool isFPSOUpTimeOnly = false)
+    {
+        var dailyLWP = await _remoteContext.DailyLWPs.IgnoreQueryFilters().FirstOrDefaultAsync(x => x.Date == date && x.LWPName == wellName);
+        // Results are matched on the record id and the entity name, so results from other entities
+        // sharing an id are excluded.
+        var uniformanceResults = await _remoteContext.UniformanceResults.AsNoTracking().IgnoreQueryFilters()
+            .Where(x => x.SourceId == dailyLWP.Id && x.SourceEntity == nameof(DailyLWP))
+            .Select(x => new UniformanceResult(x)).ToListAsync();
+
+        // The first "UpTime" result is used, and 0 when no such result exists.
+        decimal fpsoValue = uniformanceResults.FirstOrDefault(x => x.PropertyName == "UpTime")?.UniformanceValue ?? 0;
+
+        if (isFPSOUpTimeOnly)
+            return fpsoValue;
+
+        // The meter lookup uses the same hub for LWP wells as for HIP wells, matched on date and
+        // item name.
+        decimal wbValue = (await _metering03WB2MHubService.Get().Where(x => x.Date == date && x.Itemname == wellName).FirstOrDefaultAsync())?.UpTime ?? 0;
+
+        // Same precedence as the HIP variant: a positive platform uptime wins, otherwise the
+        // metered value is used.
+        return fpsoValue > 0 ? fpsoValue : wbValue;
+    }
+
+    /// <summary>
+    /// The report date is taken from the first detail row and moved to the first day of its month.
+    /// For example, a report dated the 17th maps to the 1st of the same month.
+    /// </summary>
+    public override DateTimeOffset? GetDate(QAQCDailyProductionReport model)
+    {
+        // With no detail rows, or a date that does not parse, the parsed date is null.
+        var parsedDate = _helper.ConvertToDateTimeOffset(model.QAQCDailyProductionReportDetails.FirstOrDefault()?.Date, DateTimeFormat);
+        // A null date falls back to DateTimeOffset.MinValue before the month start is taken, so an
+        // empty report still yields a value.
+        return _helper.GetFirstDayOfCurrentMonth(parsedDate ?? DateTimeOffset.MinValue);
+    }
+}

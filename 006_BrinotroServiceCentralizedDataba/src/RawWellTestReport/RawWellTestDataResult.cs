@@ -1,0 +1,41 @@
+namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.RawWellTestReport;
+
+/// <summary>
+/// One reading from the report, with every value held as extracted text.
+/// </summary>
+public class RawWellTestDataResult
+{
+    public string Period { get; set; }
+    
+    public string ChokeOpening { get; set; }
+    
+    public string WHP { get; set; }
+    
+    public string WHT { get; set; }
+    
+    public string FlowlinePressure { get; set; }
+    
+    public string FlowlineTemperature { get; set; }
+    
+    public string TestSeparatorPressure { get; set; }
+    
+    public string GasTestRate { get; set; }
+    
+    public string GasTestTemperature { get; set; }
+    
+    public string CondyTestRate { get; set; }
+
+    public string WaterCut { get; set; }
+    
+    public string ProduceWater { get; set; }
+    
+    public string DeltaPressureSandFilter { get; set; }
+    
+    
+    /// <summary>
+    /// The FI2001A and FI2001B suffixes are kept exactly as they appear in the report.
+    /// </summary>
+    public string HighFrequencyFI2001A { get; set; }
+    
+    public string LowFrequencyFI2001B { get; set; }
+}

@@ -1,0 +1,35 @@
+using System;
+
+namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Uniformances
+{
+    /// <summary>
+    /// Marks a report property with the tags used to check it. Only one attribute is allowed per
+    /// member.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property
+        | AttributeTargets.Field, AllowMultiple = false)]
+    public class UniformanceAttribute : Attribute
+    {
+        /// <summary>
+        /// tagName is a params array and comes last, so several tags can be listed after the
+        /// optional flag. To list tags, isLastHourData must be given explicitly.
+        /// </summary>
+        public UniformanceAttribute(
+            double toleranceDiference,
+            string validationType,
+            bool isLastHourData = false,
+            params string[] tagName)
+        {
+            TagName = tagName;
+            ToleranceDiference = toleranceDiference;
+            ValidationType = validationType;
+            IsLastHourData = isLastHourData;
+        }
+
+        public string[] TagName { get; set; }
+        public double ToleranceDiference { get; set; }
+        public string ValidationType { get; set; }
+        public bool IsLastHourData { get; set; } = false;
+    }
+
+}

@@ -1,0 +1,25 @@
+using Microsoft.EntityFrameworkCore;
+
+namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
+
+/// <summary>
+/// Zone Z2 figures. Precision(5,2) caps the ratio at 999.99. Volumes allow up to 9,999,999,999.99
+/// each.
+/// </summary>
+public interface IProductionZoneZ2
+{
+    [Precision(5, 2)]
+    decimal? Z2_SplitRatio { get; set; }
+
+    [Precision(12, 2)]
+    decimal? Z2_Gas { get; set; }
+
+    [Precision(12, 2)]
+    decimal? Z2_CGR { get; set; }
+
+    [Precision(12, 2)]
+    decimal? Z2_Condensate { get; set; }
+
+    [Precision(12, 2)]
+    decimal? Z2_Water { get; set; }
+}

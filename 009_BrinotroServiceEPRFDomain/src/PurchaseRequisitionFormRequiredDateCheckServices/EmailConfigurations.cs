@@ -1,0 +1,7 @@
+namespace Brinotro.Service.EPRF.Domain.PurchaseRequisitionFormRequiredDateCheckServices
+{
+    public class EmailConfigurations
+    {
+        public string EmailRedirectionLink { get; set; }
+    }
+}

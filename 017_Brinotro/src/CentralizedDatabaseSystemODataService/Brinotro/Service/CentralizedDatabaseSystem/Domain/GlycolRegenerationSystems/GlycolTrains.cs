@@ -1,0 +1,89 @@
+using System.CodeDom.Compiler;
+using Microsoft.OData.Client;
+using Microsoft.OData.Edm;
+using CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain;
+using CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.GlycolRegenerationSystems;
+
+namespace CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.GlycolRegenerationSystems
+{
+[Key("Id")]
+public partial class GlycolTrain : BaseEntityType
+{
+    [GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+    private long _Id;
+
+    [GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+    private string _Name;
+
+    [GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+    private long _xmin;
+
+    [GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+    private System.Collections.ObjectModel.Collection<DailyGlycolTrain> _DailyGlycoTrains = new System.Collections.ObjectModel.Collection<DailyGlycolTrain>();
+
+    [GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+    public static GlycolTrain CreateGlycolTrain(long ID, long xmin)
+    {
+        return new GlycolTrain
+        {
+            Id = ID, xmin = xmin
+        };
+    }
+
+    [GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+    public long Id
+    {
+        get
+        {
+            return this._Id;
+        }
+
+        set
+        {
+            this._Id = value;
+        }
+    }
+
+    [GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+    public string Name
+    {
+        get
+        {
+            return this._Name;
+        }
+
+        set
+        {
+            this._Name = value;
+        }
+    }
+
+    [GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+    public long xmin
+    {
+        get
+        {
+            return this._xmin;
+        }
+
+        set
+        {
+            this._xmin = value;
+        }
+    }
+
+    [GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+    public System.Collections.ObjectModel.Collection<DailyGlycolTrain> DailyGlycoTrains
+    {
+        get
+        {
+            return this._DailyGlycoTrains;
+        }
+
+        set
+        {
+            this._DailyGlycoTrains = value;
+        }
+    }
+}
+}

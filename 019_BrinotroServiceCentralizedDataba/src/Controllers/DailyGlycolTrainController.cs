@@ -1,0 +1,88 @@
+namespace Brinotro.Service.CentralizedDatabaseSystem.Controllers;
+
+using Service.CentralizedDatabaseSystem.Domain.GlycolRegenerationSystems;
+
+/// <summary>
+/// OData controller for DailyGlycolTrain records; all storage goes through the injected generic
+/// service, and reads return untracked queries.
+/// </summary>
+public class DailyGlycolTrainController : ODataControllerBase
+{
+    private readonly Brinotro.Core.Domain.OData.Services.IGenericService<DailyGlycolTrain> _genericService;
+
+    public DailyGlycolTrainController(Brinotro.Core.Domain.OData.Services.IGenericService<DailyGlycolTrain> genericService)
+    {
+        _genericService = genericService;
+    }
+    
+    [HttpGet]
+    [EnableQuery]
+    [ProducesResponseType(typeof(IQueryable<DailyGlycolTrain>), 200)]
+    public IQueryable<DailyGlycolTrain> Get()
+    {
+        // The query stays unexecuted so EnableQuery can apply filter, sort and paging in the
+        // database; AsNoTracking keeps read results out of the change tracker.
+        return _genericService.Get().AsNoTracking();
+    }
+
+    [HttpGet("ByKey")]
+    [EnableQuery]
+    [ProducesResponseType(typeof(SingleResult<DailyGlycolTrain>), 200)]
+    public SingleResult<DailyGlycolTrain> Get([FromODataUri, Required] long key)
+    {
+        // SingleResult lets OData answer 404 when no row has this Id, instead of an empty list.
+        return SingleResult.Create(_genericService.Get().Where(dailyGlycolTrain => dailyGlycolTrain.Id == key).AsNoTracking());
+    }
+    
+    [HttpPost]
+    [EnableQuery]
+    [ProducesResponseType(typeof(DailyGlycolTrain), Status201Created)]
+    public async Task<IActionResult> PostAsync([FromBody] DailyGlycolTrain dailyGlycolTrain)
+    {
+        await _genericService.InsertAsync(dailyGlycolTrain);
+
+        // Created returns 201 with the entity as the service left it after the insert.
+        return Created(dailyGlycolTrain);
+    }
+    
+    [HttpDelete]
+    [EnableQuery]
+    [ProducesResponseType(typeof(void), Status204NoContent)]
+    public async Task<ActionResult> DeleteAsync([FromODataUri, Required] long key)
+    {
+        await _genericService.DeleteByIdAsync(key);
+
+        return StatusCode(Status204NoContent);
+    }
+    
+    [HttpPut]
+    [EnableQuery]
+    [ProducesResponseType(typeof(DailyGlycolTrain), Status200OK)]
+    [ProducesResponseType(typeof(void), Status204NoContent)]
+    public async Task<ActionResult> Put([FromODataUri, Required] long key,
+        [FromBody] DailyGlycolTrain update,
+        [FromHeader(Name = "Prefer")] string prefer = "return=representation")
+    {
+        // The key from the URI and the body both go to the service; the shown code does not check
+        // that they match.
+        update = await _genericService.UpdateAsync(update, key);
+
+        return Updated(update);
+    }
+
+    [HttpPatch]
+    [EnableQuery]
+    [ProducesResponseType(typeof(DailyGlycolTrain), Status200OK)]
+    [ProducesResponseType(typeof(void), Status204NoContent)]
+    public async Task<IActionResult> PatchAsync([FromODataUri, Required] long key,
+        [FromBody] Delta<DailyGlycolTrain> dailyGlycolTrain, [FromHeader(Name = "Prefer")] string prefer = "return=representation")
+    {
+        // Only the properties set in the Delta are changed; the rest keep their stored values.
+        var result = await _genericService.PatchAsync(key, dailyGlycolTrain);
+
+        // Updated honours the Prefer header, so the client gets either 200 with the entity or 204
+        // with no body.
+        return Updated(result);
+    }
+    
+}

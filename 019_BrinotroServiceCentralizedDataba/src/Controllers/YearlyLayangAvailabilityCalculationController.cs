@@ -1,0 +1,16 @@
+using Brinotro.Core.Domain.OData.Services;
+using Brinotro.Core.ServiceCore.Controllers;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndReliabilityReport;
+
+namespace Brinotro.Service.CentralizedDatabaseSystem.Controllers;
+
+/// <summary>
+/// All endpoints come from the generic OData base; this class only fixes the entity type and
+/// supplies the service and logger.
+/// </summary>
+public class YearlyLayangAvailabilityCalculationController : ODataGenericControllerBase<YearlyLayangAvailabilityCalculation>
+{
+    public YearlyLayangAvailabilityCalculationController(IGenericService<YearlyLayangAvailabilityCalculation> genericService, ILogger<YearlyLayangAvailabilityCalculationController> logger) : base(genericService, logger)
+    {
+    }
+}
