@@ -5,6 +5,7 @@ using Brinotro.Core.Domain.Mediators;
 using Brinotro.Core.Domain.Publishes;
 using Brinotro.Core.Domain.RemoteProcedureCalls;
 using Brinotro.Core.Domain.ServicePipelines;
+using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Core.Domain.Services;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.Configuration;

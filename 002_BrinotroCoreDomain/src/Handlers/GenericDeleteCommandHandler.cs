@@ -1,5 +1,6 @@
 using Brinotro.Core.Domain.Commands;
 using Brinotro.Core.Domain.Results;
+using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Core.Domain.Services;
 using Brinotro.Core.Domain.UnitOfWorks;
 using MediatR;

@@ -1,6 +1,7 @@
 using Brinotro.Core.Domain.Extensions;
 using Brinotro.Core.Domain.Queries;
 using Brinotro.Core.Domain.Results;
+using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Core.Domain.Services;
 using Brinotro.Core.Domain.UnitOfWorks;
 using MediatR;

@@ -33,7 +33,7 @@ namespace Brinotro.Core.Domain.Identities
                 request.Headers.TryAddWithoutValidation("Scope", userIdentity.Scope);
                 request.Headers.TryAddWithoutValidation("Role", userIdentity.Role);
                 request.Headers.TryAddWithoutValidation("AccountId", userIdentity.AccountId.ToString());
-                request.Headers.TryAddWithoutValidation("ComanyName", userIdentity.CompanyName);
+                request.Headers.TryAddWithoutValidation("CompanyName", userIdentity.CompanyName);
                 request.Headers.TryAddWithoutValidation("Phone", userIdentity.Phone);
                 request.Headers.TryAddWithoutValidation("Designation", userIdentity.Designation);
             }

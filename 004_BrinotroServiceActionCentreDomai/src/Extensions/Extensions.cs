@@ -20,16 +20,16 @@ namespace Brinotro.Service.ActionCentre.Domain.Extensions
         {
             switch (record.ManagementOfChangeStatus)
             {
-                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.EndorsementByOioeInProgress:
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForLineManagerApproval:
                     var moc = (record.Endorsement?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
                     return string.Join(",", moc);
-                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.AuthorisationInProgress:
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForAuthorityApproval:
                     var auth = (record.AuthorisationAndApproval?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
                     return string.Join(",", auth);
-                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.CloseoutApprovalInProgress:
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForCloseOut:
                     var closeout = (record.CloseOut?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
                     return string.Join(",", closeout);
-                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.ExtensionApprovalInProgress:
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.Extension:
                     // Only the latest extension request is pending, so earlier extensions are
                     // ignored.
                     var extension = (record.Extensions?.LastOrDefault()?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
@@ -47,9 +47,9 @@ namespace Brinotro.Service.ActionCentre.Domain.Extensions
         {
             switch (record.OperationInstructionCurrentStep)
             {
-                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionCurrentStep.OioeEndorsementInProgress:
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionCurrentStep.EndorsementPendingForApproval:
                     return record.EndorsedBy;
-                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionCurrentStep.OimApprovalInProgress:
+                case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionCurrentStep.ApprovalPendingForApproval:
                     return record.ApprovedBy;
                 default:
                     return string.Empty;
@@ -66,19 +66,19 @@ namespace Brinotro.Service.ActionCentre.Domain.Extensions
         {
             switch (record.CurrentStep)
             {
-                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OioeEndorsementInProgress:
+                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.EndorsementPendingForApproval:
 
                     return (string.Join(",", approvers.OffshoreInstallationManagers.Select(x => x.Email)));
-                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OieApprovalInProgress:
+                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval:
 
                     return (string.Join(",", approvers.OperationEngineers.Select(x => x.Email)));
 
 
-                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OimApprovalInProgress:
+                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OperationManagerPendingForApproval:
 
                     return (string.Join(",", approvers.OperationManagers.Select(x => x.Email)));
 
-                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.SampAckgInProgress:
+                case EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.FocalPersonAssigned:
 
                     return (string.Join(",", record.PurchaseRequisitionFormDetail.Items.Select(x => x.PersonInCharge.Email)));
             }

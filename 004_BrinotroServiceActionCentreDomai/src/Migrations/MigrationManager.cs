@@ -1,4 +1,3 @@
-using Brinotro.Core.Domain.Extensions;
 using Brinotro.Service.ActionCentre.Domain.DbContexts;
 using Brinotro.Service.ActionCentre.Domain.UnitOfWorks;
 using Microsoft.EntityFrameworkCore;

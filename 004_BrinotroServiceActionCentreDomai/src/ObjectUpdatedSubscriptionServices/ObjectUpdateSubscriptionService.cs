@@ -8,6 +8,7 @@ using EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms;
 using ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges;
 using ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions;
 using Microsoft.EntityFrameworkCore;
+using ApprovalStatus = EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.ApprovalStatus;
 using Microsoft.Extensions.Logging;
 
 namespace Brinotro.Service.ActionCentre.Domain.ObjectUpdatedSubscriptionServices;
@@ -244,7 +245,7 @@ public class ObjectUpdateSubscriptionService(
                     // The Draft, New and Deleted rows use the processing time, not a time from the
                     // document, because the record carries no timestamp for these states here.
                     if (moc.ManagementOfChangeStatus == ManagementOfChangeStatus.Draft &&
-                        moc.ManagementOfChangeCurrentStep == ManagementOfChangeCurrentStep.Drafting)
+                        moc.ManagementOfChangeCurrentStep == ManagementOfChangeCurrentStep.InitialCreation)
                     {
                         logger.LogDebug("Adding initial Draft status for ManagementOfChangeRecord");
                         var draftHistory = new StatusHistory
@@ -266,7 +267,7 @@ public class ObjectUpdateSubscriptionService(
                     }
 
                     if (moc.ManagementOfChangeStatus == ManagementOfChangeStatus.New &&
-                        moc.ManagementOfChangeCurrentStep == ManagementOfChangeCurrentStep.New)
+                        moc.ManagementOfChangeCurrentStep == ManagementOfChangeCurrentStep.InitialCreation)
                     {
                         logger.LogDebug("Adding New status for ManagementOfChangeRecord");
                         var newHistory = new StatusHistory
@@ -563,7 +564,7 @@ public class ObjectUpdateSubscriptionService(
                         Date = prfDate.ToLocalTime().Date,
                         StatusDateTime = prfDate,
                         CurrentStep = prf.CurrentStep.ToString(),
-                        Status = prf.CurrentStep != PurchaseRequisitionFormStep.FocalPersonWorkProcessRectification
+                        Status = prf.CurrentStep != PurchaseRequisitionFormStep.FocalPersonAssigned
                                  ? prf.ApprovalStatus?.ToString() ?? prf.Status.ToString()
                                  : prf.Status.ToString(),
                         RecordNo = prf.RecordNumber,
@@ -687,7 +688,7 @@ public class ObjectUpdateSubscriptionService(
                     {
 
                         if (moc.ManagementOfChangeStatus == ManagementOfChangeStatus.Draft &&
-                            moc.ManagementOfChangeCurrentStep == ManagementOfChangeCurrentStep.Drafting)
+                            moc.ManagementOfChangeCurrentStep == ManagementOfChangeCurrentStep.InitialCreation)
                         {
                             logger.LogDebug("Adding initial Draft status for ManagementOfChangeRecord");
                             histories.Add(new StatusHistory
@@ -708,7 +709,7 @@ public class ObjectUpdateSubscriptionService(
                         }
 
                         if (moc.ManagementOfChangeStatus == ManagementOfChangeStatus.New &&
-                            moc.ManagementOfChangeCurrentStep == ManagementOfChangeCurrentStep.New)
+                            moc.ManagementOfChangeCurrentStep == ManagementOfChangeCurrentStep.InitialCreation)
                         {
                             logger.LogDebug("Adding New status for ManagementOfChangeRecord");
                             histories.Add(new StatusHistory
@@ -897,7 +898,7 @@ public class ObjectUpdateSubscriptionService(
                             RecordId = oi.Id,
                             Date = oi.CreatedDateTime.ToLocalTime().Date,
                             StatusDateTime = oi.CreatedDateTime,
-                            CurrentStep = OperationInstructionCurrentStep.NewAndPendingForEndorsement.ToString(),
+                            CurrentStep = OperationInstructionCurrentStep.InitialCreation.ToString(),
                             Status = OperationInstructionStatus.New.ToString(),
                             RecordNo = oi.HasManualOperationInstructionNo ? oi.ManualOperationInstructionNo : oi.OperationInstructionNo,
                             Title = oi.TitleOfChange,
@@ -917,7 +918,7 @@ public class ObjectUpdateSubscriptionService(
                             RecordId = oi.Id,
                             Date = oi.EndorsedByDateTime.ToLocalTime().Date,
                             StatusDateTime = oi.EndorsedByDateTime,
-                            CurrentStep = OperationInstructionCurrentStep.EndorserReview.ToString(),
+                            CurrentStep = OperationInstructionCurrentStep.ApprovalSubmitForApproval.ToString(),
                             Status = "Endorsement - Approved",
                             RecordNo = oi.HasManualOperationInstructionNo ? oi.ManualOperationInstructionNo : oi.OperationInstructionNo,
                             Title = oi.TitleOfChange,
@@ -937,7 +938,7 @@ public class ObjectUpdateSubscriptionService(
                             RecordId = oi.Id,
                             Date = oi.ApprovedByDateTime.ToLocalTime().Date,
                             StatusDateTime = oi.ApprovedByDateTime,
-                            CurrentStep = OperationInstructionCurrentStep.FinalApproverReview.ToString(),
+                            CurrentStep = OperationInstructionCurrentStep.Completed.ToString(),
                             Status = "Authorised Approval - Completed",
                             RecordNo = oi.HasManualOperationInstructionNo ? oi.ManualOperationInstructionNo : oi.OperationInstructionNo,
                             Title = oi.TitleOfChange,
@@ -962,7 +963,7 @@ public class ObjectUpdateSubscriptionService(
                             RecordId = oi.Id,
                             Date = closedDate.ToLocalTime().Date,
                             StatusDateTime = closedDate,
-                            CurrentStep = OperationInstructionCurrentStep.FinalApproverReview.ToString(),
+                            CurrentStep = OperationInstructionCurrentStep.Completed.ToString(),
                             Status = oi.OperationInstructionStatus.ToString(),
                             RecordNo = oi.HasManualOperationInstructionNo ? oi.ManualOperationInstructionNo : oi.OperationInstructionNo,
                             Title = oi.TitleOfChange,
@@ -990,8 +991,8 @@ public class ObjectUpdateSubscriptionService(
                             RecordId = prf.Id,
                             Date = prf.CreatedDateTime.ToLocalTime().Date,
                             StatusDateTime = prf.CreatedDateTime,
-                            CurrentStep = PurchaseRequisitionFormStep.Endorsement.ToString(),
-                            Status = ApprovalStatus.Approved.ToString(),
+                            CurrentStep = PurchaseRequisitionFormStep.EndorsementPendingForApproval.ToString(),
+                            Status = ApprovalStatus.OIMApproved.ToString(),
                             RecordNo = prf.RecordNumber,
                             Title = prf.Title,
                             Originator = prf.OriginatorEmail,
@@ -1011,8 +1012,8 @@ public class ObjectUpdateSubscriptionService(
                             RecordId = prf.Id,
                             Date = prf.CreatedDateTime.ToLocalTime().Date,
                             StatusDateTime = prf.CreatedDateTime,
-                            CurrentStep = PurchaseRequisitionFormStep.OperationsEngineerEvaluation.ToString(),
-                            Status = ApprovalStatus.Evaluated.ToString(),
+                            CurrentStep = PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval.ToString(),
+                            Status = ApprovalStatus.OperationEngineerApproved.ToString(),
                             RecordNo = prf.RecordNumber,
                             Title = prf.Title,
                             Originator = prf.OriginatorEmail,
@@ -1032,8 +1033,8 @@ public class ObjectUpdateSubscriptionService(
                             RecordId = prf.Id,
                             Date = prf.CreatedDateTime.ToLocalTime().Date,
                             StatusDateTime = prf.CreatedDateTime,
-                            CurrentStep = PurchaseRequisitionFormStep.OperationsManagerApproval.ToString(),
-                            Status = ApprovalStatus.Approved.ToString(),
+                            CurrentStep = PurchaseRequisitionFormStep.OperationManagerPendingForApproval.ToString(),
+                            Status = ApprovalStatus.OperationManagerApproved.ToString(),
                             RecordNo = prf.RecordNumber,
                             Title = prf.Title,
                             Originator = prf.OriginatorEmail,
@@ -1044,10 +1045,10 @@ public class ObjectUpdateSubscriptionService(
                         };
                         histories.Add(history);
                     }
-                    // The completion row needs both Completed status and the Acknowledgement step.
+                    // The completion row needs both Closed status and the Completed step.
                     // It reads the focal person's email through the detail object without a null
                     // check.
-                    if (prf.Status == Status.Completed && prf.CurrentStep == PurchaseRequisitionFormStep.Acknowledgement)
+                    if (prf.Status == Status.Closed && prf.CurrentStep == PurchaseRequisitionFormStep.Completed)
                     {
                         logger.LogDebug("Adding FocalPersonWorkProcess history for PurchaseRequisitionForm");
                         var history = new StatusHistory
@@ -1056,7 +1057,7 @@ public class ObjectUpdateSubscriptionService(
                             RecordId = prf.Id,
                             Date = prf.CreatedDateTime.ToLocalTime().Date,
                             StatusDateTime = prf.CreatedDateTime,
-                            CurrentStep = PurchaseRequisitionFormStep.Acknowledgement.ToString(),
+                            CurrentStep = PurchaseRequisitionFormStep.Completed.ToString(),
                             Status = prf.Status.ToString(),
                             RecordNo = prf.RecordNumber,
                             Title = prf.Title,
@@ -1068,9 +1069,9 @@ public class ObjectUpdateSubscriptionService(
                         };
                         histories.Add(history);
                     }
-                    // Cancellation is recorded under the Acknowledgement step and attributed to
+                    // Cancellation is recorded under the Completed step and attributed to
                     // the originator.
-                    if (prf.Status == Status.Cancelled)
+                    if (prf.Status == Status.Canceled)
                     {
                         logger.LogDebug("Adding FormCancellationDetail history for PurchaseRequisitionForm");
                         var history = new StatusHistory
@@ -1079,7 +1080,7 @@ public class ObjectUpdateSubscriptionService(
                             RecordId = prf.Id,
                             Date = prf.CreatedDateTime.ToLocalTime().Date,
                             StatusDateTime = prf.CreatedDateTime,
-                            CurrentStep = PurchaseRequisitionFormStep.Acknowledgement.ToString(),
+                            CurrentStep = PurchaseRequisitionFormStep.Completed.ToString(),
                             Status = prf.Status.ToString(),
                             RecordNo = prf.RecordNumber,
                             Title = prf.Title,

@@ -1,7 +1,6 @@
 using Brinotro.Core.Clients.CentralizedDatabaseSystems;
 using Brinotro.Core.Clients.ManagementOfChanges;
 using Brinotro.Core.Clients.EPRFs;
-using Brinotro.Core.Domain.Contants;
 using Brinotro.Core.Domain.Extensions;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.ActionCentre.Domain.Configurations;
@@ -208,13 +207,13 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
                     
                     // filter records pending approvers, authoriser or managers
                     managementOfChangeRecords = managementOfChangeRecords.Where(x =>
-                    (x.ManagementOfChangeStatus == ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.Endorsement && //Endorsement
+                    (x.ManagementOfChangeStatus == ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForLineManagerApproval && //Endorsement
                         (x.Endorsement?.ManagerApprovals?.Any(y => y.Approver?.Email != null && emails.Contains(y.Approver.Email)) == true)) ||
-                    (x.ManagementOfChangeStatus == ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.Acceptance && //Acceptance
+                    (x.ManagementOfChangeStatus == ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForAuthorityApproval && //Acceptance
                         (x.AuthorisationAndApproval?.ManagerApprovals?.Any(y => y.Approver?.Email != null && emails.Contains(y.Approver.Email)) == true)) ||
-                    (x.ManagementOfChangeStatus == ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.CloseOut && //Close Out
+                    (x.ManagementOfChangeStatus == ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForCloseOut && //Close Out
                         (x.CloseOut?.ManagerApprovals?.Any(y => y.Approver?.Email != null && emails.Contains(y.Approver.Email)) == true)) ||
-                    (x.ManagementOfChangeStatus == ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.ExtensionOfTimeLimit && //Extensions
+                    (x.ManagementOfChangeStatus == ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.Extension && //Extensions
                         (x.Extensions != null && x.Extensions.LastOrDefault()?.ManagerApprovals?.Any(y => y.Approver?.Email != null && emails.Contains(y.Approver.Email)) == true))
                     )
                     .ToList();
@@ -281,7 +280,7 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
                     _logger.LogDebug("Filtering records by emails: {Emails}", string.Join(", ", emails));
                     
                     opInstructionRecords = opInstructionRecords
-                        .Where(x => x.OperationInstructionStatus == ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionStatus.Endorsement)
+                        .Where(x => x.OperationInstructionStatus == ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionStatus.PendingForApproval)
                         .Where(x => emails.Contains(x.EndorsedBy) || emails.Contains(x.ApprovedBy))
                         .ToList();
                     
@@ -353,10 +352,10 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
                     // is currently on. Comparison is exact and case-sensitive.
                     records = records
                         .Where(x =>
-                        (x.CurrentStep == EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.Endorsement && emails.Contains(x.PurchaseRequisitionFormDetail.Endorsement.PersonInCharge.Email)) ||
-                        (x.CurrentStep == EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OperationEngineerEvaluation && x.PurchaseRequisitionFormDetail?.OperationEngineerEvaluation?.PersonInCharge?.Email != null && emails.Contains(x.PurchaseRequisitionFormDetail.OperationEngineerEvaluation.PersonInCharge.Email)) ||
-                        (x.CurrentStep == EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OperationManagerApproval && x.PurchaseRequisitionFormDetail?.OperationManagerApproval?.PersonInCharge?.Email != null && emails.Contains(x.PurchaseRequisitionFormDetail.OperationManagerApproval.PersonInCharge.Email)) ||
-                        (x.CurrentStep == EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.FocalPersonApproval && x.PurchaseRequisitionFormDetail?.FocalPersonWorkProcess?.PersonInCharge?.Email != null && emails.Contains(x.PurchaseRequisitionFormDetail.FocalPersonWorkProcess.PersonInCharge.Email))
+                        (x.CurrentStep == EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.EndorsementPendingForApproval && emails.Contains(x.PurchaseRequisitionFormDetail.Endorsement.PersonInCharge.Email)) ||
+                        (x.CurrentStep == EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval && x.PurchaseRequisitionFormDetail?.OperationEngineerEvaluation?.PersonInCharge?.Email != null && emails.Contains(x.PurchaseRequisitionFormDetail.OperationEngineerEvaluation.PersonInCharge.Email)) ||
+                        (x.CurrentStep == EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OperationManagerPendingForApproval && x.PurchaseRequisitionFormDetail?.OperationManagerApproval?.PersonInCharge?.Email != null && emails.Contains(x.PurchaseRequisitionFormDetail.OperationManagerApproval.PersonInCharge.Email)) ||
+                        (x.CurrentStep == EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.FocalPersonAssigned && x.PurchaseRequisitionFormDetail?.FocalPersonWorkProcess?.PersonInCharge?.Email != null && emails.Contains(x.PurchaseRequisitionFormDetail.FocalPersonWorkProcess.PersonInCharge.Email))
                         )
                         .ToList();
                         

@@ -1,7 +1,7 @@
-using System = global::System;
-
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyHM4WellProductionCalculation : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -25,6 +25,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyHM5WellProductionCalculation : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -48,6 +50,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyInowacInjection : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -71,6 +75,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyKawasakiExportCompressor : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -94,6 +100,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyLA1WellProductionCalculation : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -117,6 +125,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyLA2WellProductionCalculation : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -140,6 +150,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyLA3WellProductionCalculation : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -163,6 +175,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyLifeBoat : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -186,6 +200,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyLogistic : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -209,6 +225,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyLongTermOverridesInhibitsOnAlarmTrip : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -232,6 +250,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyLossOfPrimaryContainmentIncident : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -255,6 +275,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyLWPActivity : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -278,6 +300,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyLWPWellHeadParameter : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {
@@ -301,6 +325,8 @@ namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 
 namespace Brinotro.Core.Clients.CentralizedDatabaseSystemAPI
 {
+    using System = global::System;
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.19.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v13.0.3.0))")]
     public class DeltaOfDailyMajorEquipmentStatus : global::Brinotro.Core.Clients.CentralizedDatabaseSystemAPI.Delta
     {

@@ -1,7 +1,6 @@
 using Brinotro.Core.Clients.EPRFAPI;
 using Microsoft.Extensions.Configuration;
 using System.Net.Http.Headers;
-using BrinotroODataClient = Brinotro.Core.Clients.EPRFAPI.Container;
 
 namespace Brinotro.Core.Clients.EPRFs;
 

@@ -1,0 +1,5 @@
+namespace Brinotro.Core.Domain.OData;
+
+public class BaseEntityType
+{
+}

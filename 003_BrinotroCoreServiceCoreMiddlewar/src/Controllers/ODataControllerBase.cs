@@ -1,0 +1,27 @@
+using Asp.Versioning;
+using Brinotro.Core.ServiceCore.Models;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.OData.Routing.Controllers;
+
+namespace Brinotro.Core.ServiceCore.Controllers
+{
+    /// <summary>
+    /// Shared routing, version 1.0, JSON output and problem-details error responses for every
+    /// controller that derives from this base. Besides the attribute route, OData convention routing
+    /// maps the CRUD actions under the service's OData route prefix.
+    /// </summary>
+    [Route("api/[controller]")]
+    [ApiController]
+    [ApiVersion("1.0")]
+    [Produces("application/json")]
+    [ProducesResponseType(typeof(BrinotroProblemDetails), StatusCodes.Status400BadRequest)]
+    [ProducesResponseType(typeof(BrinotroProblemDetails), StatusCodes.Status404NotFound)]
+    [ProducesResponseType(typeof(BrinotroProblemDetails), StatusCodes.Status409Conflict)]
+    [ProducesResponseType(typeof(BrinotroProblemDetails), StatusCodes.Status500InternalServerError)]
+    public abstract class ODataControllerBase : ODataController
+    {
+        protected const string HeaderPrefer = "Prefer";
+        protected const string HeaderValueReturnRepresentation = "return=representation";
+    }
+}

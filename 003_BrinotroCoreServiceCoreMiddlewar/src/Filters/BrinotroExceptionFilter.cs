@@ -1,0 +1,47 @@
+using Brinotro.Core.Domain.Exceptions;
+using Brinotro.Core.ServiceCore.Models;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Filters;
+using Microsoft.Extensions.Logging;
+
+namespace Brinotro.Core.ServiceCore.Filters
+{
+    /// <summary>
+    /// Answers a BrinotroException with BrinotroProblemDetails carrying its status code, message and
+    /// error code; other exceptions pass on unhandled.
+    /// </summary>
+    public class BrinotroExceptionFilter : IExceptionFilter
+    {
+        private readonly ILogger<BrinotroExceptionFilter> _logger;
+
+        public BrinotroExceptionFilter(ILogger<BrinotroExceptionFilter> logger)
+        {
+            _logger = logger;
+        }
+
+        public void OnException(ExceptionContext context)
+        {
+            if (context.Exception is not BrinotroException exception)
+            {
+                return;
+            }
+
+            _logger.LogWarning(exception, "Request failed. StatusCode={StatusCode} ErrorCode={ErrorCode}", exception.StatusCode, exception.BrinotroErrorCode);
+
+            var problemDetails = new BrinotroProblemDetails
+            {
+                Status = exception.StatusCode,
+                Title = exception.Message,
+                ErrorCode = exception.BrinotroErrorCode,
+                Instance = context.HttpContext.Request.Path
+            };
+
+            context.Result = new ObjectResult(problemDetails)
+            {
+                StatusCode = exception.StatusCode,
+                ContentTypes = { "application/problem+json" }
+            };
+            context.ExceptionHandled = true;
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using ApproversAndDelegationResponse = Brinotro.Core.Clients.EPRFAPI.ApproversAndDelegationResponse;
+using Brinotro.Core.Domain.OData.Services;
+using Brinotro.Service.ActionCentre.Domain.DbContexts;
+using Brinotro.Service.ActionCentre.Domain.Extensions;
+using Brinotro.Service.ActionCentre.Domain.ObjectUpdatedSubscriptionServices;
+using Brinotro.Service.ActionCentre.Domain.Services;
+using Brinotro.Service.ActionCentre.Domain.StatusHistories;
+using EPRFODataService.Brinotro.Service.EPRF.Domain.Endorsements;
+using EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace Brinotro.Service.ActionCentre.Tests;
+
+/// <summary>
+/// Starts the Action Centre through its own Program/Startup against the local PostgreSQL
+/// (database actioncentre) and RabbitMQ.
+/// </summary>
+public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
+{
+    private readonly WebApplicationFactory<Program> factory;
+
+    public ActionCentreTests(WebApplicationFactory<Program> factory) => this.factory = factory;
+
+    [Fact]
+    public async Task FormUpdatedMessage_OnTheExchange_BecomesStatusHistoryRows()
+    {
+        var recordId = Random.Shared.NextInt64(1_000_000_000, 2_000_000_000);
+        var form = new PurchaseRequisitionForm
+        {
+            Id = recordId,
+            Title = "Spare pump seals",
+            RecordNumber = $"PRF-HIP-{recordId}-2026",
+            CreatedDateTime = DateTimeOffset.UtcNow,
+            OriginatorEmail = "originator@example.com",
+            Status = Status.Pending,
+            ApprovalStatus = ApprovalStatus.OIMApproved,
+            CurrentStep = PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval,
+            PurchaseRequisitionFormDetail = new PurchaseRequisitionFormDetail
+            {
+                Endorsement = new Endorsement { Signature = "signed", PersonInCharge = new PersonInCharge { Email = "oim@example.com" } }
+            }
+        };
+        var client = factory.Services.GetRequiredService<IPurchaseRequisitionFormMessageQueueClient>();
+
+        List<StatusHistory> rows = new();
+        // The queue exists once the host has subscribed; publish again until the rows appear.
+        for (var attempt = 0; attempt < 15 && rows.Count == 0; attempt++)
+        {
+            await client.PublishAsync(form, "PurchaseRequisitionForm", "PurchaseRequisitionForm");
+            await Task.Delay(TimeSpan.FromSeconds(2));
+            using var scope = factory.Services.CreateScope();
+            rows = await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
+                .Where(x => x.RecordId == recordId).ToListAsync();
+        }
+
+        try
+        {
+            var row = Assert.Single(rows);
+            Assert.Equal("PurchaseRequisitionForm", row.Type);
+            Assert.Equal(nameof(PurchaseRequisitionFormStep.EndorsementPendingForApproval), row.CurrentStep);
+            Assert.Equal(nameof(ApprovalStatus.OIMApproved), row.Status);
+            Assert.Equal("oim@example.com", row.StatusBy);
+        }
+        finally
+        {
+            using var scope = factory.Services.CreateScope();
+            await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
+                .Where(x => x.RecordId == recordId).ExecuteDeleteAsync();
+        }
+    }
+
+    [Fact]
+    public async Task GetStatusHistory_ReturnsTheDaysRowsWithLinks()
+    {
+        var recordId = Random.Shared.NextInt64(2_000_000_000, 3_000_000_000);
+        var day = new DateTime(2001, 2, 3);
+        using var scope = factory.Services.CreateScope();
+        await scope.ServiceProvider.GetRequiredService<IGenericService<StatusHistory>>().InsertAsync(new StatusHistory
+        {
+            RecordId = recordId,
+            Type = "PurchaseRequisitionForm",
+            Date = day,
+            RecordNo = "PRF-HIP-001-2001",
+            Status = "OIMApproved",
+            StatusBy = "oim@example.com",
+            RequestedDate = new DateTimeOffset(day, TimeSpan.Zero),
+            StatusDateTime = new DateTimeOffset(day, TimeSpan.Zero)
+        });
+
+        try
+        {
+            var records = await scope.ServiceProvider.GetRequiredService<IActionCentreService>().GetStatusHistory(day.AddHours(14));
+
+            var record = Assert.Single(records, x => x.RecordId == recordId);
+            Assert.Equal($"http://localhost:5000/purchaserequisitionform/{recordId}", record.Url);
+            Assert.Equal("OIMApproved", record.Status);
+        }
+        finally
+        {
+            await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
+                .Where(x => x.RecordId == recordId).ExecuteDeleteAsync();
+        }
+    }
+
+    [Fact]
+    public void PendingApprovers_OfAFormPendingEndorsement_AreTheOffshoreInstallationManagers()
+    {
+        var form = new PurchaseRequisitionForm { CurrentStep = PurchaseRequisitionFormStep.EndorsementPendingForApproval };
+        var approvers = new ApproversAndDelegationResponse();
+        approvers.OffshoreInstallationManagers.Add(new Core.Clients.EPRFAPI.PersonInCharge { Email = "delegate@example.com" });
+        approvers.OffshoreInstallationManagers.Add(new Core.Clients.EPRFAPI.PersonInCharge { Email = "oim@example.com" });
+        approvers.OperationEngineers.Add(new Core.Clients.EPRFAPI.PersonInCharge { Email = "engineer@example.com" });
+
+        Assert.Equal("delegate@example.com,oim@example.com", form.GetPendingApproverEmails(approvers));
+    }
+}
