@@ -76,6 +76,27 @@ namespace Brinotro.Service.EPRF
         public IConfiguration Configuration { get; }
         public IWebHostEnvironment Environment { get; }
 
+        public void ConfigureServices(IServiceCollection services)
+        {
+            var healthChecksBuilder = RegisterHealthChecks(services);
+            RegisterConfigurations(services);
+            RegisterServices(services, healthChecksBuilder);
+
+            services.AddControllers(options => options.Filters.Add<BrinotroExceptionFilter>())
+                .AddJsonOptions(options => options.JsonSerializerOptions.Converters.Add(new JsonStringEnumConverter()))
+                .AddOData(options => options
+                    .AddRouteComponents("odata", GetEdmModel())
+                    .Select().Filter().OrderBy().Expand().Count().SetMaxTop(null));
+            services.AddApiVersioning(options =>
+            {
+                options.DefaultApiVersion = new ApiVersion(1, 0);
+                options.AssumeDefaultVersionWhenUnspecified = true;
+            }).AddMvc();
+            services.AddOpenApiDocument(config => config.Title = "EPRF API");
+            services.Configure<ForwardedHeadersOptions>(options =>
+                options.ForwardedHeaders = ForwardedHeaders.XForwardedFor | ForwardedHeaders.XForwardedProto | ForwardedHeaders.XForwardedHost);
+        }
+
         public void Configure(
         IApplicationBuilder builder,
         IWebHostEnvironment env,
@@ -102,7 +123,7 @@ namespace Brinotro.Service.EPRF
                     app.UseDeveloperExceptionPage();
                 }
                 app.UseOpenApi();
-                app.UseSwaggerUi3(config => config.OperationsSorter = "method");
+                app.UseSwaggerUi(config => config.OperationsSorter = "method");
                 app.UseReDoc(config =>
                 {
                     config.Path = "/redoc";
@@ -205,8 +226,8 @@ namespace Brinotro.Service.EPRF
             else if (provider.Equals("PostgreSQL", StringComparison.InvariantCultureIgnoreCase))
             {
                 //Start PostgreSQL
-                options.UseNpgsql(connectionString);
-                healthChecksBuilder.AddNpgSql(npgsqlConnectionString: connectionString,
+                options.UseNpgsql(connectionString, npgsql => npgsql.ConfigureDataSource(dataSource => dataSource.EnableDynamicJson()));
+                healthChecksBuilder.AddNpgSql(connectionString: connectionString,
                    name: "Database connection",
                    healthQuery: "SELECT 1;",
                    tags: new[] { "ready", "live" },
@@ -285,11 +306,11 @@ namespace Brinotro.Service.EPRF
             .AddScoped<IMaximoService, MaximoService>()
             .AddScoped<IApproverService, ApproverService>()
             .AddScoped<IUserService, UserService>()
-            .AddHttpClient<IUserAPIClient, UserAPIClient>().Services
+            .AddHttpClient<IUserAPIClient, Infrastructure.Users.UserAPIClient>().Services
             .AddScoped<IMaximoClient, MaximoWebServiceClient>()
             .AddSingleton<IAnalyticService, AnalyticService>()
             .AddScoped<INotificationService, NotificationService>()
-            .AddHttpClient<Domain.NotificationAPI.INotificationAPIClient, NotificationAPIClient>().Services
+            .AddHttpClient<Domain.NotificationAPI.INotificationAPIClient, Infrastructure.Notifications.NotificationAPIClient>().Services
             .AddMemoryCache();
 
 

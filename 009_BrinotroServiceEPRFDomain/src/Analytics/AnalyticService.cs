@@ -73,7 +73,7 @@ public class AnalyticService : IAnalyticService
                  var years = dates.Select(x => x.Year).Distinct();
 
                  var yearlyPurchaseRequisitionForms = (string.IsNullOrEmpty(departmentCode)
-                     ? await unitOfWork.YearlyPurchaseRequisitionFormRepository.Get().Where(x => years.Contains(x.Year)).ToListAsync()
+                     ? (IEnumerable<IYearlyPurchaseRequisitionForm>)await unitOfWork.YearlyPurchaseRequisitionFormRepository.Get().Where(x => years.Contains(x.Year)).ToListAsync()
                      : await unitOfWork.YearlyDepartmentPurchaseRequisitionFormRepository.Get().Where(x => x.DepartmentCode == departmentCode).Where(x => years.Contains(x.Year)).ToListAsync()).Cast<IYearlyPurchaseRequisitionForm>().ToList();
 
                  foreach (var year in years)

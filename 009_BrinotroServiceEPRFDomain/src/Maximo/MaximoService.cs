@@ -25,7 +25,7 @@ namespace Brinotro.Service.EPRF.Domain.Maximo
         /// </summary>
         public async Task<string> GetMaxPOReceiptStatusAsync(string PONum)
         {
-            string poReceiptStatus = await maximoClient.GetMaximoPOReceiptStatusAsync(PONum);
+            string poReceiptStatus = await maximoClient.GetMaxPOReceiptStatusAsync(PONum);
 
             return poReceiptStatus;
         }

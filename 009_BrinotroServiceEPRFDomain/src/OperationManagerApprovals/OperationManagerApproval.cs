@@ -1,5 +1,3 @@
-using Brinotro.Core.Domain.Domain;
-using Brinotro.Core.Domain.Models;
 using Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms;
 
 namespace Brinotro.Service.EPRF.Domain.OperationManagerApprovals

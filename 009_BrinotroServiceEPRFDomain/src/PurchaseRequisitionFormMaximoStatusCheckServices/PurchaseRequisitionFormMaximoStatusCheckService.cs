@@ -1,6 +1,5 @@
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Core.Domain.Services;
-using Brinotro.Core.Domain.Specifications;
 using Brinotro.Core.Infrastructure.OData;
 using Brinotro.Core.Infrastructure.OData.Extensions;
 using Brinotro.Service.EPRF.Domain.Maximo;

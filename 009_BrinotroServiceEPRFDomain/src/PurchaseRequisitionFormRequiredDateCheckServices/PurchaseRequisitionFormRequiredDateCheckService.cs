@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Diagnostics;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Core.Domain.Services;
+using Brinotro.Core.Infrastructure.OData.Extensions;
 using Brinotro.Service.EPRF.Domain.Maximo;
 using Brinotro.Service.EPRF.Domain.Notifications;
 using Brinotro.Service.EPRF.Domain.NotificationAPI;
@@ -100,7 +101,7 @@ public class PurchaseRequisitionFormRequiredDateCheckService : BackgroundService
         List<PurchaseRequisitionForm> purchaseRequisitionForms = await purchaseRequisitionFormService.Get()
             .Where(x => x.CurrentStep == PurchaseRequisitionFormStep.FocalPersonAssigned)
             .Where(x =>
-        x.MaximoPurchaseOrderStatus != (int)MaximoStatus.Delivered)
+        x.MaximoPurchaseOrderStatus != MaximoStatus.Delivered)
         .Where(x => x.Status != Status.Closed)
         .ToListAsync();
 

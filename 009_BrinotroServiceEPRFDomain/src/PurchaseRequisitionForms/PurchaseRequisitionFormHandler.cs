@@ -135,11 +135,11 @@ namespace Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms
 
             if (entity.PurchaseRequisitionFormDetail.Items.Any(x => !string.IsNullOrEmpty(x.MaximoPurchaseOrderNumber)))
             {
-                // This is Complete only when every item, including items with no purchase order
+                // This is Delivered only when every item, including items with no purchase order
                 // number, reports COMPLETE.
                 entity.MaximoPurchaseOrderStatus = entity.PurchaseRequisitionFormDetail.Items.All(x => x.MaximoPurchaseOrderStatus != null && x.MaximoPurchaseOrderStatus.Equals(Complete, StringComparison.OrdinalIgnoreCase))
-                    ? MaximoStatus.Complete
-                    : MaximoStatus.Incomplete;
+                    ? MaximoStatus.Delivered
+                    : MaximoStatus.PendingForDelivery;
             }
 
             // An empty item list never counts as fully received, so a form with no items is never

@@ -11,7 +11,7 @@ namespace Brinotro.Service.EPRF.Infrastructure.UnitOfWorks
     /// All three repositories wrap the same EPRFDbContext passed in. Changes made through any of
     /// them are tracked and saved together by that one context.
     /// </summary>
-    public class UnitOfWork : UnitOfWorkBase, IUnitOfWork
+    public class UnitOfWork : UnitOfWorkBase, Domain.UnitOfWorks.IUnitOfWork
     {
         private IGenericRepository<YearlyPurchaseRequisitionForm>? _yearlyPurchaseRequisitionFormRepository;
         private IGenericRepository<YearlyDepartmentPurchaseRequisitionForm>? _yearlyDepartmentPurchaseRequisitionFormRepository;

@@ -14,7 +14,7 @@ namespace NotificationODataService.Brinotro.Service.Notification.Domain.Personal
         public string? Link { get; set; }
     }
 
-    [Key("Id")]
+    [Microsoft.OData.Client.Key("Id")]
     public class Message : BaseEntityType
     {
         [IgnoreClientProperty]
@@ -269,7 +269,7 @@ namespace NotificationODataService.Brinotro.Service.Notification.Domain.Personal
         }
     }
 
-    [Key("Id")]
+    [Microsoft.OData.Client.Key("Id")]
     public class PersonalMessage : BaseEntityType
     {
         [GeneratedCode("Microsoft.OData.Client.Design.T4", "#VersionNumber#")]

@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Collections.Generic;
 namespace UserODataService.Brinotro.Service.User.Domain.Users
 {
-    [Key(nameof(Id))]
+    [Microsoft.OData.Client.Key(nameof(Id))]
     public class UserActivity : BaseEntityType
     {
         [GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
