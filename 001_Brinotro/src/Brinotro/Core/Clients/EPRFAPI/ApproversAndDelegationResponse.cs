@@ -24,11 +24,4 @@ namespace Brinotro.Core.Clients.EPRFAPI
         public string Email { get; set; }
     }
 
-    // The request and response bodies below appear only in the signatures of IEPRFAPIClient
-    // operations that have no caller; none of their members is read or written.
-    public partial class PurchaseRequisitionForm { }
-    public partial class YearlyPurchaseRequisitionForm { }
-    public partial class YearlyDepartmentPurchaseRequisitionForm { }
-    public partial class DesignatedApproverConfiguration { }
-    public partial class DeltaOfDesignatedApproverConfiguration { }
 }
