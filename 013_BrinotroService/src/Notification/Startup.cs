@@ -21,13 +21,17 @@ using Brinotro.Service.Notification.Infrastructure.UnitOfWorks;
 using HealthChecks.UI.Client;
 using Microsoft.AspNetCore.Authentication.JwtBearer;
 using Microsoft.AspNetCore.Diagnostics.HealthChecks;
-using Microsoft.AspNetCore.Mvc.Versioning;
+using Asp.Versioning;
+using Microsoft.AspNetCore.HttpOverrides;
+using Microsoft.AspNetCore.OData;
+using Microsoft.IdentityModel.JsonWebTokens;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Diagnostics.HealthChecks;
 using Microsoft.OData.Edm;
 using Microsoft.OData.ModelBuilder;
 using NSwag;
 using NSwag.AspNetCore;
+using NSwag.Examples;
 using NSwag.Generation.AspNetCore;
 using NSwag.Generation.Processors.Security;
 using System.Reflection;
@@ -52,6 +56,42 @@ namespace Brinotro.Service.Notification
         public IConfiguration Configuration { get; }
         public IWebHostEnvironment Environment { get; }
 
+        public void ConfigureServices(IServiceCollection services)
+        {
+            var healthChecksBuilder = RegisterHealthChecks(services);
+            RegisterConfigurations(services);
+            RegisterServices(services, healthChecksBuilder);
+
+            services.AddControllers(options => options.Filters.Add<BrinotroExceptionFilter>())
+                .AddJsonOptions(options => options.JsonSerializerOptions.Converters.Add(new JsonStringEnumConverter()))
+                .AddOData(options => options
+                    .AddRouteComponents("odata", GetEdmModel())
+                    .Select().Filter().OrderBy().Expand().Count().SetMaxTop(null));
+            services.AddApiVersioning(options =>
+            {
+                options.DefaultApiVersion = new ApiVersion(1, 0);
+                options.AssumeDefaultVersionWhenUnspecified = true;
+            }).AddMvc();
+            services.AddExampleProviders(typeof(Startup).Assembly);
+            services.AddOpenApiDocument((config, serviceProvider) =>
+            {
+                config.AddExamples(serviceProvider);
+                config.Title = "Notification API";
+                config.AddSecurity("JWT", new OpenApiSecurityScheme
+                {
+                    Type = OpenApiSecuritySchemeType.ApiKey,
+                    Name = "Authorization",
+                    In = OpenApiSecurityApiKeyLocation.Header
+                });
+                config.OperationProcessors.Add(new AspNetCoreOperationSecurityScopeProcessor("JWT"));
+            });
+            // A pushed Message holds its PersonalMessages, which point back at it.
+            services.AddSignalR()
+                .AddJsonProtocol(options => options.PayloadSerializerOptions.ReferenceHandler = ReferenceHandler.IgnoreCycles);
+            services.Configure<ForwardedHeadersOptions>(options =>
+                options.ForwardedHeaders = ForwardedHeaders.XForwardedFor | ForwardedHeaders.XForwardedProto | ForwardedHeaders.XForwardedHost);
+        }
+
         public void Configure(IApplicationBuilder builder, IWebHostEnvironment env, ILogger<Startup> logger,
             NotificationDbContext NotificationDbContext, IServicePipeline servicePipeline)
         {
@@ -60,9 +100,10 @@ namespace Brinotro.Service.Notification
                 logger.LogInformation("Application={Application} started. Version={Version} Environment={Environment}",
                     env.ApplicationName, Assembly.GetEntryAssembly().GetName().Version, env.EnvironmentName);
                 app.UseForwardedHeaders();
+                NotificationDbContext.Database.EnsureCreated();
                 app.UseDeveloperExceptionPage();
                 app.UseOpenApi();
-                app.UseSwaggerUi3(config =>
+                app.UseSwaggerUi(config =>
                 {
                     config.OperationsSorter = "method";
                 }); ;
@@ -244,7 +285,7 @@ namespace Brinotro.Service.Notification
                 ValidateIssuer = false,
                 ValidateAudience = false,
                 ValidateIssuerSigningKey = false,
-                SignatureValidator = (token, parameters) => new JwtSecurityToken(token),
+                SignatureValidator = (token, parameters) => new JsonWebToken(token),
                 RequireExpirationTime = true,
                 ValidateLifetime = true,
                 ClockSkew = TimeSpan.Zero,
