@@ -39,6 +39,9 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.OData;
 using Microsoft.AspNetCore.Routing;
 using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.HttpOverrides;
+using Asp.Versioning;
+using System.Text.Json.Serialization;
 using Microsoft.AspNetCore.Diagnostics.HealthChecks;
 using HealthChecks.UI.Client;
 using Microsoft.EntityFrameworkCore;
@@ -54,7 +57,6 @@ using NSwag.AspNetCore;
 using NSwag.Examples;
 using NSwag.Generation.AspNetCore;
 using NSwag.Generation.Processors.Security;
-using NSwag.Generation.OperationNameGenerators;
 using Npgsql.EntityFrameworkCore.PostgreSQL.Infrastructure;
 
 
@@ -76,6 +78,32 @@ public class Startup
     }
     public IConfiguration Configuration { get; }
     public IWebHostEnvironment Environment { get; }
+
+    public void ConfigureServices(IServiceCollection services)
+    {
+        var healthChecksBuilder = RegisterHealthChecks(services);
+        RegisterConfigurations(services);
+        RegisterServices(services, healthChecksBuilder);
+
+        services.AddControllers(options => options.Filters.Add<BrinotroExceptionFilter>())
+            .AddJsonOptions(options => options.JsonSerializerOptions.Converters.Add(new JsonStringEnumConverter()))
+            .AddOData(options => options
+                .AddRouteComponents("odata", GetEdmModel())
+                .Select().Filter().OrderBy().Expand().Count().SetMaxTop(null));
+        services.AddApiVersioning(options =>
+        {
+            options.DefaultApiVersion = new ApiVersion(1, 0);
+            options.AssumeDefaultVersionWhenUnspecified = true;
+        }).AddMvc();
+        services.AddExampleProviders(typeof(Startup).Assembly);
+        services.AddOpenApiDocument((config, serviceProvider) =>
+        {
+            config.Title = "ManagementOfChange API";
+            config.AddExamples(serviceProvider);
+        });
+        services.Configure<ForwardedHeadersOptions>(options =>
+            options.ForwardedHeaders = ForwardedHeaders.XForwardedFor | ForwardedHeaders.XForwardedProto | ForwardedHeaders.XForwardedHost);
+    }
 
     /// <summary>
     /// Everything except the queue server lives under the "/ManagementOfChange-api" branch; the
@@ -104,7 +132,7 @@ public class Startup
             }
             app.UseOpenApi();
             // Operations in the UI are grouped by HTTP method.
-            app.UseSwaggerUi3(config => config.OperationsSorter = "method");
+            app.UseSwaggerUi(config => config.OperationsSorter = "method");
             app.UseReDoc(config =>
             {
                 config.Path = "/redoc";
@@ -185,7 +213,7 @@ private static IEdmModel GetEdmModel()
         }
         else if (provider.Equals("PostgreSQL", StringComparison.InvariantCultureIgnoreCase))
         {
-            options.UseNpgsql(connectionString);
+            options.UseNpgsql(connectionString, npgsql => npgsql.ConfigureDataSource(dataSource => dataSource.EnableDynamicJson()));
             healthChecksBuilder.AddNpgSql(connectionString, "SELECT 1;", name: "Database connection",
                 failureStatus: HealthStatus.Unhealthy, tags: new[] { "ready", "live" },
                 timeout: timeout);
@@ -267,9 +295,9 @@ private IServiceCollection RegisterServices(IServiceCollection services, IHealth
             configure.WithQueueName("managementofchange-api");
         })
         .AddScoped<INotificationService, NotificationService>()
-        .AddHttpClient<INotificationAPIClient, NotificationAPIClient>().Services
+        .AddHttpClient<INotificationAPIClient, Infrastructure.Notifications.NotificationAPIClient>().Services
         .AddScoped<IReportService, ReportService>()
-        .AddHttpClient<IReportAPIClient, ReportAPIClient>().Services
+        .AddHttpClient<IReportAPIClient, Infrastructure.Reports.ReportAPIClient>().Services
         .AddScoped<IUserUnitOfWork, UserUnitOfWork>()
         .AddODataHttpClient("UserUnitOfWork")
         ;

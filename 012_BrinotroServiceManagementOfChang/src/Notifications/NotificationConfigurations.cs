@@ -6,4 +6,8 @@ namespace Brinotro.Service.ManagementOfChange.Infrastructure.Notifications;
 public class NotificationConfigurations
 {
     public string Url { get; set; }
+    /// <summary>
+    /// Base address of the Notification service's web API, used by NotificationAPIClient.
+    /// </summary>
+    public string OpenAPIUrl { get; set; }
 }

@@ -8,7 +8,7 @@ namespace Brinotro.Service.ManagementOfChange.Infrastructure.UnitOfWorks;
 /// <summary>
 /// Commits and transactions go to the management-of-change database through the injected context.
 /// </summary>
-public class UnitOfWork : UnitOfWorkBase, IUnitOfWork
+public class UnitOfWork : UnitOfWorkBase, Domain.UnitOfWorks.IUnitOfWork
 {
     /// <summary>
     /// The context is owned by the container; this class only passes it to the base.

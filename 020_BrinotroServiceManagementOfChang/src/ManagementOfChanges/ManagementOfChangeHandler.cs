@@ -13,7 +13,6 @@ using Brinotro.Service.ManagementOfChange.Domain.UnitOfWorks;
 using Brinotro.Service.ManagementOfChange.Domain.Users;
 using Brinotro.Core.Domain.Identities;
 using Brinotro.Service.ManagementOfChange.Domain.YearlyFacilityRecordNumbers;
-using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;

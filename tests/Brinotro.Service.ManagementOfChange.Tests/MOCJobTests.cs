@@ -1,0 +1,188 @@
+using System.Net;
+using System.Net.Http.Json;
+using System.Text.Json.Nodes;
+using System.Text;
+using Microsoft.AspNetCore.Mvc.Testing;
+using RabbitMQ.Client;
+
+namespace Brinotro.Service.ManagementOfChange.Tests;
+
+/// <summary>
+/// One short run of each MOC job that needs no outside host, through the started service, and the
+/// record-number rules the record job and the renumbering rest on.
+/// </summary>
+public class MOCJobTests : IClassFixture<MOCFactory>
+{
+    private readonly HttpClient client;
+
+    public MOCJobTests(MOCFactory factory)
+    {
+        client = factory.CreateClient(new WebApplicationFactoryClientOptions { BaseAddress = new Uri("http://localhost/ManagementOfChange-api/") });
+        client.DefaultRequestHeaders.Add("uniqueName", "tester@mail.example");
+    }
+
+    private async Task<JsonObject> SendAsync(HttpMethod method, string url, JsonNode body, HttpStatusCode expected)
+    {
+        var request = new HttpRequestMessage(method, url) { Content = body == null ? null : JsonContent.Create(body) };
+        request.Headers.Add("Prefer", "return=representation");
+        var response = await client.SendAsync(request);
+        var text = await response.Content.ReadAsStringAsync();
+        Assert.True(expected == response.StatusCode, $"{method} {url}: {(int)response.StatusCode} {text}");
+        return string.IsNullOrEmpty(text) ? null : JsonNode.Parse(text) as JsonObject;
+    }
+
+    private Task<JsonObject> CreateRecordAsync(string field) => SendAsync(HttpMethod.Post, "odata/ManagementOfChangeRecord",
+        new JsonObject { ["TitleOfChange"] = "Liferaft out of service", ["ManagementOfChangeField"] = field, ["RecordNumber"] = $"MOC/{field}/YYYY/NNNNNNNNNNNNNN" },
+        HttpStatusCode.Created);
+
+    [Fact]
+    public async Task Health_reports_healthy()
+    {
+        var response = await client.GetAsync("health/ready");
+
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        Assert.Contains("Healthy", await response.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public async Task Record_number_counts_per_facility_and_year_from_the_stored_counter()
+    {
+        // The counter row of this year's Others records stands at 41: the next record is 042.
+        var year = DateTimeOffset.UtcNow.ToLocalTime().Year;
+        await SendAsync(HttpMethod.Post, "odata/YearlyFacilityRecordNumber",
+            new JsonObject { ["ManagementOfChangeFacility"] = "Others", ["Year"] = year, ["CurrentRecordNumber"] = 41 }, HttpStatusCode.Created);
+
+        var others = await CreateRecordAsync("Others");
+
+        Assert.Equal("MOC/Others/YYYY/042", others["RecordNumber"]!.GetValue<string>());
+        Assert.Equal("tester@mail.example", others["CreatedBy"]!.GetValue<string>());
+        var counters = await SendAsync(HttpMethod.Get, $"odata/YearlyFacilityRecordNumber?$filter=ManagementOfChangeFacility eq 'Others' and Year eq {year}", null, HttpStatusCode.OK);
+        Assert.Equal(42, counters["value"]![0]!["CurrentRecordNumber"]!.GetValue<long>());
+    }
+
+    [Fact]
+    public async Task Renumbering_restarts_each_field_at_001_in_creation_order()
+    {
+        var first = await CreateRecordAsync("LWP");
+        var second = await CreateRecordAsync("LWP");
+
+        // The first record's number is changed by hand; renumbering puts it back in order.
+        first.Remove("@odata.context");
+        first["RecordNumber"] = "MOC/LWP/YYYY/907";
+        await SendAsync(HttpMethod.Put, $"odata/ManagementOfChangeRecord({first["Id"]})", first, HttpStatusCode.OK);
+
+        var result = await SendAsync(HttpMethod.Post, $"api/Migration/ResetMOCRecordNumber?year={DateTimeOffset.Now.Year}", null, HttpStatusCode.OK);
+
+        var records = await SendAsync(HttpMethod.Get, "odata/ManagementOfChangeRecord?$filter=ManagementOfChangeField eq 'LWP'&$orderby=CreatedDateTime", null, HttpStatusCode.OK);
+        Assert.Equal(new[] { "MOC/LWP/YYYY/001", "MOC/LWP/YYYY/002" }, records["value"]!.AsArray().Select(x => x!["RecordNumber"]!.GetValue<string>()));
+        Assert.Equal(second["Id"]!.GetValue<long>(), records["value"]![1]!["Id"]!.GetValue<long>());
+    }
+
+    [Fact]
+    public async Task Record_CRUD_deletes_the_record()
+    {
+        var created = await CreateRecordAsync("HIP");
+
+        var byKey = await SendAsync(HttpMethod.Get, $"odata/ManagementOfChangeRecord({created["Id"]})", null, HttpStatusCode.OK);
+        Assert.Equal(created["RecordNumber"]!.GetValue<string>(), byKey["RecordNumber"]!.GetValue<string>());
+        // The controller's own route answers the same query as a plain JSON array.
+        var plain = JsonNode.Parse(await client.GetStringAsync($"api/ManagementOfChangeRecord?$filter=Id eq {created["Id"]}"))!.AsArray();
+        Assert.Equal(created["RecordNumber"]!.GetValue<string>(), plain.Single()!["recordNumber"]!.GetValue<string>());
+
+        await SendAsync(HttpMethod.Delete, $"odata/ManagementOfChangeRecord({created["Id"]})", null, HttpStatusCode.NoContent);
+        await SendAsync(HttpMethod.Get, $"odata/ManagementOfChangeRecord({created["Id"]})", null, HttpStatusCode.NotFound);
+    }
+
+    [Fact]
+    public async Task SCE_catalogue_is_seeded_and_takes_new_groups_and_elements()
+    {
+        var groups = await SendAsync(HttpMethod.Get, "odata/SCEElementGroupRecord?$count=true&$top=0", null, HttpStatusCode.OK);
+        var elements = await SendAsync(HttpMethod.Get, "odata/SCEElementRecord?$count=true&$top=0", null, HttpStatusCode.OK);
+        Assert.True(groups["@odata.count"]!.GetValue<long>() >= 8);
+        Assert.True(elements["@odata.count"]!.GetValue<long>() >= 54);
+
+        var group = await SendAsync(HttpMethod.Post, "odata/SCEElementGroupRecord", new JsonObject { ["Name"] = "Test Group (TG)" }, HttpStatusCode.Created);
+        var element = await SendAsync(HttpMethod.Post, "odata/SCEElementRecord",
+            new JsonObject { ["SCECode"] = "TG001", ["SCEName"] = "Test element", ["SCEGroupId"] = group["Id"]!.GetValue<long>() }, HttpStatusCode.Created);
+        var patched = await SendAsync(new HttpMethod("PATCH"), $"odata/SCEElementRecord({element["Id"]})", new JsonObject { ["SCEName"] = "Renamed" }, HttpStatusCode.OK);
+
+        Assert.Equal("tester@mail.example", group["CreatedBy"]!.GetValue<string>());
+        Assert.Equal("Renamed", patched["SCEName"]!.GetValue<string>());
+        Assert.Equal("TG001", patched["SCECode"]!.GetValue<string>());
+    }
+
+    [Fact]
+    public async Task OperationInstruction_CRUD_patches_a_delta()
+    {
+        var created = await SendAsync(HttpMethod.Post, "odata/OperationInstructionRecord",
+            new JsonObject { ["TitleOfChange"] = "Start-up of pump P-101", ["OperationInstructionField"] = "SK10" }, HttpStatusCode.Created);
+
+        var patched = await SendAsync(new HttpMethod("PATCH"), $"odata/OperationInstructionRecord({created["Id"]})",
+            new JsonObject { ["OperationInstructionStatus"] = "PendingForApproval" }, HttpStatusCode.OK);
+
+        Assert.Equal("PendingForApproval", patched["OperationInstructionStatus"]!.GetValue<string>());
+        Assert.Equal("SK10", patched["OperationInstructionField"]!.GetValue<string>());
+        Assert.Equal("tester@mail.example", patched["CreatedBy"]!.GetValue<string>());
+    }
+
+    [Fact]
+    public async Task DefaultApprover_CRUD_keeps_the_lists()
+    {
+        var created = await SendAsync(HttpMethod.Post, "odata/DefaultApprover",
+            new JsonObject { ["LineManagers"] = new JsonArray("lm@mail.example"), ["ApprovingAuthorities"] = new JsonArray("aa@mail.example", "ab@mail.example") }, HttpStatusCode.Created);
+
+        var stored = await SendAsync(HttpMethod.Get, $"odata/DefaultApprover({created["Id"]})", null, HttpStatusCode.OK);
+
+        Assert.Equal(2, stored["ApprovingAuthorities"]!.AsArray().Count);
+    }
+
+    [Fact]
+    public async Task Record_changes_are_published_to_the_exchange()
+    {
+        await using var connection = await new ConnectionFactory { HostName = "localhost" }.CreateConnectionAsync();
+        await using var channel = await connection.CreateChannelAsync();
+        await channel.ExchangeDeclareAsync("ManagementOfChange", ExchangeType.Topic, durable: true, autoDelete: false);
+        var queue = (await channel.QueueDeclareAsync()).QueueName;
+        await channel.QueueBindAsync(queue, "ManagementOfChange", "#");
+
+        var created = await CreateRecordAsync("HIP");
+        var id = created["Id"]!.GetValue<long>();
+
+        // Publishing runs in the background: wait for the message of this record.
+        BasicGetResult message = null;
+        for (var attempt = 0; attempt < 40 && message == null; attempt++)
+        {
+            message = await channel.BasicGetAsync(queue, autoAck: true);
+            if (message == null || JsonNode.Parse(message.Body.Span)!["Id"]?.GetValue<long>() != id)
+            {
+                message = null;
+                await Task.Delay(250);
+            }
+        }
+
+        Assert.NotNull(message);
+        Assert.StartsWith("ManagementOfChangeRecord", message.RoutingKey);
+    }
+
+    [Fact]
+    public async Task RPC_server_answers_on_the_managementofchange_api_queue()
+    {
+        await using var connection = await new ConnectionFactory { HostName = "localhost" }.CreateConnectionAsync();
+        await using var channel = await connection.CreateChannelAsync();
+        var replyQueue = (await channel.QueueDeclareAsync()).QueueName;
+        var request = System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(new { Method = "GET", Path = "/ManagementOfChange-api/health" });
+        await channel.BasicPublishAsync("", "managementofchange-api", false, new BasicProperties { ReplyTo = replyQueue, CorrelationId = Guid.NewGuid().ToString() }, request);
+
+        BasicGetResult reply = null;
+        for (var attempt = 0; attempt < 40 && reply == null; attempt++)
+        {
+            reply = await channel.BasicGetAsync(replyQueue, autoAck: true);
+            if (reply == null)
+                await Task.Delay(250);
+        }
+
+        var response = JsonNode.Parse(reply!.Body.Span)!;
+        Assert.Equal(200, response["StatusCode"]!.GetValue<int>());
+        Assert.Contains("Healthy", Encoding.UTF8.GetString(Convert.FromBase64String(response["Body"]!.GetValue<string>())));
+    }
+}
