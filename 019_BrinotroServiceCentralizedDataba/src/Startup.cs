@@ -6,6 +6,7 @@ using Brinotro.Core.Domain.ServicePipelines;
 using Brinotro.Core.Infrastructure.MessageQueue.Extensions;
 using Brinotro.Core.Infrastructure.MessageQueue.MessageQueues;
 using Brinotro.Core.ServiceCore.Extensions;
+using Brinotro.Core.ServiceCore.Filters;
 using Brinotro.Core.ServiceCore.HealthChecks;
 using Brinotro.Core.ServiceCore.Middlewares;
 using Brinotro.Service.CentralizedDatabaseSystem.Configurations;
@@ -102,6 +103,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Diagnostics;
 using Microsoft.Extensions.Diagnostics.HealthChecks;
 using Microsoft.Extensions.Options;
+using Microsoft.AspNetCore.OData;
 using Microsoft.OData.Edm;
 using Microsoft.OData.ModelBuilder;
 using Npgsql;
@@ -129,6 +131,26 @@ public class Startup
     public IConfiguration Configuration { get; }
 
     public IWebHostEnvironment Environment { get; }
+
+    public void ConfigureServices(IServiceCollection services)
+    {
+        var healthChecksBuilder = RegisterHealthChecks(services);
+        RegisterConfigurations(services);
+        RegisterServices(services, healthChecksBuilder);
+
+        services.AddControllers(options => options.Filters.Add<BrinotroExceptionFilter>())
+            .AddOData(options => options.EnableQueryFeatures().AddRouteComponents("odata", GetEdmModel()));
+
+        services.AddApiVersioning(options =>
+            {
+                options.DefaultApiVersion = new ApiVersion(1, 0);
+                options.AssumeDefaultVersionWhenUnspecified = true;
+                options.ReportApiVersions = true;
+            })
+            .AddMvc();
+
+        services.AddOpenApiDocument(config => config.Title = "Centralized Database System API");
+    }
 
     public void Configure(IApplicationBuilder builder, IWebHostEnvironment env, ILogger<Startup> logger
         , CentralizedDatabaseSystemDbContext centralizedDatabaseSystemDbContext, IServicePipeline servicePipeline)
@@ -273,7 +295,7 @@ public class Startup
         odataModelBuilder.EntitySet<DailyMaximoWorkOrder>("DailyMaximoWorkOrder");
         odataModelBuilder.EntitySet<WorkOrderType>("WorkOrderType");
 
-        odataModelBuilder.EntitySet<Utility>("Utility");
+        odataModelBuilder.EntitySet<Domain.Utilities.Utility>("Utility");
         odataModelBuilder.EntitySet<DailyUtility>("DailyUtility");
         odataModelBuilder.EntitySet<DailyWaterTank>("DailyWaterTank");
         odataModelBuilder.EntitySet<DailyNitrogenGenerator>("DailyNitrogenGenerator");
@@ -356,7 +378,7 @@ public class Startup
 
         odataModelBuilder.EntitySet<DailyHIPSale>("DailyHIPSale");
         odataModelBuilder.EntitySet<DailyFPSOSale>("DailyFPSOSale");
-        odataModelBuilder.EntitySet<DailyGasMetering>("DailyGasMetering");
+        odataModelBuilder.EntitySet<Domain.SalesD.DailyGasMetering>("DailyGasMetering");
         odataModelBuilder.EntitySet<DailyCondensateCalculated>("DailyCondensateCalculated");
 
         odataModelBuilder.EntitySet<MonthlyHIPSale>("MonthlyHIPSale");
@@ -634,7 +656,6 @@ public class Startup
             .AddScoped<IHandler<HelangOilTemplateReport>, HelangOilTemplateReportHandler>()
             .AddScoped<IHandler<LayangOilTemplateReport>, LayangOilTemplateReportHandler>()
             .AddScoped<IHandler<SK10OilTemplateReport>, SK10OilTemplateReportHandler>()
-            .AddScoped<IHandler<CombinedDailyReport>, CombinedDailyReportHandler>()
             .AddScoped<IHandler<MonthlyFPSOAvailabilityAndReliabilityCalculation>, MonthlyAvailabilityAndReliabilityCalculationBaseHandler<MonthlyFPSOAvailabilityAndReliabilityCalculation>>()
             .AddScoped<IHandler<MonthlyHIPAvailabilityAndReliabilityCalculation>, MonthlyAvailabilityAndReliabilityCalculationBaseHandler<MonthlyHIPAvailabilityAndReliabilityCalculation>>()
             .AddScoped<IHandler<MonthlyLayangAvailabilityAndReliabilityCalculation>, MonthlyAvailabilityAndReliabilityCalculationBaseHandler<MonthlyLayangAvailabilityAndReliabilityCalculation>>()
@@ -669,13 +690,14 @@ public class Startup
             .AddScoped<IProcessExtractedDataService<InstrumentDailyReport>, Domain.InstrumentDailyReport.ProcessExtractedDataService>()
             .AddScoped<IProcessExtractedDataService<NinetyDailyGasProductionDelivery>, Domain.DailyGasProductionDeliverySchedules.ProcessExtractedDataService>()
             .AddScoped<IProcessExtractedDataService<PEMonthlyReport>, Domain.PEMonthlyReport.ProcessExtractedDataService>()
+            .AddScoped<IProcessExtractedDataService<Domain.QAQCDailyProductionReport.QAQCDailyProductionReport>, Domain.QAQCDailyProductionReport.ProcessExtractedDataService>()
             .AddScoped<IProcessExtractedDataService<VendorReport>, Domain.VendorReport.ProcessExtractedDataService>()
             .AddScoped<IProcessExtractedDataService<DefermentDetailReport>, Domain.Deferments.ProcessExtractedDataService>()
             .AddScoped<IProcessExtractedDataService<FPSOProductionDBReport>, Domain.FPSOProductionDBReport.ProcessExtractedDataService>()
             .AddScoped<IProcessExtractedDataService<CondensateStreamReport>, Domain.CondensateStreamReport.ProcessExtractedDataService>()
-            .AddScoped<IProcessExtractedDataService<WellTestReport>, Domain.WellTestReport.ProcessExtractedDataService>()
-            .AddScoped<IProcessExtractedDataService<WellTestReport>, OldWellTestDataProcessExtractedDataService>()
+            .AddScoped<IProcessExtractedDataService<Brinotro.Service.TheiaDocumentExtractor.Domain.Amq.WellTestReport.Results.WellTestReport>, Domain.WellTestReport.ProcessExtractedDataService>()
             .AddScoped<IProcessExtractedDataService<DailyGasMeteringReport>, Domain.DailyGasMeteringReport.ProcessExtractedDataService>()
+            .AddScoped<IProcessExtractedDataService<Domain.PIMSAndMETReport.PIMSAndMETReport>, Domain.PIMSAndMETReport.ProcessExtractedDataService>()
             .AddScoped<IUniformanceService, UniformanceService>()
             .AddScoped<IProcessExtractedDataService<AvailabilityAndReliabilityReport>, Domain.AvailabilityAndReliabilityReport.ProcessExtractedDataService>()
             .AddScoped<IProcessExtractedDataService<MusterListAndERTReport>, Domain.MusterListAndERTReport.ProcessExtractedDataService>()
@@ -700,7 +722,6 @@ public class Startup
             .AddHostedService<LayangWellUniformanceService>()
             .AddSingleton<IOptions<UserConfigurations>>(Options.Create(userConfigurations))
             .AddScoped<IUserUnitOfWork, UserUnitOfWork>()
-            .AddScoped<IReportUnitOfWork, ReportUnitOfWork>()
             .AddODataHttpClient("UserUnitOfWork") // Add OData HttpClient for communicate/read data with other OData Service
             .AddSingleton<IOptions<NotificationConfigurations>>(Options.Create(notificationConfigurations))
             .AddSingleton<IOptions<EmailConfigurations>>(Options.Create(emailConfigurations))
@@ -711,10 +732,10 @@ public class Startup
             .AddScoped<IProsperService, ProsperService>()
             .AddScoped<IWellTestValidationDataService, WellTestValidationDataService>()
             .AddScoped<IDailyHIPFiscalMeteringReportService, DailyHIPFiscalMeteringReportService>()
-            .AddHttpClient<INotificationAPIClient, NotificationAPIClient>().Services
+            .AddHttpClient<INotificationAPIClient, Infrastructure.Notifications.NotificationAPIClient>().Services
             .AddHttpClient<IProsperAPIClient, ProsperAPIClient>().Services
             .AddScoped<IReportService, ReportService>()
-            .AddHttpClient<IReportAPIClient, ReportAPIClient>().Services
+            .AddHttpClient<IReportAPIClient, Infrastructure.Reports.ReportAPIClient>().Services
             .AddScoped<ICondensateEscapeService, CondensateEscapeService>()
             .AddScoped<IFaultDetectionService, FaultDetectionService>();
 

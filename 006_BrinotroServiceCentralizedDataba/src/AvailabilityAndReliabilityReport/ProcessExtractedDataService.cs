@@ -2,7 +2,6 @@ using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Services;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;

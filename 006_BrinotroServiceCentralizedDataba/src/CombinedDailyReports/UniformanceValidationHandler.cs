@@ -1,4 +1,3 @@
-using Brinotro.Core.Domain.Events.KafkaMessageConsumer;
 using Brinotro.Core.Domain.Handlers;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductions;

@@ -3,7 +3,6 @@ using Brinotro.Core.Domain.UnitOfWorks;
 using Brinotro.Core.Domain.Validations;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Statuses;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.UnitOfWorks;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Uniformances;
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel.DataAnnotations;

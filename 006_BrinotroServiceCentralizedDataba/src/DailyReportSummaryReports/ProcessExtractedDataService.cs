@@ -1,4 +1,3 @@
-using Brinotro.Core.Domain.UnitOfWorks;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;

@@ -121,7 +121,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscri
                 await SubscribeAsync<CondensateStreamReport.CondensateStreamReport>(stoppingToken);
 
                 ////WellTest
-                await SubscribeAsync<WellTestReport.WellTestReport>(stoppingToken);
+                await SubscribeAsync<Brinotro.Service.TheiaDocumentExtractor.Domain.Amq.WellTestReport.Results.WellTestReport>(stoppingToken);
 
                 //DailyGasDeliveryAndMetering
                 await SubscribeAsync<DailyGasMeteringReport.DailyGasMeteringReport>(stoppingToken);

@@ -1,13 +1,8 @@
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Derivatives;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Entities;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Exceptions;
-using AutoMapper;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
 using System.Linq.Dynamic.Core;
-using OfficeOpenXml;
 using Brinotro.Core.Domain;
 using Brinotro.Core.Domain.Handlers;
 using System.Security.AccessControl;
@@ -17,12 +12,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.EntityFrameworkCore.Internal;
 using System.Data;
 using Polly;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Utils;
-using Microsoft.IdentityModel.Tokens;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Exports;
 using System.Globalization;
-using static Brinotro.Service.CentralizedDatabaseSystem.Domain.Utils.CommonLibrary;
-using static Brinotro.Service.CentralizedDatabaseSystem.Domain.Exports.ExcelController;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
 {

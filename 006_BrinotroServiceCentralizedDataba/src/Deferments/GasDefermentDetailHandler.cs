@@ -1,5 +1,4 @@
 using Brinotro.Core.Domain.Handlers;
-using Brinotro.Core.Domain.Repository;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Options;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;

@@ -1,9 +1,6 @@
 using Brinotro.Core.Domain.Handlers;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain;
 using Brinotro.Core.Domain.OData.Services;
-using Brinotro.Core.Domain.Models;
-using Brinotro.Core.Domain.Repositories;
-using Brinotro.Core.Domain.UnitOfWork;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Options;

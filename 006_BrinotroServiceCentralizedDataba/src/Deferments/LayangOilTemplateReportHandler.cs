@@ -1,7 +1,5 @@
 using Brinotro.Core.Domain.Exceptions;
 using Brinotro.Core.Domain.Handlers;
-using Brinotro.Core.Domain.Models;
-using Brinotro.Core.Domain.OData.Models;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
 using Microsoft.EntityFrameworkCore;

@@ -1,7 +1,4 @@
 using Brinotro.Core.Domain.Handlers;
-using Brinotro.Core.Domain.Handlers.Decorators;
-using Brinotro.Core.Domain.Models;
-using Brinotro.Core.Domain.UnitOfWork;
 using Microsoft.EntityFrameworkCore;
 using System.Data.Common;
 using System.Diagnostics;

@@ -612,8 +612,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
             logger.LogInformation("Method={Method} Time range for {Tag} Start={Start} End={End}", nameof(GetUniformanceDataAsTupleListAsync), tagName, startTime, endTime);
             var apiResponse = await uniformanceService.GetDataWithStartEndDateAsync(
                 tagName: tagName,
-                startTime: startTime,
-                endTime: endTime,
+                startDate: startTime,
+                endDate: endTime,
                 reductionData: reductionData);
             
             // Only the first element of the response is used. A null or empty response becomes an

@@ -51,7 +51,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                       .HasDatabaseName("IX_StreamDensitometerEvent_Detail_Datas_TrainName")
                       .HasMethod("gin")
                       .HasOperators("jsonb_path_ops")
-                      .HasFilter("StreamDensitometerEventDetail ? 'StreamDensitometerDatas'");
+                      .HasFilter("\"StreamDensitometerEventDetail\" ? 'StreamDensitometerDatas'");
             });
         }
     }

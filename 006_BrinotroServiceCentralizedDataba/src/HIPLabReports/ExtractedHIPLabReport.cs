@@ -2,7 +2,7 @@ using Brinotro.Core.Domain.Entities;
 using System;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.HIPLabReports;
-    using static Core.Domain.Extensions.Extension;
+    using static Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions.Extension;
 
     /// <summary>
     /// Raw component fractions as read from the report text, before they are converted into

@@ -9,7 +9,7 @@ using Npgsql;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyHIPFiscalMeteringReports;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.HIPLabReports;
-    using static Core.Domain.Extensions.Extension;
+    using static Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions.Extension;
 
     /// <summary>
     /// A date may have several revisions. The pair of date and revision is unique, and the IsLatest

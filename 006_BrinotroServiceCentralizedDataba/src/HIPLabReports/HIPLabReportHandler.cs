@@ -1,6 +1,5 @@
 using Brinotro.Core.Domain.Extensions;
 using Brinotro.Core.Domain.Identities;
-using Brinotro.Core.Domain.Types;
 using Brinotro.Core.Domain.Handlers;
 using Brinotro.Core.Domain.Services;
 using Brinotro.Core.Domain.UnitOfWorks;

@@ -1,10 +1,8 @@
 using Brinotro.Core.Domain.Identities;
 using Brinotro.Core.Domain.OData.Services;
-using Brinotro.Core.Domain.Types;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Types;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.DependencyInjection;

@@ -1,7 +1,6 @@
 using System.Globalization;
 using System.Reflection;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Options;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.PEMonthlyReport;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Statuses;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
@@ -315,7 +314,7 @@ public class Helper
     /// The returned dates carry no time of day, so a caller filtering with an inclusive end date
     /// gets the last day only up to midnight. The Kind is Unspecified.
     /// </summary>
-    public (DateTime StartDate, DateTime EndDate) GetMonthBoundaries(DateTime inputDate)
+    public (DateTime From, DateTime To) GetMonthBoundaries(DateTime inputDate)
     {
         // Set startDate to the first day of the inputDate's month
         DateTime startDate = new DateTime(inputDate.Year, inputDate.Month, 1);

@@ -21,16 +21,10 @@ using System.Buffers.Text;
 using System.Runtime.CompilerServices;
 using Microsoft.Extensions.DependencyInjection;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Dtos;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.FacilityTags;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.HIPLinktagValues;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.HIPLinktagDayValues;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.UnitOfWorks;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
 using Brinotro.Core.Domain.Identities;
 using Brinotro.Core.Domain.OData.Services;
-using Brinotro.Core.Domain.OData.Filters;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.GasCondensateExportSamplerAndExportLines;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.CommunicationSystems;
@@ -39,7 +33,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.InstrumentDailyReport;
 
-    using static Core.Domain.Extensions.Extension;
+    using static Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions.Extension;
 
     /// <summary>
     /// Turns one extracted instrument daily report into three per-date records: sampler readings,

@@ -54,13 +54,13 @@ public class DailyDiesel : IPosgresEntitiy, ICombinedDailyReportSection, IValida
 
 
     /// <summary>
-    /// Both validation statuses start as NotValidated and their timestamps stay null until a
+    /// Both validation statuses start as Pending and their timestamps stay null until a
     /// validation sets them.
     /// </summary>
-    public ModelValidationStatus IsValidatedBySystem { get; set; } = ModelValidationStatus.NotValidated;
+    public ModelValidationStatus IsValidatedBySystem { get; set; } = ModelValidationStatus.Pending;
     public DateTimeOffset? SystemValidateDateTime { get; set; } = null;
 
-    public ModelValidationStatus IsValidatedByUser { get; set; } = ModelValidationStatus.NotValidated;
+    public ModelValidationStatus IsValidatedByUser { get; set; } = ModelValidationStatus.Pending;
     public DateTimeOffset? UserValidationDateTime { get; set; } = null;
 
     [Column(TypeName = "jsonb")]

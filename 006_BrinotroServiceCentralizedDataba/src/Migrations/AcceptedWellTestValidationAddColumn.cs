@@ -25,7 +25,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
             using var connection = new NpgsqlConnection(connectionString);
 
             var sql = @"ALTER TABLE IF EXISTS public.""AcceptedWellTestValidation""
-    ADD COLUMN ""DHGP2"" numeric;";
+    ADD COLUMN IF NOT EXISTS ""DHGP2"" numeric;";
             using var m_createdb_cmd = new NpgsqlCommand(sql, connection);
             await connection.OpenAsync();
             await m_createdb_cmd.ExecuteNonQueryAsync();

@@ -24,9 +24,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
             using var connection = new NpgsqlConnection(connectionString);
 
             var sql = @"ALTER TABLE IF EXISTS public.""WellTestValidation""
-    ADD COLUMN ""CalculatedCondyRate"" numeric; 
+    ADD COLUMN IF NOT EXISTS ""CalculatedCondyRate"" numeric; 
 ALTER TABLE IF EXISTS public.""AcceptedWellTestValidation""
-    ADD COLUMN ""CalculatedCondyRate"" numeric;";
+    ADD COLUMN IF NOT EXISTS ""CalculatedCondyRate"" numeric;";
             using var m_createdb_cmd = new NpgsqlCommand(sql, connection);
             await connection.OpenAsync();
             await m_createdb_cmd.ExecuteNonQueryAsync();

@@ -47,19 +47,19 @@ ALTER TABLE public.""DailyCiNalco""
     ALTER COLUMN ""Drum"" TYPE numeric(7, 2);
 
 ALTER TABLE IF EXISTS public.""DailyCiNalco""
-    ADD COLUMN ""WellInjectionDeviation"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""WellInjectionDeviation"" numeric(7, 2);
 
 ALTER TABLE IF EXISTS public.""DailyCiNalco""
-    ADD COLUMN ""TrunkLineInjectionDeviation"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""TrunkLineInjectionDeviation"" numeric(7, 2);
 
 ALTER TABLE IF EXISTS public.""DailyCiNalco""
-    ADD COLUMN ""TotalInjectionTarget"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""TotalInjectionTarget"" numeric(7, 2);
 
 ALTER TABLE IF EXISTS public.""DailyCiNalco""
-    ADD COLUMN ""TotalActualInjection"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""TotalActualInjection"" numeric(7, 2);
 
 ALTER TABLE IF EXISTS public.""DailyCiNalco""
-    ADD COLUMN ""TotalInjectionDeviation"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""TotalInjectionDeviation"" numeric(7, 2);
 	
 ALTER TABLE public.""DailyInowacInjection""
     ALTER COLUMN ""Stock"" TYPE numeric(7, 2);
@@ -74,67 +74,67 @@ ALTER TABLE public.""DailyInowacInjection""
     ALTER COLUMN ""ActualInjection"" TYPE numeric(7, 2);
 
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""YesterdayLevel"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""YesterdayLevel"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""TodayLevel"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""TodayLevel"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""ToteTank"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""ToteTank"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P1InletV2400V2500Target"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P1InletV2400V2500Target"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P1InletV2400V2500Actual"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P1InletV2400V2500Actual"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P1InletV2400V2500Deviation"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P1InletV2400V2500Deviation"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P2AInletV2430Target"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P2AInletV2430Target"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P2AInletV2430Actual"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P2AInletV2430Actual"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P2AInletV2430Deviation"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P2AInletV2430Deviation"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P3AInletV2200Target"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P3AInletV2200Target"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P3AInletV2200Actual"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P3AInletV2200Actual"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P3AInletV2200Deviation"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P3AInletV2200Deviation"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P2BInletV2530Target"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P2BInletV2530Target"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P2BInletV2530Actual"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P2BInletV2530Actual"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P2BInletV2530Deviation"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P2BInletV2530Deviation"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P3BInletV2200Target"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P3BInletV2200Target"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P3BInletV2200Actual"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P3BInletV2200Actual"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""P3BInletV2200Deviation"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""P3BInletV2200Deviation"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""TotalInjectionTarget"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""TotalInjectionTarget"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""TotalInjectionActual"" numeric(7, 2);
+    ADD COLUMN IF NOT EXISTS ""TotalInjectionActual"" numeric(7, 2);
 	
 ALTER TABLE IF EXISTS public.""DailyInowacInjection""
-    ADD COLUMN ""TotalInjectionDeviation"" numeric(7, 2);";
+    ADD COLUMN IF NOT EXISTS ""TotalInjectionDeviation"" numeric(7, 2);";
 
             var m_createdb_cmd = new NpgsqlCommand(query, connection);
 

@@ -1,5 +1,4 @@
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Contexts;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;

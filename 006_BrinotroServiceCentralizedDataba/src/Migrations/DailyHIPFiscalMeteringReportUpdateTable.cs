@@ -26,8 +26,8 @@ public class DailyHIPFiscalMeteringReportUpdateTable
         if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
         {
             connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix(
-                pattern: @"(Database=)([^;]+)",
-                environmentSuffix: hostEnvironment.EnvironmentName
+                connectionStringDatabaseRegex: @"(Database=)([^;]+)",
+                environmentName: hostEnvironment.EnvironmentName
             );
         }
         await using var connection = new NpgsqlConnection(connectionString);

@@ -20,9 +20,9 @@ public class DailyRawWellTestAddColumn
         // exists.
         const string query =
 @"ALTER TABLE IF EXISTS public.""DailyRawWellTest""
-    ADD COLUMN ""CalculatedBottomHolePressure"" numeric;
+    ADD COLUMN IF NOT EXISTS ""CalculatedBottomHolePressure"" numeric;
 ALTER TABLE IF EXISTS public.""DailyRawWellTest""
-    ADD COLUMN ""PercentageDifferenceBottomHolePressure"" numeric;";
+    ADD COLUMN IF NOT EXISTS ""PercentageDifferenceBottomHolePressure"" numeric;";
         var m_createdb = new NpgsqlCommand(query, connection);
         await connection.OpenAsync();
         await m_createdb.ExecuteNonQueryAsync();

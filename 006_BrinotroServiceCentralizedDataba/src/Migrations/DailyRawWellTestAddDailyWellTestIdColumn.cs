@@ -17,10 +17,12 @@ public class DailyRawWellTestAddDailyWellTestIdColumn
         string? connectionString = configuration.GetConnectionString("Database");
         await using var connection = new NpgsqlConnection(connectionString);
         // NOT VALID skips checking rows that already exist, and only new writes are checked.
-        // Neither statement has an existence guard, so running this step again fails.
+        // The column and the constraint are guarded, so running this step again passes.
         const string query =
 @"ALTER TABLE IF EXISTS public.""DailyRawWellTest""
-    ADD COLUMN ""DailyWellTestId"" bigint;
+    ADD COLUMN IF NOT EXISTS ""DailyWellTestId"" bigint;
+ALTER TABLE IF EXISTS public.""DailyRawWellTest""
+    DROP CONSTRAINT IF EXISTS ""FK_DailyRawWellTest_DailyWellTest_DailyWellTestId"";
 ALTER TABLE IF EXISTS public.""DailyRawWellTest""
     ADD CONSTRAINT ""FK_DailyRawWellTest_DailyWellTest_DailyWellTestId"" FOREIGN KEY (""DailyWellTestId"")
     REFERENCES public.""DailyWellTest"" (""Id"") MATCH SIMPLE

@@ -16,11 +16,11 @@ public class DailyRawWellTestAddIsExcludedValidation
         IConfiguration configuration = serviceProvider.GetRequiredService<IConfiguration>();
         string? connectionString = configuration.GetConnectionString("Database");
         await using var connection = new NpgsqlConnection(connectionString);
-        // ADD COLUMN is unguarded, so a repeat run fails here before the guarded CREATE INDEX is
-        // reached.
+        // Both statements are guarded, so a repeat run (or a database created from the current
+        // model) passes.
         const string query =
 @"ALTER TABLE IF EXISTS public.""DailyRawWellTest""
-	ADD COLUMN ""IsExcludedValidation"" boolean DEFAULT false; 
+	ADD COLUMN IF NOT EXISTS ""IsExcludedValidation"" boolean DEFAULT false; 
 
 CREATE INDEX IF NOT EXISTS ""IX_DailyRawWellTest_IsExcludedValidation""
     ON public.""DailyRawWellTest"" USING btree

@@ -24,8 +24,8 @@ public class DailyRollsRoyceRB211EngineAdditionalParamMonitoringCreation
         if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
         {
             connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix(
-                pattern: @"(Database=)([^;]+)",
-                environmentSuffix: hostEnvironment.EnvironmentName
+                connectionStringDatabaseRegex: @"(Database=)([^;]+)",
+                environmentName: hostEnvironment.EnvironmentName
             );
         }
         // This uses a plain using rather than await using. The connection is still disposed when

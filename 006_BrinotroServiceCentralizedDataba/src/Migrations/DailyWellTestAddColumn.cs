@@ -26,9 +26,9 @@ public class DailyWellTestAddColumn
         // already exists. That error is thrown from the execute call. IF EXISTS only covers a
         // missing table.
         var sql = @"ALTER TABLE IF EXISTS public.""DailyWellTest""
-    ADD COLUMN ""CalculatedBottomHolePressure"" numeric;
+    ADD COLUMN IF NOT EXISTS ""CalculatedBottomHolePressure"" numeric;
 ALTER TABLE IF EXISTS public.""DailyWellTest""
-    ADD COLUMN ""PercentageDifferenceBottomHolePressure"" numeric;";
+    ADD COLUMN IF NOT EXISTS ""PercentageDifferenceBottomHolePressure"" numeric;";
 
         NpgsqlCommand m_createdb_cmd = new NpgsqlCommand(sql, connection);
 

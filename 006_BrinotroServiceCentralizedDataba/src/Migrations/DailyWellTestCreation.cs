@@ -1,4 +1,3 @@
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Models;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;

@@ -119,9 +119,15 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
 			// the database already exists.
 			await centralizedDatabaseSystemMigrationDbContext.Database.EnsureCreatedAsync();
 
+			// A new main database gets the current model's schema; the steps below then run against it.
+			using (var scope = serviceProvider.CreateScope())
+			{
+				await scope.ServiceProvider.GetRequiredService<CentralizedDatabaseSystemDbContext>().Database.EnsureCreatedAsync();
+			}
+
 			// A database with no receipt starts at version -1, so every step from key 0 onward
 			// runs.
-			var receipt = await migrationUnitOfWork.ReceiptRepository.Get().OrderBy(x => x.Id).FirstOrDefaultAsync() ?? new Receipt() { Message = "New", LastMigrationVersion = -1 };
+			var receipt = await EntityFrameworkQueryableExtensions.FirstOrDefaultAsync(migrationUnitOfWork.ReceiptRepository.Get().OrderBy(x => x.Id)) ?? new Receipt() { Message = "New", LastMigrationVersion = -1 };
 
 			try
 			{

@@ -21,7 +21,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
             var connection = new NpgsqlConnection(connectionString);
             var sql = """
 ALTER TABLE IF EXISTS public."WellTestValidation"
-    ADD COLUMN "DHGP2" numeric;
+    ADD COLUMN IF NOT EXISTS "DHGP2" numeric;
 """;
 
             var createSchemaCommand = new NpgsqlCommand(sql, connection);

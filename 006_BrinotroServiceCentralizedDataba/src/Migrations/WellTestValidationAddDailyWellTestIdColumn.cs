@@ -21,7 +21,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
             var connection = new NpgsqlConnection(connectionString);
             var sql = """
 ALTER TABLE IF EXISTS public."WellTestValidation"
-    ADD COLUMN "DailyWellTestId" bigint;
+    ADD COLUMN IF NOT EXISTS "DailyWellTestId" bigint;
+ALTER TABLE IF EXISTS public."WellTestValidation"
+    DROP CONSTRAINT IF EXISTS "FK_WellTestValidation_DailyWellTest_DailyWellTestId";
 ALTER TABLE IF EXISTS public."WellTestValidation"
     ADD CONSTRAINT "FK_WellTestValidation_DailyWellTest_DailyWellTestId" FOREIGN KEY ("DailyWellTestId")
     REFERENCES public."DailyWellTest" ("Id") MATCH SIMPLE

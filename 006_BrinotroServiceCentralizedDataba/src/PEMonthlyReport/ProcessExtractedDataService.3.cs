@@ -1,6 +1,5 @@
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Exceptions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellCondensateProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasProductions;

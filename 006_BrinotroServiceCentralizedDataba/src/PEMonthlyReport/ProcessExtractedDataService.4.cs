@@ -1,9 +1,7 @@
 using Brinotro.Core.Domain.OData.Services;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.App;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Platform;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;

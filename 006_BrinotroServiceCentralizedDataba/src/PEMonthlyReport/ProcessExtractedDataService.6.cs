@@ -1,32 +1,11 @@
-using Brinotro.Core.Domain.Utilities.Constants;
-using Brinotro.Core.Domain.Utilities.Exceptions;
-using Brinotro.Core.Domain.Utilities.Models;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductionOperationsReports;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.DeferredHourReports;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.DeferredLostReports;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.EstimatedWellGasProductions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.EstimatedWellOilProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.FieldD;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.SalesD;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WeeklyMMSRCalculations;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellAllocations;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellCondensateProductions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGPD2s;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGPD4s;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGPD5s;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasProductions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasReductions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellInfos;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellOilProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellSkinTest01s;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTubingPressures;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellWaterInjections;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellWaterProductions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellWellTests;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellWellheadPressures;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellWellheadTemperatures;
 using Microsoft.EntityFrameworkCore;
 using Npgsql;
 using System;
@@ -42,15 +21,14 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.PEMonthlyReport
     /// scaled to facility totals, and each field area's share of the combined total is derived from
     /// them.
     /// </summary>
-    public class ProcessExtractedDataService : ProcessExtractedDataServicePEReportBase<Models.PEMonthlyReport>, IProcessExtractedDataService<Models.PEMonthlyReport>
+    public partial class ProcessExtractedDataService : ProcessExtractedDataServicePEReportBase<PEMonthlyReport>, IProcessExtractedDataService<PEMonthlyReport>
     {
-        public ProcessExtractedDataService() : base() { }
 
         /// <summary>
         /// Every lookup keys on result.Date and takes the first matching row. A missing row or a
         /// null column counts as 0, so a day with no facility data still returns, with zero totals.
         /// </summary>
-        async Task<AllocatedWellProductionBase> IProcessExtractedDataService<Models.PEMonthlyReport>.Process(Models.PEMonthlyReport result, string typeName, AllocatedWellProductionBase dailyAllocatedWellProduction)
+        private async Task<AllocatedWellProductionBase> CalculateDailyAllocatedWellProductionAsync(EstimatedWellProductionBase result, AllocatedWellProductionBase dailyAllocatedWellProduction, string typeName)
         {
             // Both stay 0 for an unrecognised typeName. Because HIP_Allocated is then 0, every
             // well value below becomes 0 and the totals keep whatever the caller passed in.

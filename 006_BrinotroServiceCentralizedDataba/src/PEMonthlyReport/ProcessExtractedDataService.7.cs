@@ -14,7 +14,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.PEMonthlyReport
     public partial class ProcessExtractedDataService: ProcessExtractedDataServicePEReportBase<PEMonthlyReport>, IProcessExtractedDataService<PEMonthlyReport>
     {
 
-        public async Task<decimal> CalculateDailyProductionValueForActiveWellHIP(DateTimeOffset date, string wellName, bool isFPSOUpTimeOnly)
+        private async Task<decimal> GetTotalHIPUpTimeAsync(DateTimeOffset date, string wellName, bool isFPSOUpTimeOnly)
         {
             var dailyHIPWellHeadParameter = await _dailyHIPWellHeadService.Get().Where(x => x.Date == date).Where(x => x.HIPWellHeadName == wellName).FirstOrDefaultAsync();
             // A missing wellhead row for the day, or no "UpTime" result on it, yields 0 rather
@@ -29,7 +29,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.PEMonthlyReport
             return isFPSOUpTimeOnly ? upTimePE : upTime - upTimePE;
         }
 
-        public async Task<decimal> CalculateDailyProductionValueForActiveWellLWP(DateTimeOffset date, string wellName, bool isFPSOUpTimeOnly)
+        private async Task<decimal> GetTotalLWPUpTimeAsync(DateTimeOffset date, string wellName, bool isFPSOUpTimeOnly)
         {
             var dailyLWPWellHeadParameter = await _dailyLWPWellHeadService.Get().Where(x => x.Date == date).Where(x => x.LWPWellHeadName == wellName).FirstOrDefaultAsync();
             // Same rule as the HIP method: no row or no "UpTime" value gives 0.
@@ -40,7 +40,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.PEMonthlyReport
             return isFPSOUpTimeOnly ? upTimePE : upTime - upTimePE;
         }
 
-        public async Task CalculateEstimatedCondensateTotalAndTotalSK10Async(DateTimeOffset date, EstimatedWellProductionBase estimatedWellProductionBase)
+        private async Task PopulateDailyEstimatedWellCondensateProductionDataAsync(EstimatedWellProductionBase estimatedWellProductionBase, DateTimeOffset date)
         {
             // Rows are grouped by well name and only the first condensate value in each group is
             // kept. Because the query has no ordering, which duplicate wins is up to the database,

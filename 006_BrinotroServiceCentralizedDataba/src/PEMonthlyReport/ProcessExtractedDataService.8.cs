@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
-using static Brinotro.Service.CentralizedDatabaseSystem.Domain.Enums.Enum;
 using Microsoft.EntityFrameworkCore;
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.PEMonthlyReport;
 
@@ -12,7 +11,7 @@ public partial class ProcessExtractedDataService : ProcessExtractedDataServicePE
     /// Fills the report's per-well gas fields for one date, then derives the three totals. Fields
     /// of wells with no calculation row on that date keep whatever value the caller passed in.
     /// </summary>
-    public async override Task ProcessEstimatedGasConditonValueAsync(DateTimeOffset date, EstimatedWellProductionBase estimatedWellProductionBase)
+    private async Task PopulateDailyEstimatedWellGasProductionDataAsync(EstimatedWellProductionBase estimatedWellProductionBase, DateTimeOffset date)
     {
         // Date match is exact equality on the DateTimeOffset, so the caller's value must match the
         // stored value exactly. Rows for another time on the same day are not picked up.
@@ -131,7 +130,7 @@ public partial class ProcessExtractedDataService : ProcessExtractedDataServicePE
     /// Water counterpart of the gas method. It writes into the same HL/HM/LA/BU fields, so one
     /// EstimatedWellProductionBase instance holds either gas or water figures, not both.
     /// </summary>
-    public async override Task ProcessEstimatedWaterConditonValueAsync(DateTimeOffset date, EstimatedWellProductionBase estimatedWellProductionBase)
+    private async Task PopulateDailyEstimatedWellWaterProductionDataAsync(EstimatedWellProductionBase estimatedWellProductionBase, DateTimeOffset date)
     {
         // Same exact-date filter and arbitrary per-well row choice as the gas query, but the value
         // taken is WellProductionWater.

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Brinotro.Core.Domain.Identities;
 using Brinotro.Core.Domain.OData.Services;
-using Brinotro.Core.Serializations.Json;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductionOperationsReports;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;

@@ -19,10 +19,10 @@ public class DailyDeOilerInjection : IPosgresEntitiy, ICombinedDailyReportSectio
 {
     [Key]
     [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
-    public override long Id { get; set; }
+    public long Id { get; set; }
 
     [Column(TypeName = "jsonb")]
-    public override string? Extras { get; set; }
+    public string? Extras { get; set; }
 
     [StringLength(100)]
     public string? InjectionPoint { get; set; }

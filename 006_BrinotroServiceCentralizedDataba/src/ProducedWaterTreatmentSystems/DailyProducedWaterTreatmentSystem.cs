@@ -1,7 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Brinotro.Core.Common;
-using Brinotro.Core.Common.Extesions;
 using Brinotro.Core.Domain.Entities;
 using Brinotro.Core.Domain.UnitOfWorks;
 using Brinotro.Core.Domain.Validations;
@@ -20,10 +18,10 @@ public partial class DailyProducedWaterTreatmentSystem : IValidation, IPosgresEn
 
     [Key]
     [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
-    public override long Id { get; set; }
+    public long Id { get; set; }
 
     [Column(TypeName = "jsonb")]
-    public override string? Extras { get; set; }
+    public string? Extras { get; set; }
 
     [StringLength(100)]
     [Required(AllowEmptyStrings = false)]

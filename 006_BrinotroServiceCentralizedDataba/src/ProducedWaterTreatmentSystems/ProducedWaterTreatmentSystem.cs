@@ -14,7 +14,7 @@ public class ProducedWaterTreatmentSystem : IPosgresEntitiy
 {
     [Key]
     [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
-    public override long Id { get; set; }
+    public long Id { get; set; }
 
     [StringLength(100)]
     public string Name { get; set; }

@@ -1,9 +1,5 @@
-using Brinotro.Core.Domain.Persistence;
-using Brinotro.Core.Domain.Persistence.Constants;
-using Brinotro.Core.Domain.Persistence.Enums;
 using Brinotro.Core.Domain.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractors;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
@@ -28,7 +24,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.QAQCDailyProductionR
         /// Returns the flowing hours of the first row of type T whose Date equals the given value
         /// exactly, or 0 when no row matches or its value is null. No ratio is computed here.
         /// </summary>
-        private async Task<decimal> CalculateTotalRateGasOilRatio<T>(
+        private async Task<decimal> GetFlowingHourAsync<T>(
             DateTimeOffset date)
             where T : WellProductionCalculationBase
         {
@@ -46,7 +42,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.QAQCDailyProductionR
         /// share, otherwise the rest, so the two calls for one well and date add up to its full
         /// UpTime.
         /// </summary>
-        private async Task<decimal> CalculateAllocRate(
+        private async Task<decimal> GetTotalHIPUpTimeAsync(
             DateTimeOffset date,
             string wellName,
             bool isFPSOUpTimeOnly)
@@ -79,7 +75,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.QAQCDailyProductionR
         /// <summary>
         /// Same split as CalculateAllocRate, but reads LWP well heads matched by LWPWellHeadName.
         /// </summary>
-        private async Task<decimal> CalculateAllocRateLWP(
+        private async Task<decimal> GetTotalLWPUpTimeAsync(
             DateTimeOffset date,
             string wellName,
             bool isFPSOUpTimeOnly)

@@ -1,6 +1,4 @@
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Commons;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Productions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductions;
 using Microsoft.EntityFrameworkCore;

@@ -1,12 +1,6 @@
-using Brinotro.Core.Domain.Specifications;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.ExceptionLog;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.ExceptionLog.Specifications;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.MasterTag;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.MasterTag.Specifications;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations.Helpers;
 using Microsoft.EntityFrameworkCore;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.QAQCDailyProductionReport;

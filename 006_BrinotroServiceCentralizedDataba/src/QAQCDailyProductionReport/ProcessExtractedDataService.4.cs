@@ -1,4 +1,3 @@
-using Brinotro.Core.Domain.OData.Models;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;

@@ -1,14 +1,8 @@
-using Brinotro.Core.Domain.ExtensionMethods;
-using Brinotro.Service.CentralizedDatabaseSystem.Persistence;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
 using Microsoft.Extensions.Logging;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProduction;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasProductions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellCumulativeProductions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.AveragePressureMonthlies;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Common;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
 

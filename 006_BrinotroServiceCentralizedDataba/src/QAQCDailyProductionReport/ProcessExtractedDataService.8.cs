@@ -1,19 +1,9 @@
 using Brinotro.Core.Domain.OData.Services;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.CondensateCounterLevels;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.CustomMeters;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductionOperationsReports;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.FieldD;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.IoTCounterGasProducts;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.MeasuringPointReferences;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.MeasuringPoints;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.OPGURecords;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoirs;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Uniformances;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.VenterLogbooks;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.VirtualCounters;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.WaterGasRatios;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
 using Microsoft.EntityFrameworkCore;
@@ -260,63 +250,7 @@ public partial class ProcessExtractedDataService: ProcessExtractedDataServicePER
             LA3_UpTime * estimatedWellProductionBase.LA3.GetValueOrDefault();
     }
 
-    /// <summary>
-    /// Returns the uptime for one well on one date from the platform results, falling back to the
-    /// metered uptime unless only platform uptime is requested.
-    /// </summary>
-    private async Task<decimal> GetTotalHIPUpTimeAsync(DateTimeOffset date, string wellName, bool isFPSOUpTimeOnly = false)
-    {
-        // Global query filters are skipped so the lookup sees every daily record for this date and
-        // well short name.
-        var dailyHIP = await _remoteContext.DailyHIPs.IgnoreQueryFilters().FirstOrDefaultAsync(x => x.Date == date && x.WellShortName == wellName);
-        // Results are read without tracking because they are only used to pick a value and are
-        // never saved.
-        var uniformanceResults = await _remoteContext.UniformanceResults.AsNoTracking().IgnoreQueryFilters()
-            .Where(x => x.SourceId == dailyHIP.Id && x.SourceEntity == nameof(DailyHIP))
-            .Select(x => new UniformanceResult(x)).ToListAsync();
-        // Only the first result whose property name is "UpTime" is used. If there is none, the
-        // uptime is 0, not null.
-        decimal fpsoValue = uniformanceResults.FirstOrDefault(x => x.PropertyName == "UpTime")?.UniformanceValue ?? 0;
 
-        // In FPSO mode only the platform uptime counts, with no meter fallback, so a well with no
-        // platform value contributes 0.
-        if (isFPSOUpTimeOnly)
-            return fpsoValue;
-
-        decimal wbValue = (await _metering03WB2MHubService.Get().Where(x => x.Date == date && x.Itemname == wellName).FirstOrDefaultAsync())?.UpTime ?? 0;
-        // Platform uptime wins whenever it is above zero. A platform value of exactly zero is
-        // treated as absent, so the metered uptime is used instead. For example, platform 0 and
-        // meter 0.75 gives 0.75, while platform 0.5 and meter 0.75 gives 0.5.
-        return fpsoValue > 0 ? fpsoValue : wbValue;
-    }
-
-    /// <summary>
-    /// This is the LWP counterpart of the HIP lookup. The well is matched on the LWP name, and the
-    /// same platform-then-meter precedence applies.
-    /// </summary>
-    private async Task<decimal> GetTotalLWPUpTimeAsync(DateTimeOffset date, string wellName, bool isFPSOUpTimeOnly = false)
-    {
-        var dailyLWP = await _remoteContext.DailyLWPs.IgnoreQueryFilters().FirstOrDefaultAsync(x => x.Date == date && x.LWPName == wellName);
-        // Results are matched on the record id and the entity name, so results from other entities
-        // sharing an id are excluded.
-        var uniformanceResults = await _remoteContext.UniformanceResults.AsNoTracking().IgnoreQueryFilters()
-            .Where(x => x.SourceId == dailyLWP.Id && x.SourceEntity == nameof(DailyLWP))
-            .Select(x => new UniformanceResult(x)).ToListAsync();
-
-        // The first "UpTime" result is used, and 0 when no such result exists.
-        decimal fpsoValue = uniformanceResults.FirstOrDefault(x => x.PropertyName == "UpTime")?.UniformanceValue ?? 0;
-
-        if (isFPSOUpTimeOnly)
-            return fpsoValue;
-
-        // The meter lookup uses the same hub for LWP wells as for HIP wells, matched on date and
-        // item name.
-        decimal wbValue = (await _metering03WB2MHubService.Get().Where(x => x.Date == date && x.Itemname == wellName).FirstOrDefaultAsync())?.UpTime ?? 0;
-
-        // Same precedence as the HIP variant: a positive platform uptime wins, otherwise the
-        // metered value is used.
-        return fpsoValue > 0 ? fpsoValue : wbValue;
-    }
 
     /// <summary>
     /// The report date is taken from the first detail row and moved to the first day of its month.

@@ -19,8 +19,8 @@ public partial class ProcessExtractedDataService : ProcessExtractedDataServicePE
     /// date. typeName picks which totals are read: gas, condensate or water. The passed-in object
     /// is changed in place and also returned.
     /// </summary>
-    protected override async Task<AllocatedWellProductionBase> Calculate(
-        Domain.QAQCDailyProductionReport.QAQCDailyProductionReport result, AllocatedWellProductionBase dailyAllocatedWellProduction, string typeName)
+    private async Task<AllocatedWellProductionBase> CalculateDailyAllocatedWellProductionAsync(
+        EstimatedWellProductionBase result, AllocatedWellProductionBase dailyAllocatedWellProduction, string typeName)
     {
         decimal totalFPSO = 0;
         decimal totalHIP = 0;

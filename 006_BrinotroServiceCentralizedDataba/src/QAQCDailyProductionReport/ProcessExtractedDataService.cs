@@ -6,7 +6,6 @@ using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.FieldD;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.PEReports;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.QAQCDailyProductionReports;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.SalesD;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.UnitOfWorks;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellCondensateProductions;

@@ -7,7 +7,7 @@ using Brinotro.Service.CentralizedDatabaseSystem.Domain.UnitOfWorks;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation;
 using Microsoft.EntityFrameworkCore;
 using DailyRawWellTest = Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation.DailyRawWellTest;
-using ILogger = Microsoft.Extensions.Logging.ILogger;
+using Microsoft.Extensions.Logging;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.RawWellTestReport;
 

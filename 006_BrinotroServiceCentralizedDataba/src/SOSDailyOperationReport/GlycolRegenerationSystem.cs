@@ -1,5 +1,4 @@
 using Brinotro.Core.Domain;
-using Brinotro.Core.Domain.Query;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.OData;
 using Npgsql.EntityFrameworkCore.PostgreSQL.ValueGeneration.Internal;

@@ -5,7 +5,6 @@ using Microsoft.OData;
 using Npgsql.EntityFrameworkCore.PostgreSQL.ValueGeneration.Internal;
 using Npgsql.Internal;
 using System.ComponentModel.DataAnnotations;
-using Brinotro.Core.Domain.Query;
 
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.SOSDailyOperationReport

@@ -1,4 +1,3 @@
-using Brinotro.Core.Domain.OData.Attributes;
 using Microsoft.EntityFrameworkCore;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.SOSDailyOperationReport;

@@ -1,4 +1,3 @@
-using Brinotro.Core.Domain.OData.Attributes;
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel.DataAnnotations.Schema;
 

@@ -1,7 +1,6 @@
 using Brinotro.Core.Domain.Entities;
 using Brinotro.Core.Domain.Validations;
 using Brinotro.Core.Domain.UnitOfWorks;
-using Brinotro.Core.Domain.Units;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.PEReports;
 using Microsoft.EntityFrameworkCore;
 using Npgsql.PostgresTypes;

@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using Brinotro.Core.Domain.Entities;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.MonthlyData;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.PEReports;
@@ -16,7 +17,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.SalesMY
     {
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
-        public override long Id { get; set; }
+        public long Id { get; set; }
 
         [Column(TypeName = "jsonb")]
         public string? Extras { get; set; }

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Uniformances
@@ -24,6 +25,16 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Uniformances
             ToleranceDiference = toleranceDiference;
             ValidationType = validationType;
             IsLastHourData = isLastHourData;
+        }
+
+        /// <summary>
+        /// Form used by the well-head parameters: the step is the tolerance, and the validation type
+        /// follows the property the attribute sits on ("Status", "UpTime", otherwise "Average"); the
+        /// tags come from WellHeadParameterDictionary.
+        /// </summary>
+        public UniformanceAttribute(double stepNumber, [CallerMemberName] string propertyName = "")
+            : this(stepNumber, propertyName is UniformanceConstants.Status or UniformanceConstants.UpTime ? propertyName : UniformanceConstants.Average, false)
+        {
         }
 
         public string[] TagName { get; set; }

@@ -1,6 +1,4 @@
 using Brinotro.Core.Domain.Entities;
-using Brinotro.Core.Domain.Enums;
-using Brinotro.Core.Domain.ValueObjects;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Constants;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.PEReports;
 using System;

@@ -1,7 +1,6 @@
 using Brinotro.Core.Domain.Handlers;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Helpers;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.ProductionReportMonthlies;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellProductionCalculations;
 using Microsoft.EntityFrameworkCore;
 using System;
@@ -69,7 +68,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads
             else
             {
                 CalculateDailyWellProductionCalculation(wellProductionCalculation, dailyHIPWellHeadParameter, wellName);
-                await _wellProductionCalculationService.UpdateAsync(wellProductionCalculation, keys: wellProductionCalculation.Id);
+                await _wellProductionCalculationService.UpdateAsync(wellProductionCalculation, key: wellProductionCalculation.Id);
             }
         }
 

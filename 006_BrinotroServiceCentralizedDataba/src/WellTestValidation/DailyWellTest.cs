@@ -1,4 +1,3 @@
-using Brinotro.Core.Common.Constants;
 using Brinotro.Core.Domain.Entities;
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel.DataAnnotations;

@@ -1,4 +1,3 @@
-using Brinotro.Core.Common.OData.Attributes;
 using Brinotro.Core.Domain.Handlers;
 using Brinotro.Core.Domain.OData.Services;
 using Microsoft.EntityFrameworkCore;

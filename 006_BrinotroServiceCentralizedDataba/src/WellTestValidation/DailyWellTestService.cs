@@ -1,5 +1,4 @@
 using Brinotro.Core.Domain.OData.Services;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Telemetries;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.UnitOfWorks;
 using Microsoft.EntityFrameworkCore;
 using System;

@@ -247,7 +247,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
 
                 var uniformanceResponses = await uniformanceService.GetDataAsync(
                     tagName: U.TagName.FirstOrDefault(),
-                    startTime: data.UpdatedDateTime, endTime: null, isFirstHour: false, isLastHour: true);
+                    date: data.UpdatedDateTime, isLastHour: true);
 
                 _logger.LogInformation("Method={Method} Called uniformance Property={Name} UniformanceResponse={@UniformanceResponse}", nameof(GetUniformanceDataAsync), propertyInfo.Name, uniformanceResponses);
 

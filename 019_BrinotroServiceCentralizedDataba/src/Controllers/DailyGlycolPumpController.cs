@@ -1,6 +1,7 @@
 namespace Brinotro.Service.CentralizedDatabaseSystem.Controllers;
 
 using Service.CentralizedDatabaseSystem.Domain.GlycolRegenerationSystems;
+using Microsoft.EntityFrameworkCore;
 
 /// <summary>
 /// OData controller for DailyGlycolPump records; all storage goes through the injected generic

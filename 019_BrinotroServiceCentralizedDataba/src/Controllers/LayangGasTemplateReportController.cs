@@ -1,10 +1,6 @@
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Core.Infrastructure.DataAccess.Repositories;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Productions;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Masters;
-using Brinotro.Service.CentralizedDatabaseSystem.Infrastructure.SqlServer.EfCore;
-using Brinotro.Service.CentralizedDatabaseSystem.Infrastructure.PostgreSql.EfCore; using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Caching.Memory;
 using Microsoft.AspNetCore.OData.Formatter;
 using Microsoft.AspNetCore.OData.Query;

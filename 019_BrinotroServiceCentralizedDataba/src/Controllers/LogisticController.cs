@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Brinotro.Core.Domain.OData.Services;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.Entities;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Logistics;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;

@@ -19,4 +19,6 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Controllers;
 [ProducesResponseType(typeof(BrinotroProblemDetails), (int)HttpStatusCode.InternalServerError)]
 public abstract class ODataControllerBase : ODataController
 {
+    protected const string HeaderPrefer = "Prefer";
+    protected const string HeaderValueReturnRepresentation = "return=representation";
 }

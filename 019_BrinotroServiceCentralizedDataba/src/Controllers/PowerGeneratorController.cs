@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Core.ServiceCore.Controllers;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.DFlowDataExportServices;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.PowerGenerationAndDistributions;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.OData.Deltas;

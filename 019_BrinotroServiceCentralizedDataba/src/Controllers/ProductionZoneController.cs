@@ -1,6 +1,5 @@
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Core.ServiceCore.Controllers;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.DFlowDataExportServices;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.OData.Deltas;

@@ -1,6 +1,5 @@
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Core.ServiceCore.Controllers;
-using Brinotro.Service.CentralizedDatabaseSystem.Domain.DFlowDataExportServices;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.ProsperDataServices;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation;
 using Microsoft.AspNetCore.Mvc;

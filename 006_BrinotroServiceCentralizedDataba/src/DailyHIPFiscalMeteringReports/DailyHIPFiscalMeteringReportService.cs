@@ -1,0 +1,183 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Approvals;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.CondensateEscapes;
+using Microsoft.EntityFrameworkCore;
+using System.Reflection;
+
+namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyHIPFiscalMeteringReports;
+
+/// <summary>
+/// Edits one jsonb section of the day's latest HIP fiscal metering report and saves it through the
+/// generic service, so the report handler (revision, ticket, approval) runs as for any update. The
+/// original values of a day are those of its revision 0, the one the extracted reports write.
+/// </summary>
+public class DailyHIPFiscalMeteringReportService : IDailyHIPFiscalMeteringReportService
+{
+    private const string Station = "Station";
+    private const string CalculatedStation = "CalculatedStation";
+
+    private readonly IGenericService<DailyHIPFiscalMeteringReport> _dailyHIPFiscalMeteringReportService;
+    private readonly ILogger<DailyHIPFiscalMeteringReportService> _logger;
+
+    public DailyHIPFiscalMeteringReportService(IGenericService<DailyHIPFiscalMeteringReport> dailyHIPFiscalMeteringReportService, ILogger<DailyHIPFiscalMeteringReportService> logger)
+    {
+        _dailyHIPFiscalMeteringReportService = dailyHIPFiscalMeteringReportService;
+        _logger = logger;
+    }
+
+    public async Task RevertDataToOriginalValueAsync(DateTime reportDate, DailyHIPFiscalMeteringReportSection section, CancellationToken cancellationToken = default)
+    {
+        var report = await GetLatestReportAsync(reportDate, cancellationToken);
+        var original = await _dailyHIPFiscalMeteringReportService.Get().AsNoTracking()
+            .Where(x => x.Date == reportDate.Date && x.Revision == 0)
+            .FirstOrDefaultAsync(cancellationToken);
+        var target = GetSection(report, section);
+        var source = original == null ? null : GetSection(original, section);
+        if (target == null || source == null)
+        {
+            _logger.LogInformation("Method={Method} Section={Section} Date={Date} has no original value.", nameof(RevertDataToOriginalValueAsync), section, reportDate);
+            return;
+        }
+
+        foreach (var property in GetFigures(target, section))
+        {
+            property.SetValue(target, property.GetValue(source));
+        }
+
+        await _dailyHIPFiscalMeteringReportService.UpdateAsync(report, report.Id);
+    }
+
+    public async Task TransferCalculatedStationDataToStationAsync(DateTime reportDate, DailyHIPFiscalMeteringReportSection section, CancellationToken cancellationToken = default)
+    {
+        var report = await GetLatestReportAsync(reportDate, cancellationToken);
+        var target = GetSection(report, section);
+        if (target == null)
+        {
+            return;
+        }
+
+        // XCalculatedStation -> XStation for every figure of the section.
+        foreach (var calculated in target.GetType().GetProperties().Where(x => x.Name.EndsWith(CalculatedStation)))
+        {
+            var station = target.GetType().GetProperty(calculated.Name[..^CalculatedStation.Length] + Station);
+            station?.SetValue(target, calculated.GetValue(target));
+        }
+
+        await _dailyHIPFiscalMeteringReportService.UpdateAsync(report, report.Id);
+    }
+
+    public async Task ZerorizeValueAsync(DateTime reportDate, DailyHIPFiscalMeteringReportSection section, CancellationToken cancellationToken = default)
+    {
+        var report = await GetLatestReportAsync(reportDate, cancellationToken);
+        var target = GetSection(report, section);
+        if (target == null)
+        {
+            return;
+        }
+
+        foreach (var property in GetFigures(target, section))
+        {
+            property.SetValue(target, 0m);
+        }
+
+        await _dailyHIPFiscalMeteringReportService.UpdateAsync(report, report.Id);
+    }
+
+    /// <summary>
+    /// Each key names a workspace file id of the report's Evaluation (e.g. HIPGasMeteringReportWorkspaceFileId).
+    /// </summary>
+    public async Task UpdateReportFileIdAsync(long id, ICollection<KeyValuePair<string, Guid>> reportFileIds, CancellationToken cancellationToken = default)
+    {
+        var report = await _dailyHIPFiscalMeteringReportService.Get().AsNoTracking().FirstOrDefaultAsync(x => x.Id == id, cancellationToken)
+            ?? throw new KeyNotFoundException($"{nameof(DailyHIPFiscalMeteringReport)} {id} not found.");
+        report.Evaluation ??= new Evaluation();
+
+        foreach (var reportFileId in reportFileIds ?? [])
+        {
+            var property = typeof(Evaluation).GetProperty(reportFileId.Key, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            if (property?.PropertyType == typeof(Guid?))
+            {
+                property.SetValue(report.Evaluation, reportFileId.Value);
+            }
+        }
+
+        await _dailyHIPFiscalMeteringReportService.UpdateAsync(report, report.Id);
+    }
+
+    /// <summary>
+    /// The ticket: the condensate mass and standard volume that escaped through the counted events are
+    /// taken off the station's daily totals (FI3200 cumulative differences).
+    /// </summary>
+    public void CalculateCondensateMeteringTicket(DailyHIPFiscalMeteringReport dailyHIPFiscal, List<CondensateMeteringEvent> meteringEvents)
+    {
+        var dailyTotal = dailyHIPFiscal.DailyOilMetering?.DailyTotal;
+        if (dailyTotal == null)
+        {
+            return;
+        }
+
+        var escapedMass = meteringEvents.Sum(x => x.FI3200_CU_MASS_Diff.GetValueOrDefault());
+        var escapedVolume = meteringEvents.Sum(x => x.FI3200_CU_VOL_Diff.GetValueOrDefault());
+        dailyTotal.MassCalculatedStation = dailyTotal.MassStation.GetValueOrDefault() - escapedMass;
+        dailyTotal.StdVolumeSM3CalculatedStation = dailyTotal.StdVolumeSM3Station.GetValueOrDefault() - escapedVolume;
+    }
+
+    /// <summary>
+    /// A zero ticket: the calculated station totals equal the metered ones.
+    /// </summary>
+    public void ZeroiseCondensateMeteringTicket(DailyHIPFiscalMeteringReport dailyHIPFiscal, List<CondensateMeteringEvent> meteringEvents)
+    {
+        var dailyTotal = dailyHIPFiscal.DailyOilMetering?.DailyTotal;
+        if (dailyTotal == null)
+        {
+            return;
+        }
+
+        dailyTotal.MassCalculatedStation = dailyTotal.MassStation;
+        dailyTotal.StdVolumeSM3CalculatedStation = dailyTotal.StdVolumeSM3Station;
+    }
+
+    private async Task<DailyHIPFiscalMeteringReport> GetLatestReportAsync(DateTime reportDate, CancellationToken cancellationToken)
+    {
+        return await _dailyHIPFiscalMeteringReportService.Get().AsNoTracking()
+            .Where(x => x.Date == reportDate.Date && x.IsLatest)
+            .FirstOrDefaultAsync(cancellationToken)
+            ?? throw new KeyNotFoundException($"{nameof(DailyHIPFiscalMeteringReport)} of {reportDate:yyyy-MM-dd} not found.");
+    }
+
+    /// <summary>
+    /// The figures of a section; the stream sections of the condensate daily totals take only that
+    /// stream's figures.
+    /// </summary>
+    private static IEnumerable<PropertyInfo> GetFigures(object target, DailyHIPFiscalMeteringReportSection section)
+    {
+        var figures = target.GetType().GetProperties().Where(x => x.CanWrite && x.PropertyType == typeof(decimal?));
+        return section switch
+        {
+            DailyHIPFiscalMeteringReportSection.CondensateExportDailyTotalsStream1 => figures.Where(x => x.Name.EndsWith("Stream1")),
+            DailyHIPFiscalMeteringReportSection.CondensateExportDailyTotalsStream2 => figures.Where(x => x.Name.EndsWith("Stream2")),
+            _ => figures
+        };
+    }
+
+    private static object GetSection(DailyHIPFiscalMeteringReport report, DailyHIPFiscalMeteringReportSection section)
+    {
+        return section switch
+        {
+            DailyHIPFiscalMeteringReportSection.GasExportCumulativeTotals => report.DailyGasMetering?.CumulativeTotal,
+            DailyHIPFiscalMeteringReportSection.GasExportDailyTotals => report.DailyGasMetering?.DailyTotal,
+            DailyHIPFiscalMeteringReportSection.GasExportBuyBackAdjustment => report.DailyGasMetering?.BuyBackAdjustment,
+            DailyHIPFiscalMeteringReportSection.GasExportCurrentProcessData => report.DailyGasMetering?.CurrentProcessData,
+            DailyHIPFiscalMeteringReportSection.GasExportFlowWeightedData => report.DailyGasMetering?.FlowWeightedData?.CurrentDay,
+            DailyHIPFiscalMeteringReportSection.MassComponentTotals => report.DailyMassComponentData,
+            DailyHIPFiscalMeteringReportSection.CondensateExportCumulativeTotals => report.DailyOilMetering?.CumulativeTotal,
+            DailyHIPFiscalMeteringReportSection.CondensateExportDailyTotals => report.DailyOilMetering?.DailyTotal,
+            DailyHIPFiscalMeteringReportSection.CondensateExportCurrentProcessData => report.DailyOilMetering?.CurrentProcessData,
+            DailyHIPFiscalMeteringReportSection.CondensateExportDailyTotalsStream1 => report.DailyOilMetering?.DailyTotal,
+            DailyHIPFiscalMeteringReportSection.CondensateExportDailyTotalsStream2 => report.DailyOilMetering?.DailyTotal,
+            DailyHIPFiscalMeteringReportSection.GasChromatographyStream1 => report.DailyGasChromatographyAnalysis?.Stream1,
+            DailyHIPFiscalMeteringReportSection.GasChromatographyStream2 => report.DailyGasChromatographyAnalysis?.Stream2,
+            DailyHIPFiscalMeteringReportSection.GasChromatographyStream3 => report.DailyGasChromatographyAnalysis?.Stream3,
+            _ => null
+        };
+    }
+}
