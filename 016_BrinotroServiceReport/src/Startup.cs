@@ -6,6 +6,7 @@ namespace Brinotro.Service.Report
     using Brinotro.Core.Domain.ServicePipelines;
     using Brinotro.Core.Domain.UnitOfWorks;
     using Brinotro.Core.Infrastructure.MessageQueue.Extensions;
+    using Brinotro.Core.Infrastructure.MessageQueue.MessageQueues;
     using Brinotro.Core.Infrastructure.RemoteProcedureCalls;
     using Brinotro.Core.ServiceCore.Extensions;
     using Brinotro.Core.ServiceCore.Filters;
@@ -19,7 +20,6 @@ namespace Brinotro.Service.Report
     using Brinotro.Service.Report.Domain.DailyProductionOperationReports;
     using Brinotro.Service.Report.Domain.DbContexts;
     using Brinotro.Service.Report.Domain.Excels;
-    using Brinotro.Service.Report.Domain.Lights;
     using Brinotro.Service.Report.Domain.ManagementOfChanges;
     using Brinotro.Service.Report.Domain.Members;
     using Brinotro.Service.Report.Domain.PDFs;
@@ -31,7 +31,6 @@ namespace Brinotro.Service.Report
     using Brinotro.Service.Report.Extensions;
     using Brinotro.Service.Report.Handlers;
     using Brinotro.Service.Report.Infrastructure.CentralizedDatabaseSystems;
-    using Brinotro.Service.Report.Infrastructure.Lights;
     using Brinotro.Service.Report.Infrastructure.PurchaseRequisitionForms;
     using Brinotro.Service.Report.Infrastructure.UnitOfWorks;
     using Brinotro.Service.Report.Infrastructure.Workspaces;
@@ -47,6 +46,9 @@ namespace Brinotro.Service.Report
     using System;
     using System.Text;
     using System.Text.RegularExpressions;
+    using System.Text.Json.Serialization;
+    using Asp.Versioning;
+    using Microsoft.AspNetCore.OData;
 
     public class Startup
     {
@@ -58,6 +60,31 @@ namespace Brinotro.Service.Report
 
         public IConfiguration Configuration { get; }
         public IWebHostEnvironment Environment { get; }
+
+        // This method gets called by the runtime. Use this method to add services to the container.
+        public void ConfigureServices(IServiceCollection services)
+        {
+            var healthChecksBuilder = RegisterHealthChecks(services);
+            RegisterConfigurations(services);
+            RegisterServices(services, healthChecksBuilder);
+
+            services.AddControllers(options => options.Filters.Add<BrinotroExceptionFilter>())
+                .AddJsonOptions(options =>
+                {
+                    options.JsonSerializerOptions.Converters.Add(new JsonStringEnumConverter());
+                    options.JsonSerializerOptions.Converters.Add(new EdmDateJsonConverter());
+                    options.JsonSerializerOptions.Converters.Add(new EdmTimeOfDayJsonConverter());
+                })
+                .AddOData(options => options
+                    .AddRouteComponents("odata", GetEdmModel())
+                    .Select().Filter().OrderBy().Expand().Count().SetMaxTop(null));
+            services.AddApiVersioning(options =>
+            {
+                options.DefaultApiVersion = new ApiVersion(1, 0);
+                options.AssumeDefaultVersionWhenUnspecified = true;
+            }).AddMvc();
+            services.AddOpenApiDocument(config => config.Title = "Report API");
+        }
 
         // This method gets called by the runtime. Use this method to configure the HTTP request pipeline.
         public void Configure(
@@ -84,7 +111,7 @@ namespace Brinotro.Service.Report
                     app.UseDeveloperExceptionPage();
                 }
                 app.UseOpenApi();
-                app.UseSwaggerUi3(config =>
+                app.UseSwaggerUi(config =>
                 {
                     config.OperationsSorter = "method";
                 });
@@ -211,7 +238,6 @@ namespace Brinotro.Service.Report
                 .Configure<WorkspaceAPIConfigurations>(Configuration.GetSection(nameof(WorkspaceAPIConfigurations)))
                 .Configure<EPRFConfigurations>(Configuration.GetSection(nameof(EPRFConfigurations)))
                 .Configure<CDSConfigurations>(Configuration.GetSection(nameof(CDSConfigurations)))
-                .Configure<LightConfigurations>(Configuration.GetSection(nameof(LightConfigurations)))
                 .Configure<ReportConfigurations>(Configuration.GetSection(nameof(ReportConfigurations)))
                 .Configure<ExcelReportServiceConfigurations>(Configuration.GetSection(nameof(ExcelReportServiceConfigurations)))
                 .Configure<WellTestReportConfigurations>(Configuration.GetSection(nameof(WellTestReportConfigurations)))
@@ -259,7 +285,7 @@ namespace Brinotro.Service.Report
               .AddScoped<ICombinedDailyReportService, CombinedDailyReportService>()
               .AddScoped<IDailyProductionOperationReportsService, DailyProductionOperationReportsService>()
               .AddScoped<IManagementOfChangeService, ManagementOfChangeService>()
-              .AddHttpClient<IWorkspaceAPIClient, WorkspaceAPIClient>().Services
+              .AddHttpClient<IWorkspaceAPIClient, Infrastructure.Workspaces.WorkspaceAPIClient>().Services
               .AddHttpClient<ICentralizedDatabaseSystemAPIClient, CDSAPIClient>().Services
               .AddRPCServer((configuration) =>
               {
@@ -272,14 +298,22 @@ namespace Brinotro.Service.Report
               .AddODataHttpClient("CDSUnitOfWork")
               .AddScoped<ICDSUnitOfWork, CDSUnitOfWork>()
               .AddScoped<ICentralizedDatabaseSystemService, CentralizedDatabaseSystemService>()
-              .AddODataHttpClient("LightUnitOfWork")
-              .AddScoped<ILightUnitOfWork, LightUnitOfWork>()
               .AddScoped<ODataEnumHandler>()
               .AddScoped<RPCHttpClientHandler>()
               .AddScoped<IMemberReportService, MemberReportService>()
               .AddSingleton<IPDFService, PDFService>()
               .AddSignalR().Services
-              .AddScoped<IPDFConverter, PDFConverterMicrosoft>();
+              .AddScoped<IPDFConverter, PDFConverterMicrosoft>()
+              // PDFConverterMicrosoft asks the factory for the "GraphClient" client; a configured
+              // GraphClient:BaseAddress sends its Graph calls there instead of the Graph default.
+              .AddHttpClient("GraphClient", client =>
+              {
+                  var graphBaseAddress = Configuration["GraphClient:BaseAddress"];
+                  if (!string.IsNullOrEmpty(graphBaseAddress))
+                  {
+                      client.BaseAddress = new Uri(graphBaseAddress);
+                  }
+              });
 
             // Registering the code-pages provider makes legacy encodings such as Windows code
             // pages available to Encoding.GetEncoding; without it only the built-in .NET encodings

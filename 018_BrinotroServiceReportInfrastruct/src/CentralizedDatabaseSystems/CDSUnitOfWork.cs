@@ -3,7 +3,7 @@ using Brinotro.Core.Domain.UnitOfWorks;
 using Brinotro.Service.Report.Domain.CentralizedDatabaseSystems;
 using Microsoft.OData.Extensions.Client;
 using Microsoft.Extensions.Options;
-using CentralizedDatabaseSystemODataService;
+using Default = CentralizedDatabaseSystemODataService.Default;
 using CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation;
 using CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads;
 using CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyHIPFiscalMeteringReports;

@@ -3,7 +3,7 @@ using Brinotro.Core.Domain.UnitOfWorks;
 using Brinotro.Service.Report.Domain.PurchaseRequisitionForms;
 using Microsoft.OData.Extensions.Client;
 using Microsoft.Extensions.Options;
-using EPRFODataService;
+using Default = EPRFODataService.Default;
 
 namespace Brinotro.Service.Report.Infrastructure.PurchaseRequisitionForms
 {

@@ -59,7 +59,7 @@ public class DailyProductionOperationReportsService : IDailyProductionOperationR
 
         (Guid reportId, _) = await this.excelReportService
             .GenerateReportAsync(dailyProductionOperationsReport, templateFile, fileName: fileName,
-                fileFormat: ExportFileFormat.Pdf);
+                exportFileFormat: ExportFileFormat.Pdf);
         return reportId;
     }
 }

@@ -80,7 +80,7 @@ public partial class ExcelReportService : IExcelReportService
                         }
                         else
                         {
-                            var whsp = await GetWHSPAsync(unitOfWork, wellName, data.Date);
+                            var whsp = await GetLastWHSP(wellName, data.Date, unitOfWork);
                             // A null look-up result becomes 0 here. Some of the other branches
                             // leave it null, which gives an empty cell.
                             whspPsig = (whsp * (decimal)14.5038) ?? 0;
@@ -90,7 +90,7 @@ public partial class ExcelReportService : IExcelReportService
                         decimal? chokePer64 = (decimal)Math.Round((-0.0044) * (Math.Pow((double)(data.Choke ?? 0), 2) + (2.4972 * (double)(data.Choke ?? 0))) - 5.6713, 0);
                         // The Sand value is read from the same cell, column 3 of lastRowUsed, so
                         // it is identical for every row of this table.
-                        table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).Value, data.Choke!, chokePer64,
+                        table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).GetString(), data.Choke!, chokePer64,
                               data.GasTestRate,
                               (data.GasTestRate  * new decimal(1000) * (decimal)0.02831685),
                               data.CondyTestRate,
@@ -151,7 +151,7 @@ public partial class ExcelReportService : IExcelReportService
                         }
                         else
                         {
-                            var whsp = await GetWHSPAsync(unitOfWork, wellName, data.Date);
+                            var whsp = await GetLastWHSP(wellName, data.Date, unitOfWork);
                             whspPsig = (whsp * (decimal)14.5038);
                         }
 
@@ -159,8 +159,8 @@ public partial class ExcelReportService : IExcelReportService
 
                         // The boolean selects which of the two downhole gauges is read. Both are
                         // fetched for every test, whatever the choke state.
-                        var fbhp1 = await GetDHGPAsync(cdsService, wellName, data, true);
-                        var fbhp2 = await GetDHGPAsync(cdsService, wellName, data, false);
+                        var fbhp1 = await GetDHGPAsync(wellName, data.Date, data, true, cdsService);
+                        var fbhp2 = await GetDHGPAsync(wellName, data.Date, data, false, cdsService);
 
                         // These stay null for a closed or unset choke, and the two bottom-hole
                         // drawdown cells are then empty.
@@ -172,9 +172,9 @@ public partial class ExcelReportService : IExcelReportService
                         // reference pressure.
                         if(data.Choke != null && data.Choke != 0)
                         {
-                            var lastRecord = await GetLastAcceptedWellTestValidationAsync(unitOfWork, wellName, data.Date);
-                            var lastDHGP1 = await GetDHGPAsync(cdsService, wellName, lastRecord, true);
-                            var lastDHGP2 = await GetDHGPAsync(cdsService, wellName, lastRecord, false);
+                            var lastRecord = await GetFifthRowDataAsync(wellName, data.Date, unitOfWork);
+                            var lastDHGP1 = await GetDHGPAsync(wellName, lastRecord?.Date, lastRecord, true, cdsService);
+                            var lastDHGP2 = await GetDHGPAsync(wellName, lastRecord?.Date, lastRecord, false, cdsService);
                             // A zero reference pressure gives 0 instead of dividing by zero. The
                             // result is a fraction. For example, a reference of 3000 and a flowing
                             // value of 2400 give 0.2.
@@ -182,7 +182,7 @@ public partial class ExcelReportService : IExcelReportService
                             bhDownPercentage2 = (lastDHGP2 != 0) ? (lastDHGP2 - fbhp2) / lastDHGP2 : 0;
                         }
 
-                        table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).Value, data.Choke!, chokePer64,
+                        table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).GetString(), data.Choke!, chokePer64,
                               data.GasTestRate,
                               (data.GasTestRate * new decimal(1000) * (decimal)0.02831685),
                               data.CondyTestRate,
@@ -248,7 +248,7 @@ public partial class ExcelReportService : IExcelReportService
                     }
                     else
                     {
-                        var whsp = await GetWHSPAsync(unitOfWork, wellName, data.Date);
+                        var whsp = await GetLastWHSP(wellName, data.Date, unitOfWork);
                         whspPsig = (whsp * (decimal)14.5038) ?? 0;
                     }
 
@@ -259,7 +259,7 @@ public partial class ExcelReportService : IExcelReportService
                     // The HL and HM layouts add a Chokecm column after ChokePer64. They also add
                     // flowline and test-separator pressure and temperature columns before the
                     // ratios, so the value list is longer than in BU and LA.
-                    table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).Value, data.Choke!, chokePer64, chokecm,
+                    table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).GetString(), data.Choke!, chokePer64, chokecm,
                         data.GasTestRate,
                         (data.GasTestRate * new decimal(1000) * (decimal)0.02831685),
                         data.CondyTestRate,
@@ -325,7 +325,7 @@ public partial class ExcelReportService : IExcelReportService
                     }
                     else
                     {
-                        var whsp = await GetWHSPAsync(unitOfWork, wellName, data.Date);
+                        var whsp = await GetLastWHSP(wellName, data.Date, unitOfWork);
                         whspPsig = (whsp * (decimal)14.5038);
                     }
 
@@ -337,7 +337,7 @@ public partial class ExcelReportService : IExcelReportService
                     // * 2.54 / 64 gives about 5.91.
                     decimal? chokecm = ((chokePer64 * (decimal)2.54) / ORIFICE_DIAMETER_CM);
 
-                    table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).Value, data.Choke!, chokePer64, chokecm,
+                    table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).GetString(), data.Choke!, chokePer64, chokecm,
                         data.GasTestRate,
                         (data.GasTestRate * new decimal(1000) * (decimal)0.02831685),
                         data.CondyTestRate,
@@ -401,13 +401,13 @@ public partial class ExcelReportService : IExcelReportService
                     }
                     else
                     {
-                        var whsp = await GetWHSPAsync(unitOfWork, wellName, data.Date);
+                        var whsp = await GetLastWHSP(wellName, data.Date, unitOfWork);
                         whspPsig = (whsp * (decimal) 14.5038);
                     }
                     // This uses the same rounded formula as the BU layouts, with the choke
                     // unscaled.
                     decimal? chokePer64 = (decimal)Math.Round((-0.0044) * (Math.Pow((double)(data.Choke ?? 0), 2) + (2.4972 * (double)(data.Choke ?? 0))) - 5.6713, 0);
-                    table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).Value, data.Choke!, chokePer64,
+                    table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).GetString(), data.Choke!, chokePer64,
                           data.GasTestRate,
                           (data.GasTestRate * new decimal(1000) * (decimal)0.02831685),
                           data.CondyTestRate,

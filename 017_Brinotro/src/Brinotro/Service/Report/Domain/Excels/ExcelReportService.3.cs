@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.Report.Domain.CentralizedDatabaseSystems;
-using Brinotro.Service.Report.Domain.EPRFs;
 using Brinotro.Service.Report.Domain.PurchaseRequisitionForms;
 using Brinotro.Service.Report.Domain.Reports;
 using Brinotro.Service.Report.Domain.WellTestValidations;
@@ -55,7 +54,7 @@ public partial class ExcelReportService : IExcelReportService {
                 var model = purchaseRequisitionFormUnitOfWork.PurchaseRequisitionFormRepository.Get();
 
                 if (reportQuery.DepartmentCodes?.Any() == true) {
-                    var codes = reportQuery.DepartmentCodes;
+                    IEnumerable<string> codes = reportQuery.DepartmentCodes;
                     model = model.Where(x => x.DepartmentCodes.Any(code => codes.Contains(code)));
                 }
 
@@ -74,7 +73,7 @@ public partial class ExcelReportService : IExcelReportService {
                 var request = model.Skip(metadata).Take(top) as DataServiceQuery<PurchaseRequisitionForm>;
 
                 if (includeCount) {
-                    request.IncludeCount();
+                    request = request.IncludeCount();
                 }
 
                 var response = (QueryOperationResponse<PurchaseRequisitionForm>) await request.ExecuteAsync();
@@ -123,6 +122,9 @@ public partial class ExcelReportService : IExcelReportService {
         }
     }
 
+#if WELL_TEST_VALIDATION_V1
+    // Another schema version of the accepted well test report (DataYear/DataMonth/Properties,
+    // WellTestValidationRepository); the current one is Generate (.4) with the helpers in .6/.7.
     private async Task<decimal?> GetWHSPAsync(
         ICDSUnitOfWork unitOfWork,
         string wellName,
@@ -349,4 +351,5 @@ public partial class ExcelReportService : IExcelReportService {
             scopeService.Dispose();
         }
     }
+#endif
 }

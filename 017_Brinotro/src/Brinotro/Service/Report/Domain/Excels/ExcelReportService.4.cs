@@ -2,22 +2,16 @@ using Brinotro.Core.Domain.Extensions;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.Report.Domain.CentralizedDatabaseSystems;
 using Brinotro.Service.Report.Domain.Reports;
-using Brinotro.Service.Report.Domain.Service;
-using Brinotro.Service.Report.Domain.WellTestReportTargetKpies;
 using Brinotro.Service.Report.Domain.WellTestValidations;
 using Brinotro.Service.Report.Domain.WorkspaceAPI;
-using CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.KPI;
-using CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestReportTargetKpi;
 using CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation;
 using ClosedXML.Excel;
 using ClosedXML.Report;
-using ClosedXML.Report.Utils;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.OData.Edm;
 using Newtonsoft.Json;
-using Spire.Xls;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -31,7 +25,7 @@ namespace Brinotro.Service.Report.Domain.Excels;
 
 public partial class ExcelReportService : IExcelReportService
 {
-    public async Task Generate(IServiceScope scopeService, Guid referenceId, string templateFile, ExportToDatabaseQuery reportQuery, ReportReceipt receipt)
+    public async Task Generate(IServiceScope scopeService, Guid referenceId, string templateFile, AcceptedWellTestReportQuery reportQuery, ReportReceipt receipt)
     {
         using var scope = scopeService;
         try
@@ -108,7 +102,7 @@ public partial class ExcelReportService : IExcelReportService
             WellTestValidationSummaryCellStyle(template);
             _logger.LogInformation("Successfully generated. ReferenceId={ReferenceId}", referenceId);
 
-            var filePath = $"{_wellTestReportConfigurations.WellTestSummaryFolder}\\WellTest Summary_{reportQuery.StartDate:MMM}{reportQuery.StartDate:yy}.xlsx";
+            var filePath = Path.Combine(_wellTestReportConfigurations.WellTestSummaryFolder, $"WellTest Summary_{reportQuery.StartDate:MMM}{reportQuery.StartDate:yy}.xlsx");
             template.SaveAs(filePath);
 
             using var resultStream = new MemoryStream();

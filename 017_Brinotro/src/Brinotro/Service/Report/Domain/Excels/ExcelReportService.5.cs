@@ -30,7 +30,7 @@ namespace Brinotro.Service.Report.Domain.Excels
 
                     _logger.LogDebug("Generating report for ReferenceId={ReferenceId}. ReportQuery={@ReportQuery}", referenceId, reportQuery);
 
-                    var folderPath = $"{_wellTestReportConfigurations.WellTestDatabaseFolder}\\{reportQuery.StartDate.Year}\\Appendix_{reportQuery.StartDate:yy}{reportQuery.StartDate:MM}";
+                    var folderPath = Path.Combine(_wellTestReportConfigurations.WellTestDatabaseFolder, $"{reportQuery.StartDate.Year}", $"Appendix_{reportQuery.StartDate:yy}{reportQuery.StartDate:MM}");
                     var monthName = reportQuery.StartDate.ToString("MMM", CultureInfo.InvariantCulture);
 
                     var wellName = FormatWellName(reportQuery.WellName);

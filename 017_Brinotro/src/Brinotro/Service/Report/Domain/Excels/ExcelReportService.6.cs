@@ -1,18 +1,9 @@
 using Brinotro.Service.Report.Domain.CentralizedDatabaseSystems;
 using Brinotro.Service.Report.Domain.CentralizedDatabaseSystemAPI;
-using Brinotro.Service.Report.Domain.EmailAPI;
-using Brinotro.Service.Report.Domain.FluidAnalysis;
-using Brinotro.Service.Report.Domain.Helpers;
-using Brinotro.Service.Report.Domain.Models;
-using Brinotro.Service.Report.Domain.Report.Daily;
-using Brinotro.Service.Report.Domain.Report.Enums;
-using Brinotro.Service.Report.Domain.WellTests;
 using Brinotro.Service.Report.Domain.WellTestValidations;
 using ClosedXML.Excel;
 using Microsoft.Extensions.Logging;
-using Microsoft.Graph.Models;
 using Microsoft.OData.Client;
-using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using System;
 using System.Buffers.Text;
@@ -23,7 +14,6 @@ using System.Linq;
 using System.Linq.Dynamic.Core;
 using System.Net.NetworkInformation;
 using System.Threading.Tasks;
-using static Brinotro.Service.Report.Domain.FluidAnalysis.CondyQualityGasCompositionFinalResult;
 
 namespace Brinotro.Service.Report.Domain.Excels;
 

@@ -10,12 +10,8 @@ using System.Threading.Tasks;
 using Brinotro.Core.Domain;
 using Brinotro.Core.Domain.Extensions;
 using Brinotro.Core.Domain.OData.Services;
-using Brinotro.Service.Report.Domain.ApiServices;
 using Brinotro.Service.Report.Domain.CentralizedDatabaseSystems;
 using Brinotro.Service.Report.Domain.Configurations;
-using Brinotro.Service.Report.Domain.Excels.HIPFiscalMetering;
-using Brinotro.Service.Report.Domain.Helpers;
-using Brinotro.Service.Report.Domain.Lights;
 using Brinotro.Service.Report.Domain.PDFs;
 using Brinotro.Service.Report.Domain.Reports;
 using Brinotro.Service.Report.Domain.WellTestValidations;
@@ -23,9 +19,6 @@ using Brinotro.Service.Report.Domain.Workspaces;
 using Brinotro.Service.Report.Domain.WorkspaceAPI;
 using ClosedXML.Excel;
 using ClosedXML.Report;
-using LightODataService.Brinotro.Service.Light.Domain.AnnualAwarding.MonthlyEvents;
-using LightODataService.Brinotro.Service.Light.Domain.LaZhuDeng;
-using LightODataService.Brinotro.Service.Light.Domain.Lights;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
@@ -252,7 +245,7 @@ public partial class ExcelReportService : IExcelReportService {
                 bool isNA = false;
 
                 foreach (var cell in row.Cells()) {
-                    if (cell.HasFormula || !(cell.Value is string s)) continue;
+                    if (cell.HasFormula || !(cell.Value.IsText && cell.Value.GetText() is string s)) continue;
 
                     isDowntime = isDowntime || s.Trim().Equals("SHUT IN", StringComparison.OrdinalIgnoreCase)
                                             || s.Trim().Equals("Downtime", StringComparison.OrdinalIgnoreCase);
@@ -308,12 +301,12 @@ public partial class ExcelReportService : IExcelReportService {
 
                     if (cell.IsMerged()) {
 
-                        if (cell.Value is not string s) continue;
+                        if (!cell.Value.IsText || cell.Value.GetText() is not string s) continue;
                             
                         maxNewLine = Math.Max(maxNewLine, s.TrimEnd().Count(x => x == '\n') + 1);
                     }
                     else if (!cell.IsMerged()) {
-                        if(cell.Value is string value) {
+                        if(cell.Value.IsText && cell.Value.GetText() is string value) {
                             maxNewLine = Math.Max(maxNewLine, value.Length / 10);
                         }
                     }
@@ -344,6 +337,7 @@ public partial class ExcelReportService : IExcelReportService {
 
         var scopeService = this._serviceProvider.CreateScope();
 
+#if LIGHT
         var task = Task.Run(async () => {
 
             using var scope = scopeService;
@@ -440,6 +434,16 @@ public partial class ExcelReportService : IExcelReportService {
             }
 
         });
+#else
+        // The body above is a copy from another program (it reads the Light service); this service's
+        // EPRF worker is GenerateEPRFAsync (.3), run on an instance of the new scope (as the HIP job).
+        var task = Task.Run(async () => {
+            using var scope = scopeService;
+            var excelReportService = (ExcelReportService)scope.ServiceProvider.GetRequiredService<IExcelReportService>();
+
+            await excelReportService.GenerateEPRFAsync(templateFile, reportQuery, receipt);
+        });
+#endif
 
         return referenceId;
     }
@@ -457,6 +461,7 @@ public partial class ExcelReportService : IExcelReportService {
 
         var scopeService = this._serviceProvider.CreateScope();
 
+#if LIGHT
         var task = Task.Run(async () => {
 
             using var scope = scopeService;
@@ -577,10 +582,17 @@ public partial class ExcelReportService : IExcelReportService {
             }
 
         });
+#else
+        // The body above is a copy from another program (it reads the Light service); this service's
+        // accepted well test worker is Generate (.4), which reads CDS.
+        var task = Task.Run(() => Generate(scopeService, referenceId, templateFile, reportQuery, receipt));
+#endif
 
         return referenceId;
     }
 
+#if LIGHT
+    // LaZhuDeng data lives in the Light service, which belongs to another program.
     public async Task<Guid> GenerateLaZhuDengReportAsync(LaZhuDengReportQuery reportQuery, string templateFile) {
 
         Guid referenceId = Guid.NewGuid();
@@ -695,6 +707,7 @@ public partial class ExcelReportService : IExcelReportService {
 
         return referenceId;
     }
+#endif
 
     public async Task<Guid> GenerateHIPFiscalMeteringReportAsync(DailyHIPFiscalMeteringReportQuery reportQuery, string templateKey) {
 

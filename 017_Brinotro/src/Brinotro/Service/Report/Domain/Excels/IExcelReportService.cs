@@ -27,14 +27,16 @@ namespace Brinotro.Service.Report.Domain.Excels
 
         Task<Guid> GenerateHIPFiscalMeteringReportAsync(DailyHIPFiscalMeteringReportQuery reportQuery, string templateFile);
 
+#if LIGHT
         Task<Guid> GenerateLaZhuDengReportAsync(LaZhuDengReportQuery reportQuery, string templateFile);
+#endif
 
         /// <summary>
         /// Returns the stored file id together with a stream; returnResultInStream says whether the
         /// stream is wanted. With the defaults it builds an Excel file without a password and runs
         /// in the background.
         /// </summary>
-        Task<(Guid, System.IO.Stream)> GenerateReportAsync<T>(
+        Task<(Guid reportLineId, System.IO.Stream stream)> GenerateReportAsync<T>(
              T data,
              string templateFile,
              string password = null,

@@ -19,7 +19,7 @@ public class ManagementOfChangeService(IOptions<ReportConfigurations> reportConf
     {
         // The output name always comes from the record number, e.g. record number 42 gives "MOC
         // 42.pdf".
-        fileName = "MOC " + data.MOCRecordNumber + ".pdf";
+        fileName = "MOC " + data.RecordNumber + ".pdf";
         string savePath = this.reportConfigurations.ManagementOfChangeReportPath;
         // With no configured path, the null or empty value is passed through and no folder is
         // created.
@@ -32,13 +32,13 @@ public class ManagementOfChangeService(IOptions<ReportConfigurations> reportConf
             Directory.CreateDirectory(savePath);
             savePath = Path.Combine(savePath, fileName);
         }
-        return (await this.excelReportService.GenerateReportAsync(data, templateFile, null, false, savePath, ExportFileFormat.Pdf, true, true, saveAndReturnFile: false, fileName)).reportLineId;
+        return (await this.excelReportService.GenerateReportAsync(data, templateFile, null, false, savePath, ExportFileFormat.Pdf, true, true, returnResultInStream: false, fileName)).reportLineId;
     }
 
     public async Task<Guid> GenerateOIReportAsync(OperationInstructionRecord data, string templateFile = "OITemplate.xlsx", string fileName = null)
     {
         // Same naming rule as MOC reports, e.g. "OI 7.pdf".
-        fileName = "OI " + data.OIRecordNo + ".pdf";
+        fileName = "OI " + data.OperationInstructionNo + ".pdf";
         string savePath = this.reportConfigurations.OperationInstructionReportPath;
         if (!string.IsNullOrEmpty(savePath))
         {
@@ -46,6 +46,6 @@ public class ManagementOfChangeService(IOptions<ReportConfigurations> reportConf
             Directory.CreateDirectory(savePath);
             savePath = Path.Combine(savePath, fileName);
         }
-        return (await this.excelReportService.GenerateReportAsync(data, templateFile, null, false, savePath, ExportFileFormat.Pdf, true, true, saveAndReturnFile: false, fileName)).reportLineId;
+        return (await this.excelReportService.GenerateReportAsync(data, templateFile, null, false, savePath, ExportFileFormat.Pdf, true, true, returnResultInStream: false, fileName)).reportLineId;
     }
 }

@@ -5,6 +5,7 @@ using Brinotro.Service.Report.Domain.Reports;
 using Brinotro.Service.Report.Domain.WorkspaceAPI;
 using Brinotro.Service.Report.Domain.Workspaces;
 using Brinotro.Core.Domain.Services;
+using Brinotro.Core.Domain.OData.Services;
 using Microsoft.Extensions.Logging;
 
 namespace Brinotro.Service.Report.Domain.Members;
@@ -69,8 +70,9 @@ public class MemberReportService : IMemberReportService
                     var (_, memoryStream) = await excelReportService.GenerateReportAsync(
                         memberList,
                         memberReportRequest.TemplateFile,
-                        format: ExportFileFormat.Pdf,
-                        keepWorksheetFormatOnConversion: true);
+                        exportFileFormat: ExportFileFormat.Pdf,
+                        isRunInBackground: false,
+                        returnResultInStream: true);
 
                     // Each page stream is tracked so the finally block disposes it.
                     streams.Add(memoryStream);

@@ -1,9 +1,7 @@
 namespace CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.GlycolRegenerationSystems
 {
 	using System;
-	using System.Data.Services.Common;
 	using System.ComponentModel.DataAnnotations;
-	using Microsoft.OData.Client.Design;
 	using Microsoft.OData.Client;
 	using CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports;
 	using CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.Uniformances;
