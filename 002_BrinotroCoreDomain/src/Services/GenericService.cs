@@ -16,9 +16,8 @@ namespace Brinotro.Core.Domain.Services;
 /// <summary>
 /// Saves entities through the unit of work. Around each save it runs, in this order: the entity's
 /// own validation (when it implements <see cref="IValidation"/>), every handler's OnCreate/OnUpdate/
-/// OnDelete, the change, the save, then the OnCreated/OnUpdated/OnDeleted hooks. One entity goes
-/// to the <see cref="IHandler{T}"/>s, a collection to the <see cref="ICollectionHandler{T}"/>s, so
-/// a handler registered as both sees each change once. A key with no stored row throws 404; a row
+/// OnDelete, the change, the save, then the OnCreated/OnUpdated/OnDeleted hooks of the
+/// <see cref="IHandler{T}"/>s, so a handler also registered as a collection handler sees each change once. A key with no stored row throws 404; a row
 /// changed by someone else since it was read throws 409.
 /// </summary>
 public class GenericService<T> : IGenericService<T> where T : class
@@ -107,61 +106,7 @@ public class GenericService<T> : IGenericService<T> where T : class
 		return entity;
 	}
 
-	public virtual async Task<ICollection<T>> InsertAsync(ICollection<T> entities)
-	{
-		foreach (var validation in entities.OfType<IValidation>())
-			await validation.ValidateCreateAsync(unitOfWork);
-		foreach (var handler in CollectionHandlers)
-			await handler.OnCreateAsync(entities);
-
-		foreach (var entity in entities)
-			Repository.Insert(entity);
-		await SaveAsync();
-
-		foreach (var handler in CollectionHandlers)
-			await handler.OnCreatedAsync(entities);
-		return entities;
-	}
-
-	public virtual async Task<ICollection<T>> UpdateAsync(ICollection<T> entities)
-	{
-		var entitiesInDb = new List<T>();
-		foreach (var entity in entities)
-		{
-			var entityInDb = await FindAsync(KeyProperty.GetValue(entity));
-			if (entity is IValidation validation)
-				await validation.ValidateUpdateAsync(unitOfWork, entityInDb);
-			entitiesInDb.Add(entityInDb);
-		}
-		foreach (var handler in CollectionHandlers)
-			await handler.OnUpdateAsync(entities, entitiesInDb);
-
-		foreach (var entity in entities)
-			Repository.Update(entity);
-		await SaveAsync();
-
-		foreach (var handler in CollectionHandlers)
-			await handler.OnUpdatedAsync(entities);
-		return entities;
-	}
-
-	public virtual async Task DeleteAsync(ICollection<T> entities)
-	{
-		foreach (var validation in entities.OfType<IValidation>())
-			await validation.ValidateDeleteAsync(unitOfWork);
-		foreach (var handler in CollectionHandlers)
-			await handler.OnDeleteAsync(entities);
-
-		Repository.Delete(entities);
-		await SaveAsync();
-
-		foreach (var handler in CollectionHandlers)
-			await handler.OnDeletedAsync(entities);
-	}
-
 	private IEnumerable<IHandler<T>> Handlers => handlerFactory.Handlers ?? Enumerable.Empty<IHandler<T>>();
-
-	private IEnumerable<ICollectionHandler<T>> CollectionHandlers => handlerFactory.CollectionHandlers ?? Enumerable.Empty<ICollectionHandler<T>>();
 
 	private async Task SaveAsync()
 	{
