@@ -2,20 +2,27 @@ using System.Net;
 using System.Net.Http.Json;
 using System.Text;
 using System.Text.Json.Nodes;
+using Brinotro.Service.EPRF.Domain.PurchaseRequisitionFormMaximoStatusCheckServices;
+using Brinotro.Service.EPRF.Domain.PurchaseRequisitionFormRequiredDateCheckServices;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using RabbitMQ.Client;
 
 namespace Brinotro.Service.EPRF.Tests;
 
 /// <summary>
-/// One short run of each EPRF job that needs no outside host, through the started service.
+/// One short run of each EPRF job through the started service; the User service and Maximo
+/// calls go to the stand-ins (stubs/StandIns), the Notification service is not running.
 /// </summary>
 public class EPRFJobTests : IClassFixture<EPRFFactory>
 {
     private readonly HttpClient client;
+    private readonly EPRFFactory factory;
 
     public EPRFJobTests(EPRFFactory factory)
     {
+        this.factory = factory;
         client = factory.CreateClient(new WebApplicationFactoryClientOptions { BaseAddress = new Uri("http://localhost/EPRF-api/") });
     }
 
@@ -182,5 +189,98 @@ public class EPRFJobTests : IClassFixture<EPRFFactory>
         var response = JsonNode.Parse(reply!.Body.Span)!;
         Assert.Equal(200, response["StatusCode"]!.GetValue<int>());
         Assert.Contains("Healthy", Encoding.UTF8.GetString(Convert.FromBase64String(response["Body"]!.GetValue<string>())));
+    }
+    [Fact]
+    public async Task GetApproversAndDelegation_lists_delegates_first_from_the_User_service()
+    {
+        // The service reads the first configuration row: this test's row is the only one.
+        foreach (var row in Rows(await SendAsync(HttpMethod.Get, "odata/DesignatedApproverConfiguration", null, HttpStatusCode.OK)))
+            await SendAsync(HttpMethod.Delete, $"odata/DesignatedApproverConfiguration({row!["Id"]})", null, HttpStatusCode.NoContent);
+        var created = await SendAsync(HttpMethod.Post, "odata/DesignatedApproverConfiguration", new JsonObject
+        {
+            ["OffshoreInstallationManagers"] = new JsonArray("oim@mail.example"),
+            ["OperationEngineers"] = new JsonArray("opseng@mail.example"),
+            ["OperationManagers"] = new JsonArray("opsmgr@mail.example"),
+        }, HttpStatusCode.Created);
+
+        var approvers = await SendAsync(HttpMethod.Get, "api/Approver/GetApproversAndDelegation", null, HttpStatusCode.OK);
+        await SendAsync(HttpMethod.Delete, $"odata/DesignatedApproverConfiguration({created["Id"]})", null, HttpStatusCode.NoContent);
+
+        string[] Names(string role) => approvers[role]!.AsArray().Select(x => $"{x!["name"]}/{x["email"]}/{x["departmentCode"]}").ToArray();
+        Assert.Equal(new[] { "Daniel Lee/oim.relief@mail.example/OPS", "Aminah Rahman/oim@mail.example/OPS" }, Names("offshoreInstallationManagers"));
+        Assert.Equal(new[] { "Grace Tan/opseng2@mail.example/OPS", "Farid Ismail/opseng@mail.example/OPS" }, Names("operationEngineers"));
+        Assert.Equal(new[] { "Hassan Omar/opsmgr@mail.example/OPS" }, Names("operationManagers"));
+    }
+
+    [Fact]
+    public async Task Maximo_returns_the_receipt_status_through_the_SOAP_client()
+    {
+        var status = await client.GetStringAsync("api/Maximo?PONum=PO-1001");
+
+        Assert.Equal("COMPLETE", JsonNode.Parse(status)!.GetValue<string>());
+    }
+
+    /// <summary>
+    /// Runs one pass of a hosted check built from the started host's services (the host itself has
+    /// them switched off) and waits until the form reaches the expected state.
+    /// </summary>
+    private async Task<JsonObject> RunCheckAsync<TService>(long id, Func<JsonObject, bool> done) where TService : BackgroundService
+    {
+        using var service = ActivatorUtilities.CreateInstance<TService>(factory.Services);
+        await service.StartAsync(CancellationToken.None);
+        JsonObject stored = null;
+        for (var attempt = 0; attempt < 40 && (stored == null || !done(stored)); attempt++)
+        {
+            await Task.Delay(250);
+            stored = await SendAsync(HttpMethod.Get, $"odata/PurchaseRequisitionForm({id})", null, HttpStatusCode.OK);
+        }
+        await service.StopAsync(CancellationToken.None);
+        await SendAsync(HttpMethod.Delete, $"odata/PurchaseRequisitionForm({id})", null, HttpStatusCode.NoContent);
+        return stored;
+    }
+
+    private async Task<long> CreateFocalPersonFormAsync(DateTimeOffset requiredDateTime, params string[] orderNumbers)
+    {
+        var form = NewForm(requiredDateTime);
+        form["Status"] = "Pending";
+        form["CurrentStep"] = "FocalPersonAssigned";
+        var items = form["PurchaseRequisitionFormDetail"]!["Items"]!.AsArray();
+        var template = items[0]!.ToJsonString();
+        items.Clear();
+        foreach (var orderNumber in orderNumbers)
+        {
+            var item = JsonNode.Parse(template)!;
+            item["MaximoPurchaseOrderNumber"] = orderNumber;
+            item["TargetDeliveryDateTime"] = DateTimeOffset.UtcNow.AddDays(10);
+            items.Add(item);
+        }
+        return (await SendAsync(HttpMethod.Post, "odata/PurchaseRequisitionForm", form, HttpStatusCode.Created))["Id"]!.GetValue<long>();
+    }
+
+    [Fact]
+    public async Task Maximo_status_check_stores_each_order_status_and_keeps_a_partly_received_form_pending()
+    {
+        var id = await CreateFocalPersonFormAsync(DateTimeOffset.UtcNow.AddDays(30), "PO-1001", "PO-1002");
+
+        var stored = await RunCheckAsync<PurchaseRequisitionFormMaximoStatusCheckService>(id,
+            x => x["PurchaseRequisitionFormDetail"]!["Items"]![0]!["MaximoPurchaseOrderStatus"] != null);
+
+        var items = stored["PurchaseRequisitionFormDetail"]!["Items"]!.AsArray();
+        Assert.Equal(new[] { "COMPLETE", "PARTIAL" }, items.Select(x => x!["MaximoPurchaseOrderStatus"]!.GetValue<string>()));
+        Assert.Equal("PendingForDelivery", stored["MaximoPurchaseOrderStatus"]!.GetValue<string>());
+        Assert.Equal("Pending", stored["Status"]!.GetValue<string>());
+    }
+
+    [Fact]
+    public async Task Required_date_check_flags_a_form_past_its_required_date()
+    {
+        // The items' target dates are still ahead: the form is flagged, nothing is sent.
+        var id = await CreateFocalPersonFormAsync(DateTimeOffset.UtcNow.AddDays(-1), "PO-1003");
+
+        var stored = await RunCheckAsync<PurchaseRequisitionFormRequiredDateCheckService>(id, x => x["IsExceedRequiredDate"]!.GetValue<bool>());
+
+        Assert.True(stored["IsExceedRequiredDate"]!.GetValue<bool>());
+        Assert.Null(stored["LastNotificationTime"]);
+        Assert.Equal("Pending", stored["Status"]!.GetValue<string>());
     }
 }

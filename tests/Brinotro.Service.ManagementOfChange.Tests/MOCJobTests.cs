@@ -2,7 +2,9 @@ using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using System.Text;
+using Brinotro.Service.ManagementOfChange.Domain.ManagementOfChangeWatchService;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
 using RabbitMQ.Client;
 
 namespace Brinotro.Service.ManagementOfChange.Tests;
@@ -14,9 +16,11 @@ namespace Brinotro.Service.ManagementOfChange.Tests;
 public class MOCJobTests : IClassFixture<MOCFactory>
 {
     private readonly HttpClient client;
+    private readonly MOCFactory factory;
 
     public MOCJobTests(MOCFactory factory)
     {
+        this.factory = factory;
         client = factory.CreateClient(new WebApplicationFactoryClientOptions { BaseAddress = new Uri("http://localhost/ManagementOfChange-api/") });
         client.DefaultRequestHeaders.Add("uniqueName", "tester@mail.example");
     }
@@ -184,5 +188,33 @@ public class MOCJobTests : IClassFixture<MOCFactory>
         var response = JsonNode.Parse(reply!.Body.Span)!;
         Assert.Equal(200, response["StatusCode"]!.GetValue<int>());
         Assert.Contains("Healthy", Encoding.UTF8.GetString(Convert.FromBase64String(response["Body"]!.GetValue<string>())));
+    }
+    [Fact]
+    public async Task Watch_service_counts_a_reminder_for_an_expired_open_record()
+    {
+        // Created by a user name with no mail address and no configured recipients: the reminder
+        // has nobody to mail (the Notification service is not running here), so only the count and
+        // time are recorded.
+        client.DefaultRequestHeaders.Remove("uniqueName");
+        client.DefaultRequestHeaders.Add("uniqueName", "watch.tester");
+        var created = await SendAsync(HttpMethod.Post, "odata/ManagementOfChangeRecord", new JsonObject
+        {
+            ["TitleOfChange"] = "Temporary bypass", ["ManagementOfChangeField"] = "HIP", ["RecordNumber"] = "MOC/HIP/YYYY/NNNNNNNNNNNNNN",
+            ["Identification"] = new JsonObject { ["ExpiryDate"] = DateTimeOffset.UtcNow.AddDays(-2) },
+        }, HttpStatusCode.Created);
+
+        // One pass of the watcher, built from the started host's services (the host has it off).
+        using var watcher = ActivatorUtilities.CreateInstance<ManagementOfChangeWatchService>(factory.Services);
+        await watcher.StartAsync(CancellationToken.None);
+        JsonObject stored = null;
+        for (var attempt = 0; attempt < 40 && stored?["LastReminderNotificationSentAt"] == null; attempt++)
+        {
+            await Task.Delay(250);
+            stored = await SendAsync(HttpMethod.Get, $"odata/ManagementOfChangeRecord({created["Id"]})", null, HttpStatusCode.OK);
+        }
+        await watcher.StopAsync(CancellationToken.None);
+
+        Assert.Equal("FirstReminder", stored!["ManagementOfReminderCount"]!.GetValue<string>());
+        Assert.True(DateTimeOffset.UtcNow - stored["LastReminderNotificationSentAt"]!.GetValue<DateTimeOffset>() < TimeSpan.FromMinutes(1));
     }
 }
