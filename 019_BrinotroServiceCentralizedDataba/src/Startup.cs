@@ -714,7 +714,6 @@ public class Startup
             .AddUserIdentity()
             .AddHttpContextAccessor()
             .AddHostedService<DataExtractorSubscriberBackgroundService>()
-            .AddHostedService<DailyHIPFiscalMeteringReportsNotificationBackgroundService>()
             .AddRPCServer(rpcServerConfigurations => rpcServerConfigurations.WithQueueName("centralizeddatabasesystem-api"))
             .AddSingleton<IUniformanceAPIClient, UniformanceCurlExeAPIClient>()
             .AddSingleton<UniformanceCurlExeAPIClient>()
@@ -760,6 +759,7 @@ public class Startup
         if (backgroundServiceConfigurations?.IsDisabled != true)
         {
             services.AddHostedService<CDSLoginReminderService>();
+            services.AddHostedService<DailyHIPFiscalMeteringReportsNotificationBackgroundService>();
         }
         if (condensateEscapeConfigurations?.IsDisabled != true)
         {

@@ -10,7 +10,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Tests;
 /// </summary>
 public class CondensateMeteringTicketTests
 {
-    private readonly DailyHIPFiscalMeteringReportService _service = new(null, null);
+    private readonly DailyHIPFiscalMeteringReportService _service = new(null, null, null);
 
     [Fact]
     public void Ticket_takes_the_escaped_mass_and_volume_off_the_station_totals_and_zeroising_restores_them()

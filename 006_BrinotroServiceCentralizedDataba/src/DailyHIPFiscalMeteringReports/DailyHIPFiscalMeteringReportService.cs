@@ -1,3 +1,4 @@
+using Brinotro.Core.Domain.Identities;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Approvals;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.CondensateEscapes;
 using Microsoft.EntityFrameworkCore;
@@ -17,11 +18,13 @@ public class DailyHIPFiscalMeteringReportService : IDailyHIPFiscalMeteringReport
 
     private readonly IGenericService<DailyHIPFiscalMeteringReport> _dailyHIPFiscalMeteringReportService;
     private readonly ILogger<DailyHIPFiscalMeteringReportService> _logger;
+    private readonly IUserIdentity _userIdentity;
 
-    public DailyHIPFiscalMeteringReportService(IGenericService<DailyHIPFiscalMeteringReport> dailyHIPFiscalMeteringReportService, ILogger<DailyHIPFiscalMeteringReportService> logger)
+    public DailyHIPFiscalMeteringReportService(IGenericService<DailyHIPFiscalMeteringReport> dailyHIPFiscalMeteringReportService, ILogger<DailyHIPFiscalMeteringReportService> logger, IUserIdentity userIdentity)
     {
         _dailyHIPFiscalMeteringReportService = dailyHIPFiscalMeteringReportService;
         _logger = logger;
+        _userIdentity = userIdentity;
     }
 
     public async Task RevertDataToOriginalValueAsync(DateTime reportDate, DailyHIPFiscalMeteringReportSection section, CancellationToken cancellationToken = default)
@@ -84,6 +87,8 @@ public class DailyHIPFiscalMeteringReportService : IDailyHIPFiscalMeteringReport
 
     /// <summary>
     /// Each key names a workspace file id of the report's Evaluation (e.g. HIPGasMeteringReportWorkspaceFileId).
+    /// The update runs under this method's name as the identity, which the report handler lets
+    /// write file ids in place without a new revision.
     /// </summary>
     public async Task UpdateReportFileIdAsync(long id, ICollection<KeyValuePair<string, Guid>> reportFileIds, CancellationToken cancellationToken = default)
     {
@@ -100,6 +105,7 @@ public class DailyHIPFiscalMeteringReportService : IDailyHIPFiscalMeteringReport
             }
         }
 
+        _userIdentity.UniqueName = nameof(UpdateReportFileIdAsync);
         await _dailyHIPFiscalMeteringReportService.UpdateAsync(report, report.Id);
     }
 

@@ -50,8 +50,11 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscri
                     using var scope = _serviceProvider.CreateScope();
                     // One processor throwing retries all of them, so processors must tolerate
                     // running the same report again.
-                    return (await Task.WhenAll(scope.ServiceProvider.GetRequiredService<IEnumerable<IProcessExtractedDataService<T>>>()
-                        .Select(async x => await ExecuteAsync(x, model)))).All(x => x);
+                    // They share this scope's DbContext, so they run one after another.
+                    var results = new List<bool>();
+                    foreach (var processExtractedDataService in scope.ServiceProvider.GetRequiredService<IEnumerable<IProcessExtractedDataService<T>>>())
+                        results.Add(await ExecuteAsync(processExtractedDataService, model));
+                    return results.All(x => x);
                 });
         }
 

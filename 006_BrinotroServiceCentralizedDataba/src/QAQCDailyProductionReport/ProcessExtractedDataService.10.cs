@@ -73,7 +73,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.QAQCDailyProductionR
         }
 
         /// <summary>
-        /// Same split as CalculateAllocRate, but reads LWP well heads matched by LWPWellHeadName.
+        /// Same split as GetTotalHIPUpTimeAsync, but reads LWP well heads matched by LWPWellHeadName.
         /// </summary>
         private async Task<decimal> GetTotalLWPUpTimeAsync(
             DateTimeOffset date,

@@ -1,0 +1,135 @@
+using System.Net;
+using System.Net.Http.Json;
+using System.Text.Json;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace Brinotro.Service.CentralizedDatabaseSystem.Tests;
+
+/// <summary>
+/// The historian and Prosper jobs, run through the started service against the stand-ins
+/// (stubs/StandIns: historian on 5103 with readings of 2024-10-10, Prosper model on 5104).
+/// </summary>
+public class HistorianAndProsperJobTests : IClassFixture<CDSFactory>
+{
+    private const string Base = "/CentralizedDatabaseSystem-api/";
+    private readonly CDSFactory _factory;
+
+    public HistorianAndProsperJobTests(CDSFactory factory)
+    {
+        _factory = factory;
+    }
+
+    /// <summary>
+    /// UniformanceController Post5 reads one reduced value through UniformanceCurlExeAPIClient:
+    /// 00:00 to 01:00 is asked as 00:00 to 00:59, so the four quarter-hour readings are averaged.
+    /// </summary>
+    [Fact]
+    public async Task Uniformance_controller_reads_the_historian_average()
+    {
+        var client = _factory.CreateClient();
+
+        var response = await client.PostAsync(Base + "api/Uniformance/Post5?tagName=GI0192H&startDate=2024-10-10T00:00:00&endDate=2024-10-10T01:00:00&reductionData=Average&isRawData=false",
+            JsonContent.Create(Array.Empty<object>()));
+
+        var body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, body);
+        var reading = JsonDocument.Parse(body).RootElement[0];
+        Assert.Equal("GI0192H", reading.GetProperty("tagName").GetString());
+        Assert.Equal((45.0m + 45.62m + 46.24m + 46.83m) / 4, reading.GetProperty("value")[0].GetDecimal());
+    }
+
+    /// <summary>
+    /// A saved well-head reading gets the historian results of its [Uniformance] fields
+    /// (UniformanceValidationHandler), its well production calculation takes the historian choke
+    /// (DailyHIPWellHeadParameterHandler), and DataPatch re-reads the day (204).
+    /// </summary>
+    [Fact]
+    public async Task Well_head_reading_is_validated_against_the_historian_and_rolls_up_into_the_well_calculation()
+    {
+        await _factory.Services.CreateScope().ServiceProvider.GetRequiredService<IMigrationManager>().MigrateAsync();
+        var client = _factory.CreateClient();
+        // Local day 2024-10-11 (UTC+8) is 2024-10-10 on the historian's UTC clock; the
+        // calculation files under the PE report of the local month.
+        const string date = "2024-10-10T16:00:00Z";
+        const string month = "2024-09-30T16:00:00Z";
+        if ((await GetValuesAsync(client, $"odata/PEReport?$filter=Date eq {month}")).GetArrayLength() == 0)
+        {
+            var peReport = await client.PostAsync(Base + "odata/PEReport", JsonContent.Create(new { Date = month, Status = "Pending", LastUpdatedDateTime = month }));
+            Assert.Equal(HttpStatusCode.Created, peReport.StatusCode);
+        }
+        foreach (var old in (await GetValuesAsync(client, $"odata/DailyHIPWellHeadParameter?$filter=HIPWellHeadName eq 'HL-2' and Date eq {date}")).EnumerateArray())
+        {
+            await client.DeleteAsync(Base + $"odata/DailyHIPWellHeadParameter({old.GetProperty("Id").GetInt64()})");
+        }
+
+        var created = await client.PostAsync(Base + "odata/DailyHIPWellHeadParameter", JsonContent.Create(new { HIPWellHeadName = "HL-2", Date = date, Status = "Open", ChokePercentage = 30m, THP = 100m }));
+        var body = await created.Content.ReadAsStringAsync();
+        Assert.Equal(HttpStatusCode.Created, created.StatusCode);
+        var id = JsonDocument.Parse(body).RootElement.GetProperty("Id").GetInt64();
+
+        var choke = JsonDocument.Parse(await client.GetStringAsync(Base + $"odata/DailyHIPWellHeadParameter({id})")).RootElement
+            .GetProperty("UniformanceResults").EnumerateArray().Single(x => x.GetProperty("PropertyName").GetString() == "ChokePercentage");
+        Assert.Equal("GI0282H", choke.GetProperty("PITagNameUsed").GetString());
+        var historianChoke = choke.GetProperty("UniformanceValue").GetDecimal();
+        var calculation = (await GetValuesAsync(client, $"odata/WellProductionCalculation?$filter=WellName eq 'HL-2' and Date eq {date}"))[0];
+        Assert.Equal(Math.Round(historianChoke, 2), calculation.GetProperty("ChokePercentage").GetDecimal());
+        Assert.Equal(month, calculation.GetProperty("Month").GetString());
+
+        var patch = await client.PostAsync(Base + $"api/DataPatch?startDate={date}&endDate={date}", null);
+        Assert.Equal(HttpStatusCode.NoContent, patch.StatusCode);
+        Assert.Equal(HttpStatusCode.NoContent, (await client.DeleteAsync(Base + $"odata/DailyHIPWellHeadParameter({id})")).StatusCode);
+    }
+
+    /// <summary>
+    /// A raw well test (its daily well test made by DailyRawWellTestHandler) is matched by the
+    /// Prosper model into a WellTestValidation, accepted for allocation into an
+    /// AcceptedWellTestValidation, and UpdateGasData stores the model's reservoir pressure there:
+    /// sqrt((THP + 0.1 GD)² + GR / 5e-6) = sqrt(90² + 2 000 000) for THP 80, GD 100, GR 10.
+    /// </summary>
+    [Fact]
+    public async Task Prosper_matches_a_well_test_and_updates_the_accepted_reservoir_pressure()
+    {
+        var client = _factory.CreateClient();
+        var testName = Guid.NewGuid().ToString("N");
+        var raw = await client.PostAsync(Base + "odata/DailyRawWellTest", JsonContent.Create(new
+        {
+            WellName = "HL-2", WellTestName = testName, Date = "2024-10-10", TestStartDate = "2024-10-10", TestEndDate = "2024-10-10",
+            TestStartTime = "PT8H", TestEndTime = "PT12H", WHP = 80m, WHT = 60m, GasTestRate = 10m, CondyTestRate = 0.2m, ProduceWater = 0.1m,
+            Choke = 40m, RawWellTestType = "NonMPFM", Status = "Completed"
+        }));
+        var rawBody = await raw.Content.ReadAsStringAsync();
+        Assert.Equal(HttpStatusCode.Created, raw.StatusCode);
+        var rawTest = JsonDocument.Parse(rawBody).RootElement;
+        var dailyWellTestId = rawTest.GetProperty("DailyWellTestId").GetInt64();
+        var wellTest = new
+        {
+            Id = rawTest.GetProperty("Id").GetInt64(), DailyWellTestId = dailyWellTestId, WellName = "HL-2", WellTestName = testName,
+            Date = "2024-10-10T00:00:00", TestStartDate = "2024-10-10T00:00:00", TestStartTime = "08:00:00", TestEndTime = "12:00:00",
+            WHP = 80m, WHT = 60m, GasTestRate = 10m, Choke = 40m
+        };
+
+        var match = await client.PostAsync(Base + "api/ProsperData/MatchGasData", JsonContent.Create(wellTest));
+        Assert.True(match.IsSuccessStatusCode, await match.Content.ReadAsStringAsync());
+        var validation = (await GetValuesAsync(client, $"odata/WellTestValidation?$filter=DailyWellTestId eq {dailyWellTestId}"))[0];
+        Assert.Equal(100m, validation.GetProperty("GaugeDepth").GetDecimal());
+        var validationId = validation.GetProperty("Id").GetInt64();
+
+        var accept = await client.PostAsync(Base + "api/WellTestValidationData/UpdateWellTestValidationData?action=AcceptForAllocation", JsonContent.Create(new[] { validationId }));
+        Assert.True(await accept.Content.ReadFromJsonAsync<bool>());
+        var accepted = (await GetValuesAsync(client, $"odata/AcceptedWellTestValidation?$filter=WellTestValidationId eq {validationId}"))[0];
+        Assert.Equal("AcceptedForAllocation", accepted.GetProperty("Status").GetString());
+        var acceptedId = accepted.GetProperty("Id").GetInt64();
+        var update = await client.PostAsync(Base + $"api/ProsperData/UpdateGasData?id={acceptedId}", JsonContent.Create(wellTest));
+        Assert.True(update.IsSuccessStatusCode, await update.Content.ReadAsStringAsync());
+
+        accepted = JsonDocument.Parse(await client.GetStringAsync(Base + $"odata/AcceptedWellTestValidation({acceptedId})")).RootElement;
+        Assert.Equal(Math.Sqrt(90 * 90 + 10 / 5e-6), accepted.GetProperty("ResPress").GetDouble(), 3);
+    }
+
+    private static async Task<JsonElement> GetValuesAsync(HttpClient client, string url)
+    {
+        var body = await client.GetStringAsync(Base + url);
+        return JsonDocument.Parse(body).RootElement.GetProperty("value");
+    }
+}
