@@ -7,6 +7,8 @@ using Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscriber;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.FPSOHelangDailyReport;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.GlycolRegenerationSystems;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.HealthSafetyEnvironments;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.MajorEquipmentStatuses;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.PEMonthlyReport;
@@ -14,8 +16,11 @@ using Brinotro.Service.CentralizedDatabaseSystem.Domain.PEReports;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.RawWellTestReport;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.SalesD;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.SandDisposalDesanders;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.SOSDailyOperationReport;
 using DailyGasMetering = Brinotro.Service.CentralizedDatabaseSystem.Domain.SalesD.DailyGasMetering;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.UnitOfWorks;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Utilities;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation;
 using Microsoft.EntityFrameworkCore;
@@ -56,6 +61,29 @@ public class ExtractedReportTests : IClassFixture<CDSFactory>
         var dpor = (await GetAsync<DailyProductionOperationsReport>(x => x.Date == day)).Single();
         Assert.Equal(1250.5m, dpor.Crude_LMT_DailyActual);
         Assert.Equal(3.1m, dpor.Gas_LMT_MoistureContent);
+    }
+
+    /// <summary>
+    /// SOS daily operation report (the stand-in's sample, dated into this run's year): every section is
+    /// written, among them the twelve utility rows of the day and both glycol trains; the desander row
+    /// takes its name from the day before.
+    /// </summary>
+    [Fact]
+    public async Task SOS_daily_operation_report_fills_every_section_including_utilities()
+    {
+        var day = LocalDay(7);
+        using (var scope = _factory.Services.CreateScope())
+            await scope.ServiceProvider.GetRequiredService<IGenericService<DailySandDisposalDesander>>()
+                .InsertAsync(new DailySandDisposalDesander { Date = LocalDay(6), SandDisposalDesanderName = "Desander D-2400", Status = "Online" });
+        var report = System.Text.Json.JsonSerializer.Deserialize<SOSDailyOperationReport>(await File.ReadAllTextAsync(SamplePath("SOSDailyOperationReport.json")));
+        report.SOSDailyOperationReportDetails.Single().MessageIdentifier = $"7 Mar {_year}";
+
+        Assert.True(await ProcessAsync(report));
+
+        Assert.Equal(12, (await GetAsync<DailyUtility>(x => x.Date == day)).Count);
+        Assert.Equal(2, (await GetAsync<DailyGlycolTrain>(x => x.Date == day)).Count);
+        Assert.Equal("Desander D-2400", (await GetAsync<DailySandDisposalDesander>(x => x.Date == day)).Single().SandDisposalDesanderName);
+        Assert.Single(await GetAsync<DailyHealthSafetyEnvironment>(x => x.Date == day));
     }
 
     /// <summary>
@@ -229,6 +257,10 @@ public class ExtractedReportTests : IClassFixture<CDSFactory>
         unitOfWork.GetGenericRepository<T>().Insert(entity);
         await unitOfWork.SaveAsync();
     }
+
+    /// <summary>A sample report of the document-extractor stand-in (stubs/DocumentExtractor/samples).</summary>
+    private static string SamplePath(string name, [System.Runtime.CompilerServices.CallerFilePath] string source = "") =>
+        Path.Combine(Path.GetDirectoryName(source), "..", "..", "stubs", "DocumentExtractor", "samples", name);
 
     /// <summary>Local midnight of the given March day, as the processors store it (UTC+8).</summary>
     private DateTimeOffset LocalDay(int day) => new DateTimeOffset(_year, 3, day, 0, 0, 0, TimeSpan.Zero).AddHours(-8);

@@ -13,7 +13,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Utilities;
 /// At most one entry may exist per utility and date; a second insert for the same pair fails.
 /// </summary>
 [Index(nameof(UtilityName), nameof(Date), IsUnique = true)]
-[Index(nameof(Date))]
+[Index(nameof(Date), IsUnique = false)]
 public abstract class DailyUtilityBase : IValidation, IPosgresEntitiy
 {
     [Key]
