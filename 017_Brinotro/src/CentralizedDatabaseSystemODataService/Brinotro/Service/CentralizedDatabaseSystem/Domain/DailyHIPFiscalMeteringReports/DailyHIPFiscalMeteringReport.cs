@@ -17,7 +17,7 @@ namespace CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedData
         public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyHIPFiscalMeteringReports.DailyHIPFiscalMeteringReportStatus Status { get; set; }
         public bool IsLatest { get; set; }
         public long xmin { get; set; }
-        public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.SalesD.DailyGasMetering DailyGasMetering { get; set; }
+        public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyGasMeteringReport.DailyGasMetering DailyGasMetering { get; set; }
         public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyGasMeteringReport.MassComponentDataSection DailyMassComponentData { get; set; }
         public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyOilMeteringReport.DailyOilMetering DailyOilMetering { get; set; }
         public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyGasChromatographyAnalysisReport.DailyGasChromatographyAnalysis DailyGasChromatographyAnalysis { get; set; }

@@ -11,7 +11,7 @@ namespace CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedData
         public global::System.Guid? DailyOilMeteringReportWorkspaceFileId { get; set; }
         public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyOilMeteringReport.OilMeteringTotal CumulativeTotal { get; set; }
         public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyOilMeteringReport.OilMeteringTotal DailyTotal { get; set; }
-        public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyGasMeteringReport.CurrentProcessData CurrentProcessData { get; set; }
-        public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyGasMeteringReport.FlowWeightedDataSection FlowWeightedData { get; set; }
+        public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyOilMeteringReport.CurrentProcessData CurrentProcessData { get; set; }
+        public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyOilMeteringReport.FlowWeightedDataSection FlowWeightedData { get; set; }
     }
 }
