@@ -38,7 +38,7 @@ public class CDSJobTests : IClassFixture<CDSFactory>
         await _factory.Services.CreateScope().ServiceProvider.GetRequiredService<IMigrationManager>().MigrateAsync();
         var client = _factory.CreateClient();
         // A month of its own (local time is UTC+8, so 16:00 UTC is the next local day).
-        var year = 2100 + Random.Shared.Next(0, 800);
+        var year = CDSFactory.NewYear();
         var day1 = new DateTimeOffset(year, 3, 1, 16, 0, 0, TimeSpan.Zero);
         var day2 = day1.AddDays(1);
 

@@ -37,7 +37,7 @@ public class ExtractedReportTests : IClassFixture<CDSFactory>
 {
     private readonly CDSFactory _factory;
     // A year of its own per run (local time is UTC+8).
-    private readonly int _year = Random.Shared.Next(2100, 9900);
+    private readonly int _year = CDSFactory.NewYear();
 
     public ExtractedReportTests(CDSFactory factory)
     {

@@ -40,7 +40,7 @@ public class FiscalMeteringAndBackgroundJobTests : IClassFixture<CDSFactory>
     {
         await MigrateAsync();
         var client = _factory.CreateClient();
-        var date = new DateTime(2100 + Random.Shared.Next(0, 800), 1, 1).AddDays(Random.Shared.Next(0, 365)).ToString("yyyy-MM-dd");
+        var date = new DateTime(CDSFactory.NewYear(), 1, 1).AddDays(Random.Shared.Next(0, 365)).ToString("yyyy-MM-dd");
         using var create = new HttpRequestMessage(HttpMethod.Post, Base + "odata/DailyHIPFiscalMeteringReport")
         {
             Content = JsonContent.Create(new
@@ -154,7 +154,7 @@ public class FiscalMeteringAndBackgroundJobTests : IClassFixture<CDSFactory>
     {
         await MigrateAsync();
         var client = _factory.CreateClient();
-        var date = new DateTimeOffset(2100 + Random.Shared.Next(0, 800), 5, 1, 16, 0, 0, TimeSpan.Zero).AddDays(Random.Shared.Next(0, 20));
+        var date = new DateTimeOffset(CDSFactory.NewYear(), 5, 1, 16, 0, 0, TimeSpan.Zero).AddDays(Random.Shared.Next(0, 20));
         var received = new TaskCompletionSource<DailyHIPProduction>(TaskCreationOptions.RunContinuationsAsynchronously);
         var queue = _factory.Services.GetRequiredService<IMessageQueueClient<DailyHIPProduction>>();
         await queue.SubscribeExclusiveAsync("cds-tests-" + Guid.NewGuid().ToString("N"), (message, _, _) =>

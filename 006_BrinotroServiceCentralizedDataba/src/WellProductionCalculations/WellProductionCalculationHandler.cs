@@ -66,6 +66,8 @@ public class WellProductionCalculationHandler : HandlerBase<WellProductionCalcul
         var futureData = await _unitOfWork.GetGenericRepository<WellProductionCalculation>().Get()
             .Where(x => x.WellName == entity.WellName)
             .Where(x => x.Date >= entity.Date)
+            // The saved row comes first, so it has its zone container before it is copied.
+            .OrderBy(x => x.Date)
             .ToListAsync();
         if (futureData is not null && futureData.Any())
         {
