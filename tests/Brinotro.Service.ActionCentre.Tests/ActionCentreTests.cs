@@ -21,7 +21,24 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
 {
     private readonly WebApplicationFactory<Program> factory;
 
-    public ActionCentreTests(WebApplicationFactory<Program> factory) => this.factory = factory;
+    public ActionCentreTests(WebApplicationFactory<Program> factory)
+    {
+        this.factory = factory;
+        // The start-up migration creates the database in the background; wait for its table.
+        for (var attempt = 0; attempt < 240; attempt++)
+        {
+            try
+            {
+                using var scope = factory.Services.CreateScope();
+                scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories.Any();
+                return;
+            }
+            catch (Npgsql.PostgresException)
+            {
+                Thread.Sleep(500);
+            }
+        }
+    }
 
     [Fact]
     public async Task FormUpdatedMessage_OnTheExchange_BecomesStatusHistoryRows()

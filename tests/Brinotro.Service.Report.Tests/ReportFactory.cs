@@ -8,6 +8,9 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using PdfSharp.Pdf;
 
+// One Report host at a time: each creates the schema of the same database at start.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Brinotro.Service.Report.Tests;
 
 /// <summary>
