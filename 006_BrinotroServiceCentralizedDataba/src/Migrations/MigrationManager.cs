@@ -173,7 +173,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
 				}
 				catch (DbUpdateConcurrencyException ex)
 				{
-					// The finally block still calls SaveAsync on the same stale entity.
+					// The stale receipt is left as stored, so the SaveAsync in finally writes nothing.
+					foreach (var entry in migrationUnitOfWork.GetEntityEntries())
+						entry.State = EntityState.Unchanged;
 					logger.LogInformation(ex, "Migration is already processed by other instance.");
 
 					return;
