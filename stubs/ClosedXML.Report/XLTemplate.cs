@@ -2,7 +2,8 @@
 // workbook template as 017's ExcelReportService calls it. A cell's {{Name}} / {{Name.Prop}} is replaced
 // by the variable's value (typed when the expression is the whole cell). A named range whose name is a
 // collection variable is a vertical table: its leftmost column and bottom row are service cells, the
-// rows above the bottom row are repeated once per item, and {{item.Prop}}, {{index}} and {{items}}
+// rows above the bottom row are repeated once per item (whole worksheet rows are inserted, so the
+// ranges below keep lining up whatever their columns), and {{item.Prop}}, {{index}} and {{items}}
 // refer to the current item, its 0-based position and the whole list. Afterwards the service column is
 // cleared and the service row is deleted when empty. A cell text starting with "&=" becomes a formula.
 using System.Collections;
@@ -87,11 +88,11 @@ namespace ClosedXML.Report
 
             if (items.Count == 0)
             {
-                block.Delete(XLShiftDeletedCells.ShiftCellsUp);
+                worksheet.Rows(firstRow, firstRow + height - 1).Delete();
             }
             else if (items.Count > 1)
             {
-                block.LastRow().InsertRowsBelow(height * (items.Count - 1));
+                worksheet.Row(firstRow + height - 1).InsertRowsBelow(height * (items.Count - 1));
                 for (int i = 1; i < items.Count; i++)
                 {
                     worksheet.Cell(firstRow + i * height, firstColumn).CopyFrom(block);
@@ -121,7 +122,7 @@ namespace ClosedXML.Report
                 serviceRow.FirstCell().Clear(XLClearOptions.Contents);
                 if (serviceRow.IsEmpty())
                 {
-                    serviceRow.Delete(XLShiftDeletedCells.ShiftCellsUp);
+                    worksheet.Row(firstRow + tableRows).Delete();
                 }
             }
         }

@@ -1,8 +1,8 @@
 // Stand-in for the workspace file service, http://localhost:5102, as the Report service's
 // WorkspaceAPIClient calls it: POST api/WorkspaceFile?workspace= (multipart "file") stores an upload,
-// GET api/WorkspaceFile?workspaceName=&fileName= gives a file's id, GET api/WorkspaceFile/{id} its content.
-// Files are kept on disk under data/Workspace/<workspace>/; each upload gets its own sub-folder, and a
-// file's id is derived from its path inside data/Workspace.
+// GET api/WorkspaceFile?workspaceName=&fileName= gives a file's id (404 for an empty or unknown name),
+// GET api/WorkspaceFile/{id} its content. Files are kept on disk under data/Workspace/<workspace>/; each
+// upload gets its own sub-folder, and a file's id is derived from its path inside data/Workspace.
 using System.Security.Cryptography;
 using System.Text;
 
@@ -30,7 +30,7 @@ public static class WorkspaceFileService
         app.MapGet("api/WorkspaceFile", (string workspaceName, string fileName) =>
         {
             var folder = Path.Combine(root, Path.GetFileName(workspaceName));
-            var path = Directory.Exists(folder)
+            var path = Directory.Exists(folder) && !string.IsNullOrEmpty(Path.GetFileName(fileName))
                 ? Directory.EnumerateFiles(folder, Path.GetFileName(fileName), SearchOption.AllDirectories).OrderByDescending(File.GetLastWriteTimeUtc).FirstOrDefault()
                 : null;
             return path == null ? Results.NotFound() : Results.Json(IdOf(root, path));

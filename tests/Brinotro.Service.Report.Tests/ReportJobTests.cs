@@ -95,6 +95,23 @@ public class ReportJobTests : IClassFixture<ReportFactory>
     }
 
     [Fact]
+    public async Task MonthlyHIPMeteringReport_fills_the_Layang_table_below_a_single_condensate_row()
+    {
+        JsonObject Row(double mass) => new() { ["Date"] = "2024-03-01T00:00:00+00:00", ["Status"] = "Approved", ["Mass_Tonnes"] = mass };
+        var body = new JsonObject { ["Date"] = "2024-03-01T00:00:00+00:00", ["HelangGasRaws"] = new JsonArray(Row(101.5)), ["HelangCondensateRaws"] = new JsonArray(Row(12.25)), ["LayangGasRaws"] = new JsonArray(Row(55.5)) };
+        var referenceId = (await SendAsync(HttpMethod.Post, "api/DailyHIPFiscalMeteringReport/ExportMonthlyHIPMeteringReport", body, HttpStatusCode.OK))!.GetValue<Guid>();
+
+        var receipt = await WaitForReceiptAsync(referenceId);
+
+        Assert.Equal("Completed", receipt["Status"]!.GetValue<string>());
+        using var workbook = new XLWorkbook(new MemoryStream(factory.Workspace.Uploads[receipt["FileId"]!.GetValue<Guid>()]));
+        var sheet = workbook.Worksheet("Monthly");
+        Assert.Equal(12.25, sheet.Cell("D10").GetValue<double>());
+        Assert.Equal(55.5, sheet.Cell("D14").GetValue<double>());
+        Assert.DoesNotContain(sheet.CellsUsed(), cell => cell.GetString().Contains("{{"));
+    }
+
+    [Fact]
     public async Task MemberListReport_merges_one_pdf_page_per_page_of_members()
     {
         var members = new JsonArray(Enumerable.Range(1, 65).Select(i => (JsonNode)$"Member {i}").ToArray());
