@@ -1,4 +1,6 @@
 using ApproversAndDelegationResponse = Brinotro.Core.Clients.EPRFAPI.ApproversAndDelegationResponse;
+using ApprovalStatus = EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.ApprovalStatus;
+using Brinotro.Core.Domain.MessageQueues;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.ActionCentre.Domain.DbContexts;
 using Brinotro.Service.ActionCentre.Domain.Extensions;
@@ -7,6 +9,7 @@ using Brinotro.Service.ActionCentre.Domain.Services;
 using Brinotro.Service.ActionCentre.Domain.StatusHistories;
 using EPRFODataService.Brinotro.Service.EPRF.Domain.Endorsements;
 using EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms;
+using ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
@@ -79,6 +82,55 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
             Assert.Equal(nameof(PurchaseRequisitionFormStep.EndorsementPendingForApproval), row.CurrentStep);
             Assert.Equal(nameof(ApprovalStatus.OIMApproved), row.Status);
             Assert.Equal("oim@example.com", row.StatusBy);
+        }
+        finally
+        {
+            using var scope = factory.Services.CreateScope();
+            await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
+                .Where(x => x.RecordId == recordId).ExecuteDeleteAsync();
+        }
+    }
+
+    [Fact]
+    public async Task ChangeRecordPublishedAgain_AddsARowOnlyWhenItsStatusChanges()
+    {
+        var recordId = Random.Shared.NextInt64(3_000_000_000, 4_000_000_000);
+        var record = new ManagementOfChangeRecord
+        {
+            Id = recordId,
+            TitleOfChange = "Temporary bypass of PSV-101",
+            RecordNumber = $"MOC-HIP-{recordId}",
+            CreatedBy = "originator@example.com",
+            CreatedDateTime = DateTimeOffset.UtcNow,
+            ManagementOfChangeStatus = ManagementOfChangeStatus.Draft
+        };
+        var client = factory.Services.GetRequiredService<IMessageQueueClient<object>>();
+        async Task<List<StatusHistory>> PublishAndRead()
+        {
+            await client.PublishAsync(record, "ManagementOfChange", nameof(ManagementOfChangeRecord));
+            await Task.Delay(TimeSpan.FromSeconds(2));
+            using var scope = factory.Services.CreateScope();
+            return await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
+                .Where(x => x.RecordId == recordId).OrderBy(x => x.Id).ToListAsync();
+        }
+
+        try
+        {
+            List<StatusHistory> rows = new();
+            foreach (var status in new[] { ManagementOfChangeStatus.Draft, ManagementOfChangeStatus.New })
+            {
+                record.ManagementOfChangeStatus = status;
+                // The queue exists once the host has subscribed; publish again until the status is stored.
+                for (var attempt = 0; attempt < 15 && !rows.Any(x => x.Status == status.ToString()); attempt++)
+                {
+                    rows = await PublishAndRead();
+                }
+                // Saved again unchanged: no new row.
+                rows = await PublishAndRead();
+            }
+
+            Assert.Equal(new[] { "Draft", "New" }, rows.Select(x => x.Status));
+            Assert.All(rows, x => Assert.Equal("ManagementOfChange", x.Type));
         }
         finally
         {

@@ -117,6 +117,9 @@ public class ObjectUpdateSubscriptionService(
         try
         {
             long recordId;
+            // The rows are stored under the ActionCentreType name, which differs from the routing
+            // key for the MOC and OI records.
+            var type = routingKey;
             switch (routingKey)
             {
                 case nameof(CombinedDailyReport):
@@ -127,11 +130,13 @@ public class ObjectUpdateSubscriptionService(
                 case nameof(ManagementOfChangeRecord):
                     var moc = (ManagementOfChangeRecord)obj;
                     recordId = moc.Id;
+                    type = ActionCentreType.ManagementOfChange.ToString();
                     logger.LogDebug("Extracted recordId {RecordId} from ManagementOfChangeRecord", recordId);
                     break;
                 case nameof(OperationInstructionRecord):
                     var oi = (OperationInstructionRecord)obj;
                     recordId = oi.Id;
+                    type = ActionCentreType.OperationInstruction.ToString();
                     logger.LogDebug("Extracted recordId {RecordId} from OperationInstructionRecord", recordId);
                     break;
                 case nameof(PurchaseRequisitionForm):
@@ -144,13 +149,15 @@ public class ObjectUpdateSubscriptionService(
                     return;
             }
 
-            logger.LogDebug("Querying existing history for recordId {RecordId} and type {Type}", recordId, routingKey);
-            // The row with the latest Date is the baseline for change detection. Date holds only a
-            // calendar day, so rows written on the same day tie, and which one is returned is not
-            // fixed by this ordering.
+            logger.LogDebug("Querying existing history for recordId {RecordId} and type {Type}", recordId, type);
+            // The latest row is the baseline for change detection. Date holds only a calendar
+            // day, so rows of the same day are ordered by StatusDateTime, and rows sharing that
+            // too by Id, the last written first.
             var existingHistory = await statusHistoryService.Get()
-                .Where(x => x.RecordId == recordId && x.Type == routingKey)
+                .Where(x => x.RecordId == recordId && x.Type == type)
                 .OrderByDescending(x => x.Date)
+                .ThenByDescending(x => x.StatusDateTime)
+                .ThenByDescending(x => x.Id)
                 .FirstOrDefaultAsync();
 
             // With no history for this record, the full history is rebuilt from the document.
