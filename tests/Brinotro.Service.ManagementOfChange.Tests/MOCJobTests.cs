@@ -98,6 +98,37 @@ public class MOCJobTests : IClassFixture<MOCFactory>
     }
 
     [Fact]
+    public async Task Report_is_generated_once_when_the_record_reaches_authorisation_and_approval()
+    {
+        var created = await SendAsync(HttpMethod.Post, "odata/ManagementOfChangeRecord", new JsonObject
+        {
+            ["TitleOfChange"] = "Gas detector bypass", ["ManagementOfChangeField"] = "HIP", ["RecordNumber"] = "MOC/HIP/YYYY/NNNNNNNNNNNNNN",
+            ["ManagementOfChangeCurrentStep"] = "InitialCreation", ["AuthorisationAndApproval"] = new JsonObject(),
+        }, HttpStatusCode.Created);
+        var url = $"odata/ManagementOfChangeRecord({created["Id"]})";
+        var record = created;
+        async Task MoveToAsync(string step)
+        {
+            record.Remove("@odata.context");
+            record["ManagementOfChangeCurrentStep"] = step;
+            record = await SendAsync(HttpMethod.Put, url, record, HttpStatusCode.OK);
+        }
+        async Task<string> StoredReportAsync() => (await SendAsync(HttpMethod.Get, url, null, HttpStatusCode.OK))["AuthorisationAndApproval"]!["ReportReferenceId"]!.GetValue<string>();
+
+        await MoveToAsync("EndorsementPendingForApproval");
+        Assert.Equal(Guid.Empty.ToString(), await StoredReportAsync());
+
+        await MoveToAsync("AuthorisationAndApprovalSubmitForApproval");
+        var report = await StoredReportAsync();
+        Assert.NotEqual(Guid.Empty.ToString(), report);
+
+        // A later step keeps the report: it is generated once.
+        await MoveToAsync("AuthorisationAndApprovalPendingForApproval");
+        Assert.Equal(report, await StoredReportAsync());
+        Assert.Single(factory.ReportedRecordIds, created["Id"]!.GetValue<long>());
+    }
+
+    [Fact]
     public async Task SCE_catalogue_is_seeded_and_takes_new_groups_and_elements()
     {
         var groups = await SendAsync(HttpMethod.Get, "odata/SCEElementGroupRecord?$count=true&$top=0", null, HttpStatusCode.OK);

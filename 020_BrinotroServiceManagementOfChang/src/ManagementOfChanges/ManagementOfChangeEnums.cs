@@ -25,11 +25,6 @@ namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
         Draft = 10,
     }
 
-    /// <summary>
-    /// AuthorisationAndApproval is the step ManagementOfChangeHandler compares against before it
-    /// requests the report; the service model lacks it, so it is added after the existing numbers,
-    /// which stay as the proxies and the published messages know them.
-    /// </summary>
     public enum ManagementOfChangeCurrentStep
     {
         InitialCreation = 0,
@@ -43,7 +38,6 @@ namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
         CloseOutSubmitForApproval = 8,
         CloseoutPendingForApproval = 9,
         Completed = 10,
-        AuthorisationAndApproval = 11,
     }
 
     public enum LikelihoodLevels

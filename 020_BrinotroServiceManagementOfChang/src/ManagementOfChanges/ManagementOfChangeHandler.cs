@@ -146,10 +146,11 @@ namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
                 .FirstOrDefaultAsync();
 
             // A report is generated once per record: only when it is not deleted, has reached the
-            // approval step, and has no report reference yet (Guid.Empty).
+            // Authorisation and Approval stage (or a later step), and has no report reference yet
+            // (Guid.Empty).
             if (currentData != null
                 && currentData.ManagementOfChangeStatus != ManagementOfChangeStatus.Deleted
-                && (int)currentData.ManagementOfChangeCurrentStep >= (int)ManagementOfChangeCurrentStep.AuthorisationAndApproval
+                && (int)currentData.ManagementOfChangeCurrentStep >= (int)ManagementOfChangeCurrentStep.AuthorisationAndApprovalSubmitForApproval
                 && currentData.AuthorisationAndApproval != null
                 && currentData.AuthorisationAndApproval.ReportReferenceId == Guid.Empty)
             {
