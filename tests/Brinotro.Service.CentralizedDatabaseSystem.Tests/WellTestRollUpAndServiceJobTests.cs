@@ -48,8 +48,8 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
     }
 
     /// <summary>
-    /// DailyWellTest UpdateWellName renames the day's MPFM well test and its raw rows; GetWellNames
-    /// then lists the new name and no longer the old one.
+    /// DailyWellTest UpdateWellName renames the day's MPFM well test and all three of its raw rows;
+    /// GetWellNames then lists the new name and no longer the old one.
     /// </summary>
     [Fact]
     public async Task Well_test_UpdateWellName_renames_test_and_raw_rows_and_GetWellNames_lists_it()
@@ -58,13 +58,17 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
         var date = RandomDate();
         var oldName = "W-" + Guid.NewGuid().ToString("N")[..8];
         var newName = "W-" + Guid.NewGuid().ToString("N")[..8];
-        var raw = await PostRawTestAsync(oldName, Guid.NewGuid().ToString("N"), date, "PT8H", "PT9H", 80m, type: "MPFM");
+        var testName = Guid.NewGuid().ToString("N");
+        var raws = new List<JsonElement>();
+        foreach (var (start, end) in new[] { ("PT8H", "PT9H"), ("PT9H", "PT10H"), ("PT10H", "PT11H") })
+            raws.Add(await PostRawTestAsync(oldName, testName, date, start, end, 80m, type: "MPFM"));
 
         var response = await _client.PostAsync(Base + "api/DailyWellTest/UpdateWellName", JsonContent.Create(new { WellName = newName, Date = date }));
 
-        Assert.True(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
-        Assert.Equal(newName, (await GetAsync($"odata/DailyWellTest({raw.GetProperty("DailyWellTestId").GetInt64()})")).GetProperty("WellName").GetString());
-        Assert.Equal(newName, (await GetAsync($"odata/DailyRawWellTest({raw.GetProperty("Id").GetInt64()})")).GetProperty("WellName").GetString());
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        Assert.Equal(newName, (await GetAsync($"odata/DailyWellTest({raws[0].GetProperty("DailyWellTestId").GetInt64()})")).GetProperty("WellName").GetString());
+        foreach (var raw in raws)
+            Assert.Equal(newName, (await GetAsync($"odata/DailyRawWellTest({raw.GetProperty("Id").GetInt64()})")).GetProperty("WellName").GetString());
         var names = await _client.GetFromJsonAsync<List<string>>(Base + "api/DailyWellTest/GetWellNames");
         Assert.Single(names, newName);
         Assert.DoesNotContain(oldName, names);

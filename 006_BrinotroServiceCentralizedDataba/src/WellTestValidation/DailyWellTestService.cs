@@ -45,7 +45,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
             // The raw rows are matched on Date rather than TestStartDate, and not on
             // DailyWellTestId, so this can cover a different set of rows than the parent query.
             var dailyRawWellTests = await this._dailyRawWellTestService.Get().Where(x => x.Date == updateWellTestName.Date).Where(x => x.RawWellTestType == RawWellTestTypeEnum.MPFM).ToListAsync();
-            foreach (var data in dailyRawWellTests) {
+            foreach (var row in dailyRawWellTests) {
+                // Each row is read again as stored: the previous row's update renames the linked raw
+                // rows through the daily well test handlers, which changes their version.
+                var data = await this._dailyRawWellTestService.Get().AsNoTracking().FirstAsync(x => x.Id == row.Id);
                 data.WellName = updateWellTestName.WellName;
                 // Each row is saved on its own, so the updates are not atomic as a group.
                 await this._dailyRawWellTestService.UpdateAsync(data, data.Id);
