@@ -110,25 +110,28 @@ public class DailyHIPFiscalMeteringReportService : IDailyHIPFiscalMeteringReport
     }
 
     /// <summary>
-    /// The ticket: the condensate mass and standard volume that escaped through the counted events are
-    /// taken off the station's daily totals (FI3200 cumulative differences).
+    /// The ticket: the condensate mass and standard volume that escaped through the counted events
+    /// (FI3200 cumulative differences) are taken off stream 1 of the daily totals, which the
+    /// report handler's station sums then add up. Stream 1 is counted from the station figure as
+    /// read less stream 2, so applying the ticket again gives the same figures, not a second
+    /// deduction. A day without counted events keeps its streams as metered.
     /// </summary>
     public void CalculateCondensateMeteringTicket(DailyHIPFiscalMeteringReport dailyHIPFiscal, List<CondensateMeteringEvent> meteringEvents)
     {
         var dailyTotal = dailyHIPFiscal.DailyOilMetering?.DailyTotal;
-        if (dailyTotal == null)
+        if (dailyTotal == null || meteringEvents.Count == 0)
         {
             return;
         }
 
         var escapedMass = meteringEvents.Sum(x => x.FI3200_CU_MASS_Diff.GetValueOrDefault());
         var escapedVolume = meteringEvents.Sum(x => x.FI3200_CU_VOL_Diff.GetValueOrDefault());
-        dailyTotal.MassCalculatedStation = dailyTotal.MassStation.GetValueOrDefault() - escapedMass;
-        dailyTotal.StdVolumeSM3CalculatedStation = dailyTotal.StdVolumeSM3Station.GetValueOrDefault() - escapedVolume;
+        SetStream1FromStation(dailyTotal, escapedMass, escapedVolume);
     }
 
     /// <summary>
-    /// A zero ticket: the calculated station totals equal the metered ones.
+    /// A zero ticket: stream 1 goes back to the station figure as read less stream 2, so the station
+    /// sums equal the metered station totals.
     /// </summary>
     public void ZeroiseCondensateMeteringTicket(DailyHIPFiscalMeteringReport dailyHIPFiscal, List<CondensateMeteringEvent> meteringEvents)
     {
@@ -138,8 +141,16 @@ public class DailyHIPFiscalMeteringReportService : IDailyHIPFiscalMeteringReport
             return;
         }
 
-        dailyTotal.MassCalculatedStation = dailyTotal.MassStation;
-        dailyTotal.StdVolumeSM3CalculatedStation = dailyTotal.StdVolumeSM3Station;
+        SetStream1FromStation(dailyTotal, 0m, 0m);
+    }
+
+    /// <summary>
+    /// Without a station figure as read there is nothing to count from, and stream 1 is left as it is.
+    /// </summary>
+    private static void SetStream1FromStation(DailyOilMeteringReport.OilMeteringTotal dailyTotal, decimal escapedMass, decimal escapedVolume)
+    {
+        dailyTotal.MassStream1 = dailyTotal.MassStation - dailyTotal.MassStream2.GetValueOrDefault() - escapedMass ?? dailyTotal.MassStream1;
+        dailyTotal.StdVolumeSM3Stream1 = dailyTotal.StdVolumeSM3Station - dailyTotal.StdVolumeSM3Stream2.GetValueOrDefault() - escapedVolume ?? dailyTotal.StdVolumeSM3Stream1;
     }
 
     private async Task<DailyHIPFiscalMeteringReport> GetLatestReportAsync(DateTime reportDate, CancellationToken cancellationToken)
