@@ -88,6 +88,8 @@ public class EPRFJobTests : IClassFixture<EPRFFactory>
         Assert.Equal("Completed", stored["CurrentStep"]!.GetValue<string>());
         Assert.Equal("Delivered", stored["MaximoPurchaseOrderStatus"]!.GetValue<string>());
         Assert.Equal("OPS", stored["DepartmentCodes"]![0]!.GetValue<string>());
+        var byKey = await SendAsync(HttpMethod.Get, $"api/PurchaseRequisitionForm/ByKey?key={id}", null, HttpStatusCode.OK);
+        Assert.Equal("Closed", byKey["status"]!.GetValue<string>());
 
         await SendAsync(HttpMethod.Delete, $"odata/PurchaseRequisitionForm({id})", null, HttpStatusCode.NoContent);
         await SendAsync(HttpMethod.Get, $"odata/PurchaseRequisitionForm({id})", null, HttpStatusCode.NotFound);
