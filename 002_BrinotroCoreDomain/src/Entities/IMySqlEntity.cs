@@ -21,10 +21,10 @@ public interface IMySqlEntity : IEntity
 	}
 
 	/// <summary>
-	/// An empty or null row version yields an empty string; otherwise its bytes are read as UTF-8
+	/// An empty or null row version yields an empty string; otherwise its bytes are encoded as Base64
 	/// text to form the token.
 	/// </summary>
 	[JsonIgnore]
 	[NotMapped]
-	object IEntity.ConcurrencyToken => (RowVersion?.Length ?? 0) == 0 ? string.Empty : Encoding.UTF8.GetString(RowVersion, 0, RowVersion!.Length);
+	object IEntity.ConcurrencyToken => (RowVersion?.Length ?? 0) == 0 ? string.Empty : Convert.ToBase64String(RowVersion!, 0, RowVersion!.Length);
 }
