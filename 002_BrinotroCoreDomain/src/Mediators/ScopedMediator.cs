@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using MediatR;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -105,14 +106,16 @@ namespace Brinotro.Core.Domain.Mediators
         /// <param name="request">A streaming request that returns a sequence of values of type <typeparamref name="TResponse"/></param>
         /// <param name="cancellationToken">Optional cancellation token</param>
         /// <returns>An async stream of notifications.</returns>
-        public IAsyncEnumerable<TResponse> CreateStream<TResponse>(IStreamRequest<TResponse> request, CancellationToken cancellationToken = default)
+        public async IAsyncEnumerable<TResponse> CreateStream<TResponse>(IStreamRequest<TResponse> request, [EnumeratorCancellation] CancellationToken cancellationToken = default)
         {
-            // Not awaited: the scope is disposed when this method returns, before the caller
-            // starts iterating, so handlers that use scoped services during enumeration see them
-            // already disposed.
+            // The scope is disposed only when enumeration ends, so handlers that use scoped
+            // services while the stream is read see them alive.
             using var serviceScope = serviceProvider.CreateScope();
             var mediator = serviceScope.ServiceProvider.GetService<IMediator>()!;
-            return mediator.CreateStream(request, cancellationToken);
+            await foreach (var item in mediator.CreateStream(request, cancellationToken))
+            {
+                yield return item;
+            }
         }
 
         /// <summary>
@@ -123,8 +126,7 @@ namespace Brinotro.Core.Domain.Mediators
         /// <returns>An async stream of notifications.</returns>
         public IAsyncEnumerable<object?> CreateStream(object request, CancellationToken cancellationToken = default)
         {
-            // The scope is disposed before the stream is read, the same as in the generic
-            // overload.
+            // The scope is disposed before the stream is read.
             using var serviceScope = serviceProvider.CreateScope();
             var mediator = serviceScope.ServiceProvider.GetService<IMediator>()!;
             return mediator.CreateStream(request, cancellationToken);
