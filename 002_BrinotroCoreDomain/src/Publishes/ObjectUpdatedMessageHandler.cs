@@ -28,37 +28,34 @@ namespace Brinotro.Core.Domain.Publishes
             this.logger = logger;
         }
 
-        public override Task OnCreatedAsync(T entity)
+        public override async Task OnCreatedAsync(T entity)
         {
             logger.LogInformation("Publishing created object. EntityType={EntityType}", entity.GetType().Name);
             logger.LogDebug("Publishing created object. Entity={@Entity}", entity);
-            // Not awaited: the hook returns before the publish ends, and a publish failure never
-            // reaches the caller.
-            messageQueueClient.PublishAsync(entity, exchangeConfigurations.ExchangeName);
-            return Task.CompletedTask;
+            // Awaited: the hook returns after the publish ends, and a publish failure reaches the
+            // caller.
+            await messageQueueClient.PublishAsync(entity, exchangeConfigurations.ExchangeName);
         }
 
-        public override Task OnUpdatedAsync(T entity)
+        public override async Task OnUpdatedAsync(T entity)
         {
             logger.LogInformation("Publishing updated object. EntityType={EntityType}", entity.GetType().Name);
             logger.LogDebug("Publishing updated object. Entity={@Entity}", entity);
-            messageQueueClient.PublishAsync(entity, exchangeConfigurations.ExchangeName);
-            return Task.CompletedTask;
+            await messageQueueClient.PublishAsync(entity, exchangeConfigurations.ExchangeName);
         }
 
-        public override Task OnDeletedAsync(T entity)
+        public override async Task OnDeletedAsync(T entity)
         {
             logger.LogInformation("Publishing deleted object. EntityType={EntityType}", entity.GetType().Name);
             logger.LogDebug("Publishing deleted object. Entity={@Entity}", entity);
             // Only deletes pass an explicit "<TypeName>.Deleted" key; creates and updates use the
             // client's default routing. The key uses typeof(T), not the runtime type logged above.
-            messageQueueClient.PublishAsync(entity, exchangeConfigurations.ExchangeName, $"{typeof(T).Name}.Deleted");
-            return Task.CompletedTask;
+            await messageQueueClient.PublishAsync(entity, exchangeConfigurations.ExchangeName, $"{typeof(T).Name}.Deleted");
         }
 
         /// <summary>
-        /// Runs one entity at a time; because each single publish is not awaited, the loop does not
-        /// wait for the queue either.
+        /// Runs one entity at a time; because each single publish is awaited, the loop waits for
+        /// the queue as well.
         /// </summary>
         public override async Task OnCreatedAsync(ICollection<T> entities)
         {
