@@ -93,6 +93,11 @@ public class MigrationManager : IMigrationManager
             catch (DbUpdateConcurrencyException ex)
             {
                 logger.LogInformation(ex, "Migration is already processed by other instance.");
+                foreach (var entry in ex.Entries)
+                {
+                    entry.State = EntityState.Detached;
+                }
+
                 return;
             }
 
