@@ -131,7 +131,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndRelia
             var sumEndYearPlanProductionUpTime = allMonthlyData.Sum(x => x.MonthlyActualPlannedUptime);
             #endregion
             #region YTD Reliability
-            ((MonthlyAvailabilityAndReliabilityCalulationBase)item).YTDReliabillity = hundredPercent - (sumYearlyOnDutyUntilCurrentMonth / (sumYearlyOnDutyUntilCurrentMonth + sumYearlyUCUntilCurrentMonth));
+            if (sumYearlyOnDutyUntilCurrentMonth + sumYearlyUCUntilCurrentMonth > 0)
+            {
+                ((MonthlyAvailabilityAndReliabilityCalulationBase)item).YTDReliabillity = hundredPercent - (sumYearlyOnDutyUntilCurrentMonth / (sumYearlyOnDutyUntilCurrentMonth + sumYearlyUCUntilCurrentMonth));
+            }
             #endregion
             #region YTD Availability
             ((MonthlyAvailabilityAndReliabilityCalulationBase)item).YTDAvailability = hundredPercent - ((numberOfWorkingDayToDate - sumYearlyUCUntilCurrentMonth - sumYearlyPUntilCurrentMonth) / numberOfWorkingDayToDate);
