@@ -91,7 +91,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndRelia
         }
 
         /// <summary>
-        /// YTD covers January up to the current month. Example: in May it is
+        /// YTD covers January up to the current month, or all twelve months for a past year. Example: in May it is
         /// (Jan+Feb+Mar+Apr+May)/5.
         /// </summary>
         private void CalculateYearlyAvailabilityAndReliabilityItem(T item)
@@ -101,6 +101,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndRelia
             // near month boundaries.
             dateTimeNow = dateTimeNow.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0));
             int month = dateTimeNow.Month;
+            if (item.Year < dateTimeNow.Year)
+            {
+                month = 12;
+            }
             item.YTD = GetAverage(item, 1, month);
             item.YEP = GetAverage(item, 1, 12);
             item.Q1 = GetAverage(item, 1, 3);
