@@ -45,8 +45,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CDSLoginReminderServ
 
             _logger.LogInformation($"Service={{Service}} Type={{Type}} Hosted Service running.", this.GetType().Name, this.GetType().Namespace);
 
-            // The loop sleeps until the next 7:30 local time and sends only if it wakes within the
-            // 7:30 minute.
+            // The loop sleeps until the next 7:30 local time and sends each time it wakes from that
+            // wait, or at start-up within the 7:30 minute.
+            var runDue = false;
             while (!stoppingToken.IsCancellationRequested)
             {
                 var current = DateTime.Now; // Get Current Time        
@@ -54,13 +55,12 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CDSLoginReminderServ
                 // so the first run happens on a later morning.
                 var nextRun = current.AddDays(1).Date.AddHours(7).AddMinutes(30); // Get Tomorrow 7:30AM time  
 
-                var secondsUntilTomorrow = (nextRun - current).TotalMilliseconds; // Get Total MilliSeconds until Tomorrow  7:30AM
+                var secondsUntilTomorrow = (nextRun.ToUniversalTime() - current.ToUniversalTime()).TotalMilliseconds; // Get Total MilliSeconds until Tomorrow  7:30AM
 
                 try
                 {
-                    // The check uses local time, so daylight-saving shifts or a late wake-up past
-                    // 7:31 skip that day's reminders.
-                    if (current.Hour == 7 && current.Minute == 30)
+                    // A wake-up from the scheduled wait always sends, even if it is a little late.
+                    if (runDue || (current.Hour == 7 && current.Minute == 30))
                     {
                         await DoWorkAsync(stoppingToken);
                     }
@@ -72,6 +72,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CDSLoginReminderServ
                 // The delay is at most about one day (86,400,000 ms), which fits in an int;
                 // cancellation ends the wait with OperationCanceledException.
                 await Task.Delay(Convert.ToInt32(secondsUntilTomorrow), stoppingToken);
+                runDue = true;
             }
         }
 
