@@ -167,10 +167,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports
 
         private async Task<DailyHIPProduction> GetDailyHelangProductionData(IUnitOfWork unitOfWork, string FPSOName, DateTime time)
         {
-            // Reports for the vessel named "FPSOHelang" never get this data; the method returns
-            // null without querying, so both DailyHIPProduction and DailyFPSOHelangProduction end
-            // up null for that vessel.
-            if (FPSOName == "FPSOHelang")
+            // Only reports for the vessel named "FPSOHelang" get this data; for any other vessel the
+            // method returns null without querying, so both DailyHIPProduction and
+            // DailyFPSOHelangProduction end up null for those vessels.
+            if (FPSOName != "FPSOHelang")
             {
                 return null;
             }
