@@ -255,6 +255,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CondensateEscapes
                                                                          .Where(x => x.StartTime == item.StartTime)
                                                                          .FirstOrDefaultAsync() ?? item;
 
+                meteringEvent.EndTime = item.EndTime;
+                meteringEvent.Duration = item.Duration;
+                meteringEvent.FI3200C = item.FI3200C;
+
                 meteringEvent.IsGenuine = ValidateIsEventGenuine(PT3301, PZT_2904);
                 // Takes the first cumulative reading at or after the event's end. If there is
                 // none, the default tuple gives 0 rather than null.
