@@ -73,7 +73,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CoolingMediumSystems
 
         /// <summary>
         /// Matches names ignoring case and surrounding spaces and reuses the stored spelling. An
-        /// unknown name is added with the text exactly as given, untrimmed.
+        /// unknown name is added with surrounding spaces removed.
         /// </summary>
         private async Task CheckAndCreateCoolingMediumSystemAsync(IUnitOfWork unitOfWork)
         {
@@ -87,7 +87,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CoolingMediumSystems
             {
                 coolingMediumSystem = unitOfWork.GetGenericRepository<CoolingMediumSystem>().Insert(new CoolingMediumSystem
                 {
-                    Name = CoolingMediumSystemName
+                    Name = CoolingMediumSystemName.Trim()
                 });
             }
 
