@@ -29,7 +29,7 @@ public class ProcessExtractedDataService(
     private readonly IUserIdentity _userIdentity = userIdentity;
     private readonly IGenericService<DailyHIPFiscalMeteringReport> _dailyHIPFiscalMeteringReportService = dailyHIPFiscalMeteringReportService;
     private Helper _helper = helper;
-    private const string DateTimeFormat = "d/M/yyyy hh:mm:ss";
+    private const string DateTimeFormat = "d/M/yyyy HH:mm:ss";
 
     /// <summary>
     /// Accepts every model; no check runs before upsert.
