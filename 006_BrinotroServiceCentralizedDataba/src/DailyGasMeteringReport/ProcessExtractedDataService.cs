@@ -22,10 +22,10 @@ public class ProcessExtractedDataService : ProcessExtractedDataServiceCombinedDa
     private Helper _helper;
 
     /// <summary>
-    /// hh is a 12-hour clock, so afternoon times without an AM/PM marker would parse as morning.
+    /// HH is a 24-hour clock, so afternoon times are read without an AM/PM marker.
     /// Only the date part is used afterwards.
     /// </summary>
-    private const string DateTimeFormat = "d/M/yyyy hh:mm:ss";
+    private const string DateTimeFormat = "d/M/yyyy HH:mm:ss";
     private const string DateFormat = "d/M/yyyy";
 
     public ProcessExtractedDataService(
