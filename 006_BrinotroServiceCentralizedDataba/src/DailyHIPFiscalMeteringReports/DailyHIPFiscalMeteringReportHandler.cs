@@ -137,6 +137,7 @@ public class DailyHIPFiscalMeteringReportHandler : HandlerBase<DailyHIPFiscalMet
             // revision would get the old values.
             entity.Status = currentData.Status;
             entity.DailyGasMetering = currentData.DailyGasMetering;
+            entity.DailyMassComponentData = currentData.DailyMassComponentData;
             entity.DailyOilMetering = currentData.DailyOilMetering;
             entity.DailyGasChromatographyAnalysis = currentData.DailyGasChromatographyAnalysis;
             entity.ApprovedHIPLabReportId = currentData.ApprovedHIPLabReportId;
