@@ -21,7 +21,7 @@ public class ProcessExtractedDataService(System.IServiceProvider serviceProvider
   private readonly Core.Domain.OData.Services.IGenericService<DailyHIPFiscalMeteringReport> _dailyHIPFiscalMeteringReportService = dailyHIPFiscalMeteringReportService;
   private Helper _helper = helper;
 
-  const string DateTimeFormat = "d/M/yyyy hh:mm:ss";
+  const string DateTimeFormat = "d/M/yyyy HH:mm:ss";
 
   /// <summary>
   /// Performs no checks and always reports the model as valid.
@@ -67,8 +67,8 @@ public class ProcessExtractedDataService(System.IServiceProvider serviceProvider
     // The source file path becomes the identity's unique name for the saves that follow.
     _userIdentity.UniqueName = data.FilePath!;
 
-    // The format uses "hh", a 12-hour hour with no AM/PM marker, so "5/3/2024 01:00:00" and a
-    // 13:00 reading give the same time; only the date part is kept below.
+    // The format uses "HH", a 24-hour hour, so readings from 00:00 to 23:59 all parse; only the
+    // date part is kept below.
     var extractedDate = _helper.ConvertToDateTimeOffsetWithoutTimezone(data.Date!, DateTimeFormat);
 
     // An unparseable date stops processing without an exception, so nothing is stored for this
