@@ -289,10 +289,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductions
         private DailyAllocatedWellCondensateProduction CalculateDailyAllocatedWellCondensateProduction(DailyAllocatedWellCondensateProduction dailyAllocatedWellCondensate, DailyFPSOFieldD dailyFPSOFieldD)
         {
             var percentageMultiplier = 100;
-            // `??` binds looser than `-`, so this is (LiquidTank - TotalCondyDivert) ?? 0: a null
-            // on either side gives 0 rather than the other operand, e.g. LiquidTank 500 with no
-            // divert value stores 0, not 500.
-            dailyAllocatedWellCondensate.TotalFPSO = dailyFPSOFieldD.LiquidTank - dailyAllocatedWellCondensate.TotalCondyDivert ?? 0;
+            // A missing divert value counts as 0, e.g. LiquidTank 500 with no divert value
+            // stores 500; a missing LiquidTank stores 0.
+            dailyAllocatedWellCondensate.TotalFPSO = dailyFPSOFieldD.LiquidTank - (dailyAllocatedWellCondensate.TotalCondyDivert ?? 0) ?? 0;
             dailyAllocatedWellCondensate.TotalSK10 = (dailyAllocatedWellCondensate.TotalFPSO ?? 0) + (dailyAllocatedWellCondensate.TotalHIP ?? 0);
 
             if (dailyAllocatedWellCondensate.TotalFPSO != null && dailyAllocatedWellCondensate.TotalHIP != null && dailyAllocatedWellCondensate.TotalSK10 is > 0)
