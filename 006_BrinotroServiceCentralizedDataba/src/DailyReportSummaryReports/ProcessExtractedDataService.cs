@@ -334,6 +334,7 @@ ILogger<ProcessExtractedDataService> logger, Helper helper) : ProcessExtractedDa
         record.NC4_4602_MassTotal = data.GCA_nC4_4602_MassTotal.ToDecimal();
         record.NC4_Station = data.GCA_nC4_Station.ToDecimal();
 
+        record.IC5_4601_Mass = data.GCA_iC5_4601_Mass.ToDecimal();
         record.IC5_4601_MassTotal = data.GCA_iC5_4601_MassTotal.ToDecimal();
         record.IC5_4602_Mass = data.GCA_iC5_4602_Mass.ToDecimal();
         record.IC5_4602_MassTotal = data.GCA_iC5_4602_MassTotal.ToDecimal();
