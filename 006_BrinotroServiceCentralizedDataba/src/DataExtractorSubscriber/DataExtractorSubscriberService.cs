@@ -16,15 +16,14 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscri
         private readonly ILogger<DataExtractorSubscriberService<T>> logger = logger;
         private readonly IServiceProvider _serviceProvider = serviceProvider;
 
-        public Task OnMessage(T model, string routingKey, CancellationToken cancellationToken)
+        public async Task OnMessage(T model, string routingKey, CancellationToken cancellationToken)
         {
             try
             {
                 logger.LogDebug("Message received. RoutingKey={RoutingKey} Model={@Model}", routingKey, model);
-                // Not awaited, so the message completes at once; failures and retries happen in
-                // the background, are only logged there, and never reach this catch.
-                UpsertExtractedDataAsync(model);
-                return Task.CompletedTask;
+                // Awaited, so the message completes only after processing; a failure that outlasts
+                // all retries reaches this catch and is passed on to the caller.
+                await UpsertExtractedDataAsync(model);
             }
             catch (Exception ex)
             {
