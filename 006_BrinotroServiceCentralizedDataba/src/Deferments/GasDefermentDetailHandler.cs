@@ -21,6 +21,7 @@ public partial class GasDefermentDetailHandler : HandlerBase<GasDefermentDetail>
     private readonly DateTimeConfigurations _dateTimeConfigurations;
     private IUnitOfWork _unitOfWork;
     private readonly Helper _helper;
+    private GasDefermentDetail _previousGasDefermentDetail;
     public GasDefermentDetailHandler(
         IOptions<DateTimeConfigurations> dateTimeConfigurations,
         IUnitOfWork unitOfWork, 
@@ -63,6 +64,7 @@ public partial class GasDefermentDetailHandler : HandlerBase<GasDefermentDetail>
     /// </summary>
     public override async Task OnUpdateAsync(GasDefermentDetail entity, GasDefermentDetail entityInDb = null)
     {
+        _previousGasDefermentDetail = entityInDb == null ? null : new GasDefermentDetail { StartDate = entityInDb.StartDate };
         CalculateGasDefermentDetail(entity);
         await base.OnUpdateAsync(entity, entityInDb);
     }
@@ -84,8 +86,9 @@ public partial class GasDefermentDetailHandler : HandlerBase<GasDefermentDetail>
     }
 
     /// <summary>
-    /// Uses the same order as the create path. Only the new StartDate is used to pick the report,
-    /// so a record moved to another year or month leaves the old period untouched here.
+    /// Uses the same order as the create path. When StartDate changes, the old period is
+    /// recalculated as well: the template reports shift StartDate by TimezoneDifference and the
+    /// monthly figures do not, so either may have moved.
     /// </summary>
     public override async Task OnUpdatedAsync(GasDefermentDetail entity)
     {
@@ -96,6 +99,18 @@ public partial class GasDefermentDetailHandler : HandlerBase<GasDefermentDetail>
         await UpsertMonthlyHIPAvailabilityAndReliabilityCalculation(entity);
         await UpsertMonthlyFPSOAvailabilityAndReliabilityCalculation(entity);
         await UpsertMonthlyLayangAvailabilityAndReliabilityCalculation(entity);
+        var previous = _previousGasDefermentDetail;
+        _previousGasDefermentDetail = null;
+        if (previous != null && previous.StartDate != entity.StartDate)
+        {
+            await UpsertHelangGasTemplateReportAsync(previous);
+            await UpsertLayangGasTemplateReportAsync(previous);
+            await UpsertBerylGasTemplateReportAsync(previous);
+            await UpsertSK10GasTemplateReportAsync(previous);
+            await UpsertMonthlyHIPAvailabilityAndReliabilityCalculation(previous);
+            await UpsertMonthlyFPSOAvailabilityAndReliabilityCalculation(previous);
+            await UpsertMonthlyLayangAvailabilityAndReliabilityCalculation(previous);
+        }
         await base.OnUpdatedAsync(entity);
     }
 
