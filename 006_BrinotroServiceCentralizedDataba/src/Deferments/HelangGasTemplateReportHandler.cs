@@ -82,13 +82,12 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
                 case DefermentTemplateReportType.YTD:
                     monthStart = 1;
                     // YTD ends at the current month after the configured hour offset is subtracted
-                    // from local server time. The result depends on when the save runs, and the
-                    // current year's month is used even when the report's Year is a different
-                    // year. Example: at 03:00 on the 1st with an offset of 8, the month rolls back
-                    // to the previous month.
+                    // from local server time. The result depends on when the save runs. A report
+                    // whose Year is a past year is averaged over the whole year. Example: at 03:00
+                    // on the 1st with an offset of 8, the month rolls back to the previous month.
                     DateTime currentMalaysiaTime = DateTime.Now;
                     currentMalaysiaTime = currentMalaysiaTime.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0));
-                    monthEnd = currentMalaysiaTime.Month;
+                    monthEnd = Convert.ToInt32(monthlyGasObject.Year) < currentMalaysiaTime.Year ? 12 : currentMalaysiaTime.Month;
                     break;
                 case DefermentTemplateReportType.YEP:
                     monthStart = 1;
