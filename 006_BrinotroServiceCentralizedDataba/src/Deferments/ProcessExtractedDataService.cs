@@ -197,9 +197,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
             // - Compressor trip" keeps "AB".
             string secondaryCause = detail.SecondaryCause.Length > 5 ? detail.SecondaryCause[..2] : null;
             // The type is cut at the first colon, so "Planned: Shutdown" keeps "Planned". A text
-            // longer than five characters with no colon gives IndexOf of -1, and the range end of
-            // -1 throws, failing the whole report.
-            var downtimeType = detail.DowntimeType.Length > 5 ? detail.DowntimeType[..detail.DowntimeType.ToString().IndexOf(':')] : null;
+            // longer than five characters with no colon is kept whole.
+            var downtimeType = detail.DowntimeType.Length > 5 ? detail.DowntimeType.Split(':')[0] : null;
 
             gasDefermentDetail.No = detail.No;
             gasDefermentDetail.Reporting = detail.Reporting;
@@ -234,7 +233,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
         private void CalculateOilDefermentDetail(OilDefermentDetail oilDefermentDetail, DefermentDetailMessage detail)
         {
             string secondaryCause = detail.SecondaryCause.Length > 5 ? detail.SecondaryCause[..2] : null;
-            var downtimeType = detail.DowntimeType.Length > 5 ? detail.DowntimeType[..detail.DowntimeType.ToString().IndexOf(':')] : null;
+            var downtimeType = detail.DowntimeType.Length > 5 ? detail.DowntimeType.Split(':')[0] : null;
 
             oilDefermentDetail.No = detail.No;
             oilDefermentDetail.Reporting = detail.Reporting;
