@@ -89,12 +89,14 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
             {
                 case DefermentTemplateReportType.YTD:
                     start = 1;
-                    // The YTD end month is the current month after shifting the clock back by
+                    // For a past report year YTD covers all twelve months. Otherwise the YTD end
+                    // month is the current month after shifting the clock back by
                     // TimezoneDifference hours, so close to midnight on the first of a month it
                     // can still be the previous month. For example, with a difference of 7, 03:00
                     // on the 1st becomes 20:00 on the last day of the previous month, and YTD
                     // stops one month earlier.
-                    end = DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0)).Month;
+                    var now = DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0));
+                    end = monthlyOilObject.Year < now.Year ? 12 : now.Month;
                     break;
                 case DefermentTemplateReportType.YEP:
                     start = 1;
