@@ -184,21 +184,19 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                     detail.StreamDensitometerDatas.Add(streamDesitometerData);
                 }
 
-                // Streams are kept in the order their tags came out of the grouping, and the
-                // difference below relies on that order.
+                // Streams are kept in the order their tags came out of the grouping.
                 var onlineStreamDatas = detail.StreamDensitometerDatas.Where(x => x.StreamStatus == StreamStatus.Online).ToList();
                 logger.LogInformation("Method={Method} Online stream densitometer count {Count} on {Timestamp}", nameof(ProcessStreamDensitometerEventAsync), onlineStreamDatas.Count, timeStamp);
-                // Zip pairs each online stream with the next one, and only the first pair's
-                // difference is kept. For example, A = 820.5 and B = 823.0 give 2.5. With fewer
-                // than two online streams the sequence is empty and FirstOrDefault yields 0, so no
-                // event can fire unless the threshold is negative. A missing reading counts as 0.
-                var differenceValue = onlineStreamDatas
-                    .Zip(onlineStreamDatas.Skip(1), (itemA, itemB) => Math.Abs((itemB.StreamDensitometerReading ?? default) - (itemA.StreamDensitometerReading ?? default)))
-                    .ToList().FirstOrDefault();
+                // The difference is the spread between the lowest and highest online readings.
+                // For example, A = 820.5 and B = 823.0 give 2.5. With fewer than two online
+                // streams the difference is 0, so no event can fire unless the threshold is
+                // negative. A missing reading counts as 0.
+                var differenceValue = onlineStreamDatas.Count < 2 ? 0
+                    : onlineStreamDatas.Max(x => x.StreamDensitometerReading ?? default) - onlineStreamDatas.Min(x => x.StreamDensitometerReading ?? default);
                 if (differenceValue > outOfRangeThreshold)
                 {
-                    var firstTrain = GetTrain(onlineStreamDatas.First().StreamName);
-                    var secondTrain = GetTrain(onlineStreamDatas.Last().StreamName);
+                    var firstTrain = GetTrain(onlineStreamDatas.OrderBy(x => x.StreamDensitometerReading ?? default).First().StreamName);
+                    var secondTrain = GetTrain(onlineStreamDatas.OrderBy(x => x.StreamDensitometerReading ?? default).Last().StreamName);
                     
                     logger.LogInformation(
                         "Method={Method} Online stream densitometer difference out of range on {Timestamp}. Train {FirstTrain} and Train {SecondTrain}, Difference: {Difference}, Threshold: {Threshold}", 
@@ -266,9 +264,12 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                     if (existingDatas.TryGetValue(dataToBeProcessed.EventTime, out var existingData))
                     {
                         // The new object takes over the stored Id so that UpdateAsync replaces
-                        // that row. All fields are overwritten, including CreatedAt and the
-                        // acknowledgement fields.
+                        // that row. CreatedAt and the acknowledgement fields keep their stored
+                        // values.
                         dataToBeProcessed.Id = existingData.Id;
+                        dataToBeProcessed.CreatedAt = existingData.CreatedAt;
+                        dataToBeProcessed.Acknowledgement = existingData.Acknowledgement;
+                        dataToBeProcessed.AcknowledgementStatus = existingData.AcknowledgementStatus;
                         logger.LogInformation("Method={Method} Update existing data. Data={@Data}", nameof(UpsertStreamDensitometerEventsAsync), dataToBeProcessed);
                         await streamDensitometerEventService.UpdateAsync(dataToBeProcessed, dataToBeProcessed.Id);
                     }
@@ -278,9 +279,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                         await streamDensitometerEventService.InsertAsync(dataToBeProcessed);
                     }
                     
-                    // An email goes out after both inserts and updates, so processing a window
-                    // again sends the notifications again.
-                    SendEmailNotification("[Fault Detection] Stream Densitometer Event", $"We have detected an out of range gas composition event on {helper.ConvertUTCTime(dataToBeProcessed.EventTime):s}. <br/> Please login into the system to check for more details.");
+                    // An email goes out after inserts and after updates of events that are not
+                    // yet acknowledged.
+                    if (existingData?.Acknowledgement == null)
+                        SendEmailNotification("[Fault Detection] Stream Densitometer Event", $"We have detected an out of range gas composition event on {helper.ConvertUTCTime(dataToBeProcessed.EventTime):s}. <br/> Please login into the system to check for more details.");
                 }
                 catch (Exception ex)
                 {
@@ -407,13 +409,13 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
             var existingDatas = await gasChromatographyAnomalyEventService
                 .Get().Where(x => x.EventTime >= startTime)
                 .Where(x => x.EventTime <= endTime)
-                .ToDictionaryAsync(x => x.EventTime);
+                .ToDictionaryAsync(x => (x.EventTime, x.GasChromatographyAnomalyEventDetail?.ComponentName));
             
             foreach (var dataToBeProcessed in gasChromatographyAnomalyEventsToUpsert)
             {
                 try
                 {
-                    if (existingDatas.TryGetValue(dataToBeProcessed.EventTime, out var existingData))
+                    if (existingDatas.TryGetValue((dataToBeProcessed.EventTime, dataToBeProcessed.GasChromatographyAnomalyEventDetail?.ComponentName), out var existingData))
                     {
                         dataToBeProcessed.Id = existingData.Id;
                         logger.LogInformation("Method={Method} Update existing data. Data={@Data}", nameof(UpsertGasChromatographyAnomalyEventsAsync), dataToBeProcessed);
@@ -558,8 +560,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                         "Method={Method} Freeze components found. Components: {TagName}, on {Timestamp} Since: {StartTimestamp}", 
                         nameof(CalculateGasChromatographyAnomalyEventsAsync), tagName, timeStamp, startTimestamp);
                     // One event is created per frozen component. They all share the same
-                    // EventTime, so the upsert dictionary keyed on EventTime matches at most one
-                    // stored row for them.
+                    // EventTime, so the upsert matches stored rows on EventTime and component
+                    // name together.
                     gasChromatographyAnomalyEventsToUpsert.Add(new GasChromatographyAnomalyEvent()
                     {
                         Date = endTimestamp.Date,
