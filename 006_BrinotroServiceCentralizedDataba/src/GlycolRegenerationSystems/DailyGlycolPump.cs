@@ -86,11 +86,11 @@ public class DailyGlycolPump: IValidation, IPosgresEntitiy
 
         if (glycolPump == null)
         {
-            // A new pump keeps the name exactly as entered, and that spelling is what later
-            // lookups return.
+            // A new pump keeps the name as entered, without surrounding spaces, and that spelling
+            // is what later lookups return.
             glycolPump = unitOfWork.GetGenericRepository<GlycolPump>().Insert(new GlycolPump()
             {
-                Name = this.GlycolPumpName
+                Name = this.GlycolPumpName.Trim()
             });
         }
         // Aligns this row with the stored spelling so both the unique (name, date) index and the
