@@ -92,11 +92,10 @@ public class DailyGlycolTrain : IValidation, IPosgresEntitiy, IEntity, ICombined
 
     private async Task CheckAndCreateGlycolTrainAsync(IUnitOfWork unitOfWork)
     {
-        // Matching ignores case and trailing spaces on the incoming name, but the stored name is
-        // compared without trimming.
+        // Matching ignores case and surrounding spaces on both the incoming and the stored name.
         var glycolTrainName = this.GlycolTrainName.Trim().ToUpper();
         var glycolTrain = await unitOfWork.GetGenericRepository<GlycolTrain>().Get()
-            .Where(glycolTrain => (glycolTrain.Name.ToUpper() == glycolTrainName))
+            .Where(glycolTrain => (glycolTrain.Name.Trim().ToUpper() == glycolTrainName))
             .FirstOrDefaultAsync();
 
         if (glycolTrain == null)
