@@ -18,9 +18,9 @@ public class ModelValidationHandler<T>: HandlerBase<T>
         {
             var validationContext = new ValidationContext(entity);
             var validationResults = new List<ValidationResult>();
-            // Without validateAllProperties only Required attributes are checked, so StringLength
-            // and similar limits do not affect the status.
-            if (!Validator.TryValidateObject(entity, validationContext, validationResults))
+            // With validateAllProperties every attribute is checked, so StringLength
+            // and similar limits also affect the status.
+            if (!Validator.TryValidateObject(entity, validationContext, validationResults, validateAllProperties: true))
             {
                 validationEntity.IsValidatedBySystem = ModelValidationStatus.Failed;
             }
@@ -44,7 +44,7 @@ public class ModelValidationHandler<T>: HandlerBase<T>
         {
             var validationContext = new ValidationContext(entity);
             var validationResults = new List<ValidationResult>();
-            if (!Validator.TryValidateObject(entity, validationContext, validationResults))
+            if (!Validator.TryValidateObject(entity, validationContext, validationResults, validateAllProperties: true))
             {
                 validationEntity.IsValidatedBySystem = ModelValidationStatus.Failed;
             }
