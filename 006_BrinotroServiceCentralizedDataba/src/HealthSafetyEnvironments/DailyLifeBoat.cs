@@ -90,10 +90,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.HealthSafetyEnvironm
 
             if (lifeBoat == null)
             {
-                // A new master entry keeps the name as typed, without trimming.
+                // A new master entry keeps the name as typed, without surrounding spaces.
                 lifeBoat = unitOfWork.GetGenericRepository<LifeBoat>().Insert(new LifeBoat()
                 {
-                    Name = this.LifeBoatName,
+                    Name = this.LifeBoatName.Trim(),
                 });
             }
 
