@@ -83,10 +83,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.HealthSafetyEnvironm
 
             if (longTermOverridesInhibitsOnAlarmTrip == null)
             {
-                // A new master entry stores the tag exactly as entered.
+                // A new master entry stores the tag as entered, without surrounding spaces.
                 longTermOverridesInhibitsOnAlarmTrip = unitOfWork.GetGenericRepository<LongTermOverridesInhibitsOnAlarmTrip>().Insert(new LongTermOverridesInhibitsOnAlarmTrip()
                 {
-                    Name = this.TagName,
+                    Name = this.TagName.Trim(),
                 });
             }
 
