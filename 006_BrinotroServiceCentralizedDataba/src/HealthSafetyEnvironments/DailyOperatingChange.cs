@@ -78,7 +78,7 @@ public class DailyOperatingChange: IValidation, IPosgresEntitiy, ICombinedDailyR
         // the same OperatingChange.
         var tagName = this.TagName.Trim().ToUpper();
         var operatingChange = await unitOfWork.GetGenericRepository<OperatingChange>().Get()
-            .Where(operatingChange => operatingChange.Name.ToUpper() == tagName)
+            .Where(operatingChange => operatingChange.Name.Trim().ToUpper() == tagName)
             .FirstOrDefaultAsync();
 
         // On first use the name is registered as typed, untrimmed, and the stored spelling becomes
