@@ -81,7 +81,7 @@ public class Helper
     /// </summary>
     public DateTimeOffset ConvertToDateTimeOffset(DateTime date)
     {
-        var result = new DateTimeOffset(date, TimeSpan.Zero);
+        var result = new DateTimeOffset(DateTime.SpecifyKind(date, DateTimeKind.Unspecified), TimeSpan.Zero);
         return result.Subtract(new TimeSpan(dateTimeConfigurations.TimezoneDifference, 0, 0));
     }
 
@@ -226,7 +226,7 @@ public class Helper
         if (DateTime.TryParseExact(
                 input, format,
                 CultureInfo.InvariantCulture,
-                DateTimeStyles.AssumeUniversal,
+                DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal,
                 out var result))
         {
             return result;
