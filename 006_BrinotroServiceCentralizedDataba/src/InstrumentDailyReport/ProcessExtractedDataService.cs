@@ -108,9 +108,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.InstrumentDailyRepor
 
         public override DateTimeOffset? GetDate(Domain.InstrumentDailyReport.InstrumentDailyReport model)
         {
-            // Parses the raw date text directly, without first stripping the ordinal suffix as the
-            // private steps do.
-            return _helper.ConvertToDateTimeOffset(model.Date, _datePatterns);
+            // Strips the ordinal suffix first, as the private steps do, then parses the date. A
+            // missing date gives null, so the report fails validation instead of throwing.
+            return model.Date == null ? null : _helper.ConvertToDateTimeOffset(GetDate(model.Date), _datePatterns);
         }
 
         /// <summary>
