@@ -69,11 +69,11 @@ public class DailyLogistic : IValidation, IPosgresEntitiy, ICombinedDailyReportS
             FirstOrDefaultAsync();
         if (logistic == null)
         {
-            // A new logistic is stored with the name as typed, neither trimmed nor
+            // A new logistic is stored with the name trimmed but not
             // case-normalized.
             logistic = unitOfWork.GetGenericRepository<Logistic>().Insert(new Logistic()
             {
-                Name = LogisticName
+                Name = LogisticName.Trim()
             });
         }
 
