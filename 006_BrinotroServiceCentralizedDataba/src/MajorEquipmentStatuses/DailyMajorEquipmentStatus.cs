@@ -90,11 +90,11 @@ public class DailyMajorEquipmentStatus: IValidation, IPosgresEntitiy, ICombinedD
                 FirstOrDefaultAsync();
         if (majorEquipment == null)
         {
-            // A new equipment keeps the name as typed, untrimmed and in original case; later
+            // A new equipment keeps the name trimmed and in original case; later
             // entries then adopt that spelling.
             majorEquipment = unitOfWork.GetGenericRepository<MajorEquipment>().Insert(new MajorEquipment
             {
-                Name = MajorEquipmentName
+                Name = MajorEquipmentName.Trim()
             });
         }
 
