@@ -77,7 +77,7 @@ public class DailyMaximoWorkOrder : IPosgresEntitiy, IValidation, ICombinedDaily
     /// <summary>
     /// Matches the type name ignoring case and surrounding spaces. If a match is found,
     /// WorkOrderTypeName is rewritten to the stored spelling so the foreign key on Name matches
-    /// exactly. With no match, a new type is inserted using the name exactly as given, untrimmed.
+    /// exactly. With no match, a new type is inserted using the name with surrounding spaces removed.
     /// Throws if WorkOrderTypeName is null.
     /// </summary>
     private async Task CheckAndCreateWorkOrderTypeAsync(IUnitOfWork unitOfWork)
@@ -88,7 +88,7 @@ public class DailyMaximoWorkOrder : IPosgresEntitiy, IValidation, ICombinedDaily
             .Where(workOrderType => workOrderType.Name.ToUpper() == workOrderTypeName)
             .FirstOrDefaultAsync();
 
-        workOrderType ??= unitOfWork.GetGenericRepository<WorkOrderType>().Insert(new WorkOrderType() { Name = WorkOrderTypeName });
+        workOrderType ??= unitOfWork.GetGenericRepository<WorkOrderType>().Insert(new WorkOrderType() { Name = WorkOrderTypeName.Trim() });
         WorkOrderTypeName = workOrderType.Name;
     }
 }
