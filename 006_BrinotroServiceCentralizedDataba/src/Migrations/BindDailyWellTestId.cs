@@ -59,9 +59,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
                     .ToListAsync());
 
                 foreach (var dailywell in find) { 
-                    // A row from the wider lookup is added only if its start time is not already
-                    // present. Matching is by TestStartTime, not by row identity.
-                    if(!relatedDailyRawWellTests.Any(x => x.TestStartTime == dailywell.TestStartTime))
+                    // A row from the wider lookup is added only if it has no well name and its start
+                    // time is not already present. Matching is by TestStartTime, not by row identity.
+                    if(string.IsNullOrWhiteSpace(dailywell.WellName) && !relatedDailyRawWellTests.Any(x => x.TestStartTime == dailywell.TestStartTime))
                     {
                         relatedDailyRawWellTests.Add(dailywell);
                     }
