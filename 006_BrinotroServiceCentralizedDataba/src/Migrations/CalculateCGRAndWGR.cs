@@ -72,6 +72,8 @@ public class CalculateCGRAndWGR
                     }).FirstOrDefaultAsync();
                 // Floor(1) keeps one decimal place, so 12.37 becomes 12.3; average is null when
                 // the well and day have no raw tests.
+                if (average == null)
+                    continue;
                 entity.CGR = average.CGR.Floor(1);
                 entity.WGR = average.WGR.Floor(1);
             }
