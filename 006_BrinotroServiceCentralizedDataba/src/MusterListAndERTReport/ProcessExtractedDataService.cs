@@ -116,10 +116,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.MusterListAndERTRepo
             dailyHealthSafetyEnvironment.HIP_ALQ = report.ALQNumber.ToInteger();
             // Joins the three headcounts with " : " after stripping "pax". For example "12 pax",
             // "8 pax" and "3 pax" give "12 : 8 : 3". Replace is case-sensitive, so "PAX" stays,
-            // and a null field throws.
-            dailyHealthSafetyEnvironment.Operation_Catering_NonEssential = $"{report.FensaNor.Replace(Pax, string.Empty).Trim()} : " +
-                $"{report.CateringBCSB.Replace(Pax, string.Empty).Trim()} : " +
-                $"{report.ContractorsAndVendors.Replace(Pax, string.Empty).Trim()}";
+            // and a null field gives an empty part.
+            dailyHealthSafetyEnvironment.Operation_Catering_NonEssential = $"{report.FensaNor?.Replace(Pax, string.Empty).Trim()} : " +
+                $"{report.CateringBCSB?.Replace(Pax, string.Empty).Trim()} : " +
+                $"{report.ContractorsAndVendors?.Replace(Pax, string.Empty).Trim()}";
         }
 
         /// <summary>
