@@ -594,10 +594,13 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.ProsperDataServices
             // BU-2 or BU-3.
             if (wellName == "BU-2") topic = isFirst ? "BU2_CH01_PRESS" : "BU2_CH02_PRESS";
             else topic = isFirst ? "BU3_CH01_PRESS" : "BU3_CH02_PRESS";
-            // Both bounds are built on the test's calendar day with a zero UTC offset, so a test
-            // whose end time is earlier than its start time (one that crosses midnight) gives an
-            // end before the start.
-            var response = await _uniformanceService.GetDataWithStartEndDateAsync(topic, new DateTimeOffset(date.Year, date.Month, date.Day, startTime!.Value.Hours, startTime!.Value.Minutes, startTime!.Value.Seconds, new TimeSpan()), new DateTimeOffset(date.Year, date.Month, date.Day, endTime!.Value.Hours, endTime!.Value.Minutes, endTime!.Value.Seconds, new TimeSpan()), Uniformances.ReductionData.Average);
+            // Both bounds are built on the test's calendar day with a zero UTC offset; a test
+            // whose end time is earlier than its start time (one that crosses midnight) has its
+            // end moved to the next day.
+            var start = new DateTimeOffset(date.Year, date.Month, date.Day, startTime!.Value.Hours, startTime!.Value.Minutes, startTime!.Value.Seconds, new TimeSpan());
+            var end = new DateTimeOffset(date.Year, date.Month, date.Day, endTime!.Value.Hours, endTime!.Value.Minutes, endTime!.Value.Seconds, new TimeSpan());
+            if (end < start) end = end.AddDays(1);
+            var response = await _uniformanceService.GetDataWithStartEndDateAsync(topic, start, end, Uniformances.ReductionData.Average);
             // The first series' first reduced value is used, and an empty or null response yields
             // 0 rather than an error.
             var value = response?.FirstOrDefault()?.Value?.FirstOrDefault();
