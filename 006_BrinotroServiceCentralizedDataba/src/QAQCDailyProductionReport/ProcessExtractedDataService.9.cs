@@ -177,17 +177,16 @@ public partial class ProcessExtractedDataService : ProcessExtractedDataServicePE
         }
 
         #endregion
-        // These assignments replace the three totals set in the region above, so the ratios below
-        // are computed from the field D figures fetched for the day, not from the sale, FPSO
-        // production or DPOR values.
-        dailyAllocatedWellProduction.TotalHIP = totalHIP;
-        dailyAllocatedWellProduction.TotalFPSO = totalFPSO;
-        // Recomputed as a plain sum here, which also replaces the condensate branch's TotalFPSO =
+        // These assignments only fill totals the region above left unset, so the ratios below
+        // are computed from the sale, FPSO production or DPOR values when they were set.
+        dailyAllocatedWellProduction.TotalHIP ??= totalHIP;
+        dailyAllocatedWellProduction.TotalFPSO ??= totalFPSO;
+        // Filled as a plain sum only when unset, which keeps the condensate branch's TotalFPSO =
         // TotalSK10 - TotalHIP.
-        dailyAllocatedWellProduction.TotalSK10 = totalHIP + totalFPSO;
+        dailyAllocatedWellProduction.TotalSK10 ??= totalHIP + totalFPSO;
 
-        // The ratios are set only when the combined total is positive, so a day with no field D
-        // rows leaves them untouched instead of dividing by zero.
+        // The ratios are set only when the combined total is positive, so a day with no totals
+        // leaves them untouched instead of dividing by zero.
         if (dailyAllocatedWellProduction.TotalHIP != null && dailyAllocatedWellProduction.TotalFPSO != null && dailyAllocatedWellProduction.TotalSK10 > 0)
         {
             // Percentage of the combined total from the HL and HM wells. Example: well sum 30 and
