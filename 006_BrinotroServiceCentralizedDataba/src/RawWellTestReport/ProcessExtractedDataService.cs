@@ -92,6 +92,11 @@ public class ProcessExtractedDataService: ProcessExtractedDataServiceCombinedDai
         TimeSpan fifteenMinutes = TimeSpan.FromMinutes(15);
         // Only the first entry in RawWellTests is processed.
         var dataNonRawWell = data.RawWellTests.FirstOrDefault();
+        if (dataNonRawWell == null)
+        {
+            _logger.LogWarning("Method={Method} No raw well test entries for {FilePath}", nameof(ProcessRawWellTestDataAsync), data.FilePath);
+            return;
+        }
         var startDate = _helper.ConvertToDateTime(dataNonRawWell.TestStartDate, DateTimeFormat);
         var endDate = _helper.ConvertToDateTime(dataNonRawWell.TestEndDate, DateTimeFormat);
         // Slots start at midnight and each reading takes the next 15 minutes, so the third reading
