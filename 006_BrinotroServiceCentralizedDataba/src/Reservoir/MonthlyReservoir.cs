@@ -112,11 +112,11 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
                 .FirstOrDefaultAsync();
             if (well is null)
             {
-                // A new well is inserted with the name as given, untrimmed and in its original
+                // A new well is inserted with the name trimmed and in its original
                 // case.
                 well = unitOfWork.GetGenericRepository<Well>().Insert(new Well()
                 {
-                    Name = WellName,
+                    Name = WellName.Trim(),
                 });
             }
             // The stored name is replaced with the existing well's spelling so the foreign key
@@ -127,7 +127,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
         private async Task CheckAndCreateProductionZoneAsync(Core.Domain.UnitOfWorks.IUnitOfWork unitOfWork)
         {
             // Same case-insensitive, trimmed lookup as for wells; the zone is inserted with the
-            // name as given.
+            // name trimmed.
             string productionZoneName = ProductionZoneName.Trim().ToUpper();
             var productionZone = await unitOfWork.GetGenericRepository<ProductionZone>()
                 .Get().Where(x => x.Name.ToUpper() == productionZoneName)
@@ -136,7 +136,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
             {
                 productionZone = unitOfWork.GetGenericRepository<ProductionZone>().Insert(new ProductionZone()
                 {
-                    Name = ProductionZoneName,
+                    Name = ProductionZoneName.Trim(),
                 });
             }
             // Aligns ProductionZoneName with the stored zone so the zone totals keyed by this name
