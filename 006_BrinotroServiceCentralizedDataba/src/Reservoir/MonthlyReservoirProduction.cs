@@ -129,7 +129,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
 
         /// <summary>
         /// Matches zones case-insensitively after trimming. If none matches, a zone is created
-        /// under the name exactly as entered, untrimmed. Either way ReservoirName then takes the
+        /// under the name as entered, trimmed. Either way ReservoirName then takes the
         /// stored zone's spelling, so " b " becomes "B" when the seeded zone exists.
         /// </summary>
         private async Task CheckAndCreateProductionZoneAsync(IUnitOfWork unitOfWork)
@@ -144,7 +144,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
             {
                 productionZoneFounded = unitOfWork.GetGenericRepository<ProductionZone>().Insert(new ProductionZone
                 {
-                    Name = ReservoirName,
+                    Name = ReservoirName.Trim(),
                 });
 
             }
