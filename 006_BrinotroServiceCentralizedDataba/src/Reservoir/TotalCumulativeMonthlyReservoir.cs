@@ -132,8 +132,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
 
 
         /// <summary>
-        /// Case-insensitive lookup on the trimmed name. A new well keeps the untrimmed WellName as
-        /// given. Afterwards WellName takes the stored casing, so "hl1" maps to the seeded "HL1".
+        /// Case-insensitive lookup on the trimmed name. A new well takes the trimmed WellName in its
+        /// given casing. Afterwards WellName takes the stored casing, so "hl1" maps to the seeded "HL1".
         /// </summary>
         private async Task CheckAndCreateWellAsync(IUnitOfWork unitOfWork)
         {
@@ -147,7 +147,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
             {
                 wellFounded = unitOfWork.GetGenericRepository<Well>().Insert(new Well
                 {
-                    Name = WellName,
+                    Name = WellName.Trim(),
                 });
 
             }
