@@ -198,7 +198,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.RollsRoyceGasEngineA
             // resolve to the same registered compressor.
             var kawasakiExportCompressorName = KawasakiExportCompressorName.Trim().ToUpper();
             var kawasakiExportCompressor = await unitOfWork.GetGenericRepository<KawasakiExportCompressor>().Get()
-                                                           .Where(x => x.Name.ToUpper() == kawasakiExportCompressorName)
+                                                           .Where(x => x.Name.Trim().ToUpper() == kawasakiExportCompressorName)
                                                            .FirstOrDefaultAsync();
 
             // A compressor seen for the first time is registered here with the name exactly as
@@ -224,7 +224,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.RollsRoyceGasEngineA
                 var previousDailyKawasakiExportCompressor = await unitOfWork.GetGenericRepository<DailyKawasakiExportCompressor>()
                                                                             .Get()
                                                                             .AsNoTracking()
-                                                                            .Where(x => x.KawasakiExportCompressorName.ToUpper() == kawasakiExportCompressorName && x.Date == Date.AddDays(-1))
+                                                                            .Where(x => x.KawasakiExportCompressorName.Trim().ToUpper() == kawasakiExportCompressorName && x.Date == Date.AddDays(-1))
                                                                             .FirstOrDefaultAsync();
                 // Speed control falls back to the previous day's value and then to "NA", so it is
                 // never left empty after a create.
