@@ -119,7 +119,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.RollsRoyceGasEngineA
                                                 .Where(x => x.Name.ToUpper() == engineName)
                                                 .FirstOrDefaultAsync();
 
-            // An unknown engine is registered with the name as supplied, and that spelling is then
+            // An unknown engine is registered with the trimmed name, and that spelling is then
             // copied back onto this reading.
             if (rollsRoyceRB211Engine == null)
             {
@@ -127,7 +127,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.RollsRoyceGasEngineA
                     .GetGenericRepository<RollsRoyceRB211Engine>()
                     .Insert(new RollsRoyceRB211Engine
                     {
-                        Name = RollsRoyceRB211EngineName
+                        Name = RollsRoyceRB211EngineName.Trim()
                     });
             }
             RollsRoyceRB211EngineName = rollsRoyceRB211Engine.Name;
