@@ -106,7 +106,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.RollsRoyceGasEngineA
                     .GetGenericRepository<RollsRoyceRB211Engine>()
                     .Insert(new RollsRoyceRB211Engine
                     {
-                        Name = RollsRoyceRB211EngineName
+                        Name = RollsRoyceRB211EngineName.Trim()
                     });
             }
             // The reading keeps the registered spelling, so rows in this table and the main engine
