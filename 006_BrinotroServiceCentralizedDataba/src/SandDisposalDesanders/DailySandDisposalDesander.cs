@@ -118,10 +118,10 @@ public class DailySandDisposalDesander : IPosgresEntitiy, IValidation, ICombined
             return;
         }
 
-        // Matches only on Date minus one day, not on desander name, so with several desanders the
-        // first row found for that day is used. If no row exists, fields stay empty.
+        // Matches on Date minus one day and on the desander name. If no row exists, fields stay
+        // empty.
         var previousDailySandDisposalDesander = await unitOfWork.GetGenericRepository<DailySandDisposalDesander>().Get().AsNoTracking()
-            .Where(x => x.Date == Date.AddDays(-1)).FirstOrDefaultAsync();
+            .Where(x => x.Date == Date.AddDays(-1) && x.SandDisposalDesanderName == SandDisposalDesanderName).FirstOrDefaultAsync();
 
         NextSandDisposalDate ??= previousDailySandDisposalDesander?.NextSandDisposalDate;
         PumpJettingPressure ??= previousDailySandDisposalDesander?.PumpJettingPressure;
@@ -162,11 +162,10 @@ public class DailySandDisposalDesander : IPosgresEntitiy, IValidation, ICombined
             var sandDisposalDesander = await unitOfWork.GetGenericRepository<SandDisposalDesander>().Get().Where(x => (x.Name.ToUpper() == caseNameUpper)).FirstOrDefaultAsync();
             if (sandDisposalDesander is null)
             {
-                sandDisposalDesander = unitOfWork.GetGenericRepository<SandDisposalDesander>().Insert(new SandDisposalDesander { Name = SandDisposalDesanderName });
+                sandDisposalDesander = unitOfWork.GetGenericRepository<SandDisposalDesander>().Insert(new SandDisposalDesander { Name = SandDisposalDesanderName.Trim() });
             }
             // The stored name is replaced by the desander's canonical name so the foreign key
-            // matches its principal key; a newly inserted desander keeps the untrimmed name as
-            // given.
+            // matches its principal key; a newly inserted desander takes the trimmed name.
             SandDisposalDesanderName = sandDisposalDesander.Name;
         }
     }
