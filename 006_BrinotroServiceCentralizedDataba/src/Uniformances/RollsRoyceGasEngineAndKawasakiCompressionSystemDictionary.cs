@@ -30,8 +30,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Uniformances
 
         public static Dictionary<string, string> KawasakiExportCompressorPressureDiscPair = new Dictionary<string, string>
         {
-            { "A", "PI2542" },
-            { "B", "PI2442" },
+            { "A", "PI2442" },
+            { "B", "PI2542" },
         };
 
         public static Dictionary<string, string> KawasakiExportCompressorThroughPutPair = new Dictionary<string, string>
