@@ -190,13 +190,13 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Uniformances
         };
 
         /// <summary>
-        /// Holds the same tags as ChokeSizePair.
+        /// Holds the same tags as the LA entries of WellHeadTHTPair.
         /// </summary>
         public static Dictionary<string, string> WHTPair = new Dictionary<string, string>
         {
-            { "LA-1", "LWPZI0111" },
-            { "LA-2RD", "LWPZI0161" },
-            { "LA-3", "LWPZI0131" },
+            { "LA-1", "LWPTI0111" },
+            { "LA-2RD", "LWPTI0161" },
+            { "LA-3", "LWPTI0131" },
         };
 
         public static Dictionary<string, string> FlowlinePressurePair = new Dictionary<string, string>
