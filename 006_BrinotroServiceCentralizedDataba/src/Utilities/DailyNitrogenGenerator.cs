@@ -61,7 +61,7 @@ public class DailyNitrogenGenerator : DailyUtilityBase, ICombinedDailyReportSect
 
         utility ??= unitOfWork.GetGenericRepository<Utility>().Insert(new Utility()
         {
-            Name = UtilityName
+            Name = UtilityName.Trim()
         });
 
         // The stored spelling replaces the input, because UtilityName is the foreign key to
