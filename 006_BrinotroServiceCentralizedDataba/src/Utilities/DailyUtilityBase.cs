@@ -75,7 +75,7 @@ public abstract class DailyUtilityBase : IValidation, IPosgresEntitiy
         // The new Utility is only added to the unit of work; it is saved when the caller commits.
         id ??= unitOfWork.GetGenericRepository<Utility>().Insert(new Utility()
         {
-            Name = UtilityName
+            Name = UtilityName.Trim()
         });
 
         // UtilityName takes the stored spelling because the relationship keys on Utility.Name, not
