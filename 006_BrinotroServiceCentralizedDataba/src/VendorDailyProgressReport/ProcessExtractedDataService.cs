@@ -141,10 +141,11 @@ public class ProcessExtractedDataService : ProcessExtractedDataServiceCombinedDa
             dailyVendorActivity.Remark += $"- {vendorActivity.Activity}\n";
         }
         
+        dailyVendorActivity.PlanForTomorrow = null;
         foreach (VendorActivity vendorActivity in data.PlanForTomorrow)
         {
-            // PlanForTomorrow is appended to and never reset, so on an update the new lines follow
-            // whatever text the record already held.
+            // PlanForTomorrow is cleared above, so on an update the new lines replace whatever
+            // text the record already held.
             dailyVendorActivity.PlanForTomorrow += $"- {vendorActivity.Activity}\n";
         }
     }
