@@ -80,9 +80,10 @@ public class ProcessExtractedDataService : ProcessExtractedDataServiceCombinedDa
             return false;
         }
 
-        // Exact, case-sensitive match on the raw name and date. Title is not part of the lookup,
+        // Match on the date and on the name ignoring case and surrounding spaces. Title is not part of the lookup,
         // although the unique index includes it.
-        var existDailyVendorActivity = await genericService.Get().Where(dailyLWPActivity => dailyLWPActivity.Date == reportDate).Where(dailyLWPActivity => dailyLWPActivity.VendorName == data.VendorName).FirstOrDefaultAsync();
+        var vendorNameKey = data.VendorName?.Trim().ToUpper();
+        var existDailyVendorActivity = await genericService.Get().Where(dailyLWPActivity => dailyLWPActivity.Date == reportDate).Where(dailyLWPActivity => dailyLWPActivity.VendorName.Trim().ToUpper() == vendorNameKey).FirstOrDefaultAsync();
         var newItem = new DailyVendorActivity()
         {
             VendorName = data.VendorName,
