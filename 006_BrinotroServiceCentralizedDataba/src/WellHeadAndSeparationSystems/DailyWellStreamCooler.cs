@@ -99,7 +99,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeadAndSeparatio
             // A null name throws here, before the Required check is reached.
             var coolerName = WellStreamCoolerName.Trim().ToUpper();
             var wellStreamCooler = await unitOfWork.GetGenericRepository<WellStreamCooler>().Get()
-                .Where(wellStreamCooler => wellStreamCooler.Name.ToUpper() == coolerName)
+                .Where(wellStreamCooler => wellStreamCooler.Name.Trim().ToUpper() == coolerName)
                 .FirstOrDefaultAsync();
 
             if (wellStreamCooler == null)
