@@ -136,8 +136,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads
 
         /// <summary>
         /// Matches names case-insensitively after trimming the input, so " a-1" and "A-1" resolve
-        /// to the same well head. An unknown name inserts a new well head using the untrimmed input
-        /// as typed. The reading then takes the stored spelling, keeping one name per well head
+        /// to the same well head. An unknown name inserts a new well head using the trimmed input
+        /// in its typed case. The reading then takes the stored spelling, keeping one name per well head
         /// across days.
         /// </summary>
         private async Task CheckAndCreateWellHeadAsync(IUnitOfWork unitOfWork)
@@ -147,7 +147,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads
 
             wellHead ??= unitOfWork.GetGenericRepository<HIPWellHead>().Insert(new HIPWellHead()
             {
-                Name = HIPWellHeadName
+                Name = HIPWellHeadName.Trim()
             });
 
             HIPWellHeadName = wellHead.Name;
