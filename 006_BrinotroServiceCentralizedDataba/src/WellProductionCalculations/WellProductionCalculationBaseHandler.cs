@@ -59,7 +59,7 @@ public class WellProductionCalculationBaseHandler<T> : HandlerBase<T> where T : 
             await CheckIsDailyWellProductionCalculationAsync(entity);
         }
 
-        await base.OnUpdateAsync(entity);
+        await base.OnUpdatedAsync(entity);
     }
 
     /// <summary>
