@@ -219,9 +219,8 @@ public class WellProductionCalculationHandler : HandlerBase<WellProductionCalcul
         if (zoneProperty == null)
             return;
 
-        // GetValue on a null source throws, so the saved row must carry a zone container before
-        // propagation.
-        var sourceZone = zoneProperty.GetValue(source) as WellProductionZoneData;
+        // A saved row without a zone container has no zone data to carry forward.
+        var sourceZone = source == null ? null : zoneProperty.GetValue(source) as WellProductionZoneData;
         if (sourceZone == null)
             return;
 
