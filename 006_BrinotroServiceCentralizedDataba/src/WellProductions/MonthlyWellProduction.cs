@@ -112,9 +112,9 @@ public class MonthlyWellProduction : MonthlyBase, IValidation, IPosgresEntitiy
     {
         string wellName = WellName.Trim().ToUpper();
         var entity = await unitOfWork.GetGenericRepository<Well>().Get().Where(x => x.Name.ToUpper() == wellName).FirstOrDefaultAsync();
-        // The new well is named with the untrimmed WellName, while the lookup used the trimmed,
-        // upper-case form.
-        entity ??= unitOfWork.GetGenericRepository<Well>().Insert(new Well { Name = WellName });
+        // The new well is named with the trimmed WellName, so the trimmed, upper-case lookup
+        // finds it later.
+        entity ??= unitOfWork.GetGenericRepository<Well>().Insert(new Well { Name = WellName.Trim() });
         WellName = entity.Name;
     }
 }
