@@ -15,7 +15,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestReport;
 
 /// <summary>
 /// Maps one extracted well test report into MonthlyWellTest rows, one row per detail line,
-/// inserting or updating by month and test start time.
+/// inserting or updating by month, well name and test start time.
 /// </summary>
 public class ProcessExtractedDataService : ProcessExtractedDataServicePEReportBase<Brinotro.Service.TheiaDocumentExtractor.Domain.Amq.WellTestReport.Results.WellTestReport>, IProcessExtractedDataService<Brinotro.Service.TheiaDocumentExtractor.Domain.Amq.WellTestReport.Results.WellTestReport>
 {
@@ -71,9 +71,11 @@ public class ProcessExtractedDataService : ProcessExtractedDataServicePEReportBa
             // An unparsed date falls back to DateTimeOffset.MinValue, so unreadable dates all land
             // in one month bucket.
             var date = _helper.GetFirstDayOfCurrentMonth(testDate ?? DateTimeOffset.MinValue);
-            // A row is matched by month and exact test start only, not by well name, so two wells
-            // tested at the same moment share one row.
+            // A row is matched by month, well name (trimmed, ignoring case, as the well is
+            // resolved) and exact test start, so two wells tested at the same moment keep separate rows.
+            var wellName = record.WellName?.Trim().ToUpper();
             var monthlyWellTest = await genericService.Get().Where(x => x.Date == date)
+                .Where(x => x.WellName.ToUpper() == wellName)
                 .Where(x => x.TestStartDate == testDate)
                 .FirstOrDefaultAsync();
             if (monthlyWellTest == null)
