@@ -56,6 +56,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
         public override async Task OnCreateAsync(DailyRawWellTest entity)
         {
             CalculateRate(entity);
+            entity.WellTestName = entity.WellTestName ?? string.Empty;
             
             var dailyWellTestData = await _dailyWellTestService.Get()
                 .Where(x => x.Date == entity.Date)
