@@ -30,13 +30,17 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
         public async Task UpdateWellNameAsync(UpdateWellTestName updateWellTestName)
         {
             // Matches on TestStartDate and takes only the first MPFM test, with no ordering. If
-            // several tests match, which one is renamed is not fixed. If none match, the next line
-            // dereferences null.
+            // several tests match, which one is renamed is not fixed. If none match, nothing is
+            // renamed.
             var dailyWellTest = await unitOfWork.GetGenericRepository<DailyWellTest>()
                 .Get()
                 .Where(x => x.TestStartDate == updateWellTestName.Date)
                 .Where(x => x.RawWellTestType == RawWellTestTypeEnum.MPFM)
                 .FirstOrDefaultAsync();
+            if (dailyWellTest == null)
+            {
+                return;
+            }
             dailyWellTest.WellName = updateWellTestName.WellName;
             // The parent is saved before the raw rows, so a failure in the loop below leaves the
             // parent renamed but some raw rows still carrying the old name.
