@@ -124,7 +124,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
                     // TestEndTime 10:15 gives 10:15, and the next row starts there. A row with a
                     // null TestEndTime throws here, and the outer catch then logs it and skips the
                     // whole run.
-                    lastRecordTime = latestWellTest.Date.Add(latestWellTest.TestEndTime!.Value);
+                    lastRecordTime = new DateTimeOffset(DateTime.SpecifyKind(latestWellTest.Date.Add(latestWellTest.TestEndTime!.Value), DateTimeKind.Unspecified), TimeSpan.Zero);
                 }
 
                 await ProcessMPFMDailyRawWellTestAsync(genericService, uniformanceService, bufferDate, lastRecordTime);
