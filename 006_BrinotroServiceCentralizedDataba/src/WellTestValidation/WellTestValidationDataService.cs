@@ -45,6 +45,8 @@ public class WellTestValidationDataService : IWellTestValidationDataService
                 .Where(x => x.TestStartTime >= startTime)
                 .Where(x => x.TestEndTime <= endTime)
                 .Where(x => x.IsExcludedValidation == false)
+                .OrderBy(x => x.TestStartTime)
+                .ThenBy(x => x.TestEndTime)
                 .ToListAsync();
 
             // An empty window throws instead of returning an all-null average.
@@ -53,8 +55,8 @@ public class WellTestValidationDataService : IWellTestValidationDataService
                 throw new ArgumentOutOfRangeException("Daily raw data cannot be found.");
             }
 
-            // The rows are passed in the order the query returned them, with no sort, so the first
-            // and last rows that CalculateAverage reads depend on that order.
+            // The rows are passed sorted by start time, then end time, so the first and last rows
+            // that CalculateAverage reads are the earliest and latest in the window.
             var calculatedAverageData = CalculateAverage(datas, wellName, wellTestName, date);
 
             _logger.LogInformation("Method={Method} Calculated well test average data Datas={@Datas} AverageData={@AverageData}", nameof(CalculateWellTestAverageDataAsync), datas, calculatedAverageData);
