@@ -67,9 +67,8 @@ public class WellTestValidationHandler : HandlerBase<WellTestValidation>
                 .Where(x => x.WellTestValidationId == entity.Id)
                 .FirstOrDefaultAsync();
 
-            // The copy with the highest Id across all wells supplies the carried-over values, not
-            // the latest copy for this well.
-            var lastWellTestValidation = await _acceptedWellTestValidationService.Get().OrderByDescending(x => x.Id).FirstOrDefaultAsync();
+            // The copy with the highest Id for this well supplies the carried-over values.
+            var lastWellTestValidation = await _acceptedWellTestValidationService.Get().Where(x => x.WellName == entity.WellName).OrderByDescending(x => x.Id).FirstOrDefaultAsync();
 
             // Sand is always copied from that latest record. WHSP is set to WHP only when both
             // Choke and GasTestRate are exactly 0. Otherwise it carries over the previous WHSP, or
