@@ -165,10 +165,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTests
                                        .Get()
                                        .Where(x => x.Name.ToUpper() == wellName)
                                        .FirstOrDefaultAsync();
-            // The new well keeps WellName exactly as entered, untrimmed and in its original case,
+            // The new well keeps WellName trimmed but in its original case,
             // so later matches rely on the case-insensitive comparison above.
             well ??= unitOfWork.GetGenericRepository<Well>()!
-                               .Insert(new Well() { Name = WellName });
+                               .Insert(new Well() { Name = WellName.Trim() });
             // Replaces the entered name with the stored spelling, so a test typed "abc" is saved
             // as "ABC" when that well already exists.
             WellName = well.Name;
