@@ -18,7 +18,7 @@ public class ReportUnitOfWork : ODataUnitOfWorkBase,IReportUnitOfWork
     /// the unit of work is constructed.
     /// </summary>
     public ReportUnitOfWork(IODataClientFactory oDataClientFactory, IOptions<ReportConfigurations> reportConfigurations) : base( 
-        oDataClientFactory.CreateClient<UserODataService.Default.Container>(new Uri(reportConfigurations.Value.Url), "ReportUnitOfWork")) 
+        oDataClientFactory.CreateClient<CentralizedDatabaseSystemODataService.Default.Container>(new Uri(reportConfigurations.Value.Url), "ReportUnitOfWork")) 
     {
     }
 
