@@ -69,8 +69,8 @@ public class PurchaseRequisitionFormRequiredDateCheckService : BackgroundService
         using var activity = new Activity(nameof(DoWorkAsync)).Start();
         _logger.LogInformation("Service={Service} Type={Type} is working.", GetType().Name,
              GetType().Namespace);
-        // Set once per run, not per form, so after the first e-mail every later form in the run
-        // also gets LastNotificationTime stamped, even if nothing was sent for it.
+        // Reset for each form, so only a form that had something sent for it gets
+        // LastNotificationTime stamped.
         var hasSendEmail = false;
         // One scope per run keeps the DbContext and services short-lived. Tracked entities are
         // dropped when the run ends.
@@ -119,6 +119,7 @@ public class PurchaseRequisitionFormRequiredDateCheckService : BackgroundService
             // goes on. Any messages already sent for that form are not undone.
             try
             {
+                hasSendEmail = false;
                 _logger.LogInformation("Checking EPRF. RecordNumber={RecordNumber}",
                     eprf.RecordNumber);
 
@@ -214,10 +215,9 @@ public class PurchaseRequisitionFormRequiredDateCheckService : BackgroundService
                         // Assistant users.
                         if (eoPersonInchargeEmail != null && eoPersonInchargeEmail.Count > 0)
                         {
-                             // Not awaited, so any failure here is not caught by the per-form try,
-                             // and this insert can still be running while the next awaited call
-                             // uses the same scoped service.
-                             _ = notificationService.InsertAsync(new Message()
+                             // Awaited, so any failure here is caught by the per-form try, and
+                             // this insert finishes before the next call uses the same scoped service.
+                             await notificationService.InsertAsync(new Message()
                             {
                                 Subject = eprf.RecordNumber,
                                 MessageDetail = new MessageDetail
@@ -255,8 +255,7 @@ public class PurchaseRequisitionFormRequiredDateCheckService : BackgroundService
                         hasSendEmail = true;
                     }
                 }
-                // Keeps the old time when nothing was sent. With hasSendEmail shared across forms,
-                // one sent e-mail advances the clock on every form handled after it.
+                // Keeps the old time when nothing was sent for this form.
                 eprf.LastNotificationTime = hasSendEmail ? DateTimeOffset.UtcNow : eprf.LastNotificationTime;
                 // Saves the flag and the notification time even when nothing changed, so every
                 // listed form is written on each run.
