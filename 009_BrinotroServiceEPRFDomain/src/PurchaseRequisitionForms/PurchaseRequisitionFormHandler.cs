@@ -112,9 +112,12 @@ namespace Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms
 
             // A null code in DepartmentCodes is passed on here as well, which merges it into the
             // overall bucket.
-            foreach ( var deptCode in entity.DepartmentCodes )
+            if (entity.DepartmentCodes != null)
             {
-                analyticService.CalculateAnalyticData(deptCode, analyticDates.Distinct().ToArray());
+                foreach ( var deptCode in entity.DepartmentCodes )
+                {
+                    analyticService.CalculateAnalyticData(deptCode, analyticDates.Distinct().ToArray());
+                }
             }
         }
 
