@@ -257,11 +257,14 @@ private IServiceCollection RegisterServices(IServiceCollection services, IHealth
 
     var provider = Configuration.GetConnectionString("Provider");
 
-    // This callback runs whenever the options are built, so ConfigureSqlProvider, and its
-    // health-check registration, can run more than once.
+    // The database health check is registered once here, before the provider is built.
+    ConfigureSqlProvider(provider, connectionString, new DbContextOptionsBuilder(), healthChecksBuilder);
+
+    // This callback runs whenever the options are built, so ConfigureSqlProvider can run more than
+    // once; it gets a throwaway health-check builder so no check is registered again.
     services.AddDbContext<ManagementOfChangeDbContext>(options =>
     {
-        ConfigureSqlProvider(provider, connectionString, options, healthChecksBuilder)
+        ConfigureSqlProvider(provider, connectionString, options, new ServiceCollection().AddHealthChecks())
             .UseQueryTrackingBehavior(QueryTrackingBehavior.TrackAll);
     }, ServiceLifetime.Scoped, ServiceLifetime.Scoped);
 
