@@ -101,7 +101,10 @@ namespace Brinotro.Service.Notification
                     env.ApplicationName, Assembly.GetEntryAssembly().GetName().Version, env.EnvironmentName);
                 app.UseForwardedHeaders();
                 NotificationDbContext.Database.EnsureCreated();
-                app.UseDeveloperExceptionPage();
+                if (env.IsDevelopment())
+                {
+                    app.UseDeveloperExceptionPage();
+                }
                 app.UseOpenApi();
                 app.UseSwaggerUi(config =>
                 {
@@ -166,7 +169,7 @@ namespace Brinotro.Service.Notification
             if (provider.Equals("MSSQL", StringComparison.InvariantCultureIgnoreCase))
             {
                 options.UseSqlServer(connectionString);
-                healthChecksBuilder.AddSqlServer(connectionString, name: "Database connection", failureStatus: HealthStatus.Unhealthy
+                healthChecksBuilder?.AddSqlServer(connectionString, name: "Database connection", failureStatus: HealthStatus.Unhealthy
                 ,tags: new[] { "ready", "live" }, timeout: timeout);
             }
             else if (provider.Equals("MYSQL", StringComparison.InvariantCultureIgnoreCase))
@@ -180,7 +183,7 @@ namespace Brinotro.Service.Notification
             else if (provider.Equals("PostgreSQL", StringComparison.InvariantCultureIgnoreCase))
             {
                 options.UseNpgsql(connectionString);
-                healthChecksBuilder.AddNpgSql(connectionString, "SELECT 1;" , name: "Database connection", failureStatus: HealthStatus.Unhealthy
+                healthChecksBuilder?.AddNpgSql(connectionString, "SELECT 1;" , name: "Database connection", failureStatus: HealthStatus.Unhealthy
                     , tags: new[] { "ready", "live" }, timeout: timeout);
             }
             return options;
@@ -211,9 +214,10 @@ namespace Brinotro.Service.Notification
                  m.Groups[1].Value + m.Groups[2].Value + "-" + Environment.EnvironmentName);
             }
             var provider = Configuration.GetConnectionString("Provider");
+            ConfigureSqlProvider(provider, connectionString, new DbContextOptionsBuilder(), healthChecksBuilder);
             services.AddDbContext<NotificationDbContext>((options) => ConfigureSqlProvider(provider,
                  connectionString,
-                 options,healthChecksBuilder)
+                 options,null)
               .UseQueryTrackingBehavior(QueryTrackingBehavior.TrackAll)
                );
 
