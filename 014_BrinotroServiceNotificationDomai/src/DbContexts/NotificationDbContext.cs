@@ -17,16 +17,19 @@ public class NotificationDbContext : DbContext
     public virtual DbSet<Message> Messages { get; set; }
     public virtual DbSet<PersonalMessage> PersonalMessages { get; set; }
 
+    // Lowercased like the names the handler stores; null when the request carries no identity.
+    private string UniqueName => userIdentity.UniqueName?.ToLower();
+
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
         Message.OnModelCreating(modelBuilder);
         PersonalMessage.OnModelCreating(modelBuilder);
 
         modelBuilder.Entity<Message>()
-            .HasQueryFilter(x=> x.CreatedBy== userIdentity.UniqueName || x.PersonalMessages.Any(x => x.User == userIdentity.UniqueName));
+            .HasQueryFilter(x=> x.CreatedBy== UniqueName || x.PersonalMessages.Any(x => x.User == UniqueName));
 
         modelBuilder.Entity<PersonalMessage>()
-            .HasQueryFilter(x => x.User == userIdentity.UniqueName);
+            .HasQueryFilter(x => x.User == UniqueName);
 
         base.OnModelCreating(modelBuilder);
     }
