@@ -81,6 +81,7 @@ public class EmailAPIClient : IEmailAPIClient
         catch (SmtpException ex)
         {
             logger.LogError(ex, "Error in Send Email Error={Error}", ex.Message);
+            return Task.FromException(ex);
         }
 
         // Sending is synchronous; the returned task is already complete.
