@@ -267,9 +267,10 @@ namespace Brinotro.Service.Report
 
             // Read from the ConnectionStrings section, next to "Database".
             var provider = Configuration.GetConnectionString("Provider");
+            ConfigureSqlProvider(provider, connectionString, new DbContextOptionsBuilder(), healthChecksBuilder);
             services
               .AddDbContext<ReportDbContext>(
-                (options) => ConfigureSqlProvider(provider, connectionString, options, healthChecksBuilder)
+                (options) => ConfigureSqlProvider(provider, connectionString, options, new ServiceCollection().AddHealthChecks())
                     .UseQueryTrackingBehavior(QueryTrackingBehavior.TrackAll),
                 ServiceLifetime.Scoped, ServiceLifetime.Scoped
               )
