@@ -54,9 +54,8 @@ public partial class ExcelReportService : IExcelReportService
         }
         else
         {
-            // Unlike the HIP branch, this compares only the date part of the stored value with the
-            // shifted date.
-            var dailyHIPWellHeadParameter = await (unitOfWork.DailyLWPWellHeadParameterRepository.Get().Where(x => x.LWPWellHeadName.ToLower() == acceptedWellTestValidation.WellName.ToLower()).Where(x => x.Date.Date == date).Take(1) as DataServiceQuery<CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads.DailyLWPWellHeadParameter>).ExecuteAsync();
+            // Like the HIP branch, this matches the stored Date exactly against the shifted date.
+            var dailyHIPWellHeadParameter = await (unitOfWork.DailyLWPWellHeadParameterRepository.Get().Where(x => x.LWPWellHeadName.ToLower() == acceptedWellTestValidation.WellName.ToLower()).Where(x => x.Date == date).Take(1) as DataServiceQuery<CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads.DailyLWPWellHeadParameter>).ExecuteAsync();
             resultData.ChokeMode = dailyHIPWellHeadParameter.FirstOrDefault()?.ChokeMode;
         }
 
