@@ -176,6 +176,8 @@ public partial class ExcelReportService : IExcelReportService {
 
                         await stream.CopyToAsync(resultStream);
 
+                        resultStream.Position = 0;
+
                         stream.Position = 0;
                     }
 
@@ -393,6 +395,8 @@ public partial class ExcelReportService : IExcelReportService {
                         eventLaZhuDengMemberList.Add(item);
                     }
 
+                    count = list.Count;
+
                     index += BatchSize;
                 }
                 while (count == BatchSize);
@@ -540,6 +544,8 @@ public partial class ExcelReportService : IExcelReportService {
                         });
 
                     }
+
+                    count = list.Count;
 
                     index += BatchSize;
                 }
