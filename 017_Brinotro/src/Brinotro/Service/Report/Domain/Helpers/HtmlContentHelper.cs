@@ -14,9 +14,9 @@ public static class HtmlContentHelper
     public static string ConvertHtmlToPlainText(string content)
     {
         var doc = new HtmlDocument();
-        // Source newlines are dropped so that only br, p, div, li, headings and tables produce
-        // line breaks.
-        doc.LoadHtml(content.Replace("\n", ""));
+        // Source newlines are turned into spaces so that only br, p, div, li, headings and tables
+        // produce line breaks.
+        doc.LoadHtml(content.Replace("\n", " "));
 
         // Collected first and removed afterwards, because removing nodes while enumerating
         // Descendants would change the sequence.
