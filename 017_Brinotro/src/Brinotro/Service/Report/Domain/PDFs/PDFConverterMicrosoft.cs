@@ -30,8 +30,8 @@ public class PDFConverterMicrosoft : IPDFConverter
 
     public async Task<Stream> ConvertExcelToPdfAsync(Stream input)
     {
-        // Rewound only once, before the retries. A retry after the copy below reads the stream
-        // from its end, so the copy is empty.
+        // Rewound before the retries, and again before each copy below so every attempt reads the
+        // whole stream.
         input.Position = 0;
 
         // Five retries with waits of 2 to 32 seconds. Graph OData errors are logged with their
@@ -73,6 +73,7 @@ public class PDFConverterMicrosoft : IPDFConverter
             using var msCopy = new MemoryStream();
             // The copy gives a known length for the size check and a stream positioned at zero for
             // the upload.
+            input.Position = 0;
             await input.CopyToAsync(msCopy);
             msCopy.Position = 0;
 
