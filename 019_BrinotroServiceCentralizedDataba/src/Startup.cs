@@ -203,7 +203,7 @@ public class Startup
                 endpoints.MapControllers();
 
                 // This endpoint runs every registered check regardless of tags, including the
-                // database connection check added by ConfigureSqlProvider.
+                // database connection check added in RegisterServices.
                 endpoints.MapHealthChecks("/health", new HealthCheckOptions()
                 {
                     Predicate = _ => true,
@@ -463,7 +463,8 @@ public class Startup
     /// <summary>
     /// Selects the EF Core provider from the "Provider" string, compared case-insensitively, so
     /// "postgresql" and "PostgreSQL" behave the same. Only the MSSQL and PostgreSQL branches add a
-    /// database health check; MYSQL and InMemory get none. Any other provider value leaves the
+    /// database health check, and only when a health checks builder is given; MYSQL and InMemory
+    /// get none. Any other provider value leaves the
     /// options untouched and returns them as they are. For InMemory the connection string is used
     /// as the in-memory database name.
     /// </summary>
@@ -478,7 +479,7 @@ public class Startup
         {
             options.UseSqlServer(connectionString);
 
-            healthChecksBuilder.AddSqlServer(connectionString, timeout: timeoutSpan, failureStatus: HealthStatus.Unhealthy, name: "Database connection", tags: new[] { "ready", "live" });
+            healthChecksBuilder?.AddSqlServer(connectionString, timeout: timeoutSpan, failureStatus: HealthStatus.Unhealthy, name: "Database connection", tags: new[] { "ready", "live" });
         }
         else if (provider.Equals("MYSQL", StringComparison.InvariantCultureIgnoreCase))
         {
@@ -511,7 +512,7 @@ public class Startup
                 warnings.Ignore(RelationalEventId.ForeignKeyPropertiesMappedToUnrelatedTables);
             });
 
-            healthChecksBuilder.AddNpgSql(connectionString, timeout: timeoutSpan, failureStatus: HealthStatus.Unhealthy, name: "Database connection", tags: new[] { "ready", "live" });
+            healthChecksBuilder?.AddNpgSql(connectionString, timeout: timeoutSpan, failureStatus: HealthStatus.Unhealthy, name: "Database connection", tags: new[] { "ready", "live" });
         }
 
         return options;
@@ -563,6 +564,17 @@ public class Startup
         // makes the Equals call below throw at startup.
         var provider = Configuration.GetConnectionString("Provider");
 
+        var healthChecksConfigurations = Configuration.BindObject<HealthChecksConfigurations>(new());
+        var timeoutSpan = TimeSpan.FromSeconds(healthChecksConfigurations.TimeoutInSeconds);
+        if (provider.Equals("MSSQL", StringComparison.InvariantCultureIgnoreCase))
+        {
+            healthChecksBuilder.AddSqlServer(connectionString, timeout: timeoutSpan, failureStatus: HealthStatus.Unhealthy, name: "Database connection", tags: new[] { "ready", "live" });
+        }
+        else if (provider.Equals("PostgreSQL", StringComparison.InvariantCultureIgnoreCase))
+        {
+            healthChecksBuilder.AddNpgSql(connectionString, timeout: timeoutSpan, failureStatus: HealthStatus.Unhealthy, name: "Database connection", tags: new[] { "ready", "live" });
+        }
+
         if (provider.Equals("PostgreSQL", StringComparison.InvariantCultureIgnoreCase))
         {
             // The two data sources are registered only for PostgreSQL and are keyed "Main" and
@@ -591,7 +603,7 @@ public class Startup
         services.AddDbContext<CentralizedDatabaseSystemDbContext>((serviceProvider, options) =>
         {
 
-            ConfigureSqlProvider(serviceProvider, "Main", provider, connectionString, options, healthChecksBuilder)
+            ConfigureSqlProvider(serviceProvider, "Main", provider, connectionString, options, null)
                     .UseQueryTrackingBehavior(QueryTrackingBehavior.TrackAll)
                     .EnableDetailedErrors(true)
                     .EnableSensitiveDataLogging(Environment.IsDevelopment());
@@ -601,7 +613,7 @@ public class Startup
         services.AddDbContext<CentralizedDatabaseSystemMigrationDbContext>((serviceProvider, options) =>
         {
 
-            ConfigureSqlProvider(serviceProvider, "Migration", provider, connectionMigrationString, options, healthChecksBuilder)
+            ConfigureSqlProvider(serviceProvider, "Migration", provider, connectionMigrationString, options, null)
                     .UseQueryTrackingBehavior(QueryTrackingBehavior.TrackAll)
                     .EnableDetailedErrors(true)
                     .EnableSensitiveDataLogging(Environment.IsDevelopment());
@@ -780,7 +792,7 @@ public class Startup
 
     /// <summary>
     /// Creates the health check builder and adds the OK check, tagged "ok", "ready" and "live". The
-    /// builder is returned so that ConfigureSqlProvider can attach the database check to the same
+    /// builder is returned so that RegisterServices can attach the database check to the same
     /// set.
     /// </summary>
     private IHealthChecksBuilder RegisterHealthChecks(IServiceCollection services)
