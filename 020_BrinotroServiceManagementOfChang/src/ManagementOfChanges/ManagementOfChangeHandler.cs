@@ -19,6 +19,7 @@ using Microsoft.Extensions.Options;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
@@ -38,6 +39,7 @@ namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
         private string[] emailReceipients;
         private const string RecordCreation = "Creation";
         private const string RecordClosure = "Closure";
+        private static readonly SemaphoreSlim recordNumberLock = new SemaphoreSlim(1, 1);
 
         private readonly string PSMEngineer = "PSM Engineer";
         private readonly string HeadOfOperationAssurance = "Head Operation Assurance";
@@ -88,6 +90,9 @@ namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
 
             // The counter is per facility and per local calendar year of creation, so the first
             // record of a new year starts again at 001.
+            await recordNumberLock.WaitAsync();
+            try
+            {
             var record = await this.mocUnitOfWork.GetGenericRepository<YearlyFacilityRecordNumber>()
                     .Get()
                     .Where(x => x.Year == entity.CreatedDateTime.ToLocalTime().Year && x.ManagementOfChangeFacility == entity.ManagementOfChangeField)
@@ -108,14 +113,19 @@ namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
             }
             else
             {
-                // Read, increment and save run as separate steps, so two records created together
-                // can read the same counter value.
+                // Read, increment and save run as separate steps; the lock keeps records created
+                // together from reading the same counter value.
                 record.CurrentRecordNumber++;
                 entity.RecordNumber = tempRecordNo + (record.CurrentRecordNumber).ToString().PadLeft(3, '0');
             }
             // Saves the counter and the new record number together; RecordNumber has a unique
             // index, so a duplicate number makes this save fail.
             await this.mocUnitOfWork.SaveAsync();
+            }
+            finally
+            {
+                recordNumberLock.Release();
+            }
 
             // The scope is not disposed, because the background task uses it after this method
             // returns.
