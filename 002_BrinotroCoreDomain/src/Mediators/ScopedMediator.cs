@@ -124,12 +124,16 @@ namespace Brinotro.Core.Domain.Mediators
         /// <param name="request">A streaming request that returns a sequence of values</param>
         /// <param name="cancellationToken">Optional cancellation token</param>
         /// <returns>An async stream of notifications.</returns>
-        public IAsyncEnumerable<object?> CreateStream(object request, CancellationToken cancellationToken = default)
+        public async IAsyncEnumerable<object?> CreateStream(object request, [EnumeratorCancellation] CancellationToken cancellationToken = default)
         {
-            // The scope is disposed before the stream is read.
+            // The scope is disposed only when enumeration ends, the same as in the generic
+            // overload.
             using var serviceScope = serviceProvider.CreateScope();
             var mediator = serviceScope.ServiceProvider.GetService<IMediator>()!;
-            return mediator.CreateStream(request, cancellationToken);
+            await foreach (var item in mediator.CreateStream(request, cancellationToken))
+            {
+                yield return item;
+            }
         }
 
         #endregion
