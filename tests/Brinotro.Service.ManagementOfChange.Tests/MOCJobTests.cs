@@ -49,6 +49,14 @@ public class MOCJobTests : IClassFixture<MOCFactory>
     }
 
     [Fact]
+    public async Task Readiness_covers_the_database()
+    {
+        var response = await client.GetAsync("health/ready");
+
+        Assert.Contains("Database connection", await response.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
     public async Task Record_number_counts_per_facility_and_year_from_the_stored_counter()
     {
         // The counter row of this year's Others records stands at 41: the next record is 042.
@@ -62,6 +70,20 @@ public class MOCJobTests : IClassFixture<MOCFactory>
         Assert.Equal("tester@mail.example", others["CreatedBy"]!.GetValue<string>());
         var counters = await SendAsync(HttpMethod.Get, $"odata/YearlyFacilityRecordNumber?$filter=ManagementOfChangeFacility eq 'Others' and Year eq {year}", null, HttpStatusCode.OK);
         Assert.Equal(42, counters["value"]![0]!["CurrentRecordNumber"]!.GetValue<long>());
+    }
+
+    [Fact]
+    public async Task Records_of_one_facility_created_together_get_distinct_numbers()
+    {
+        // The HIP counter row exists before the records below read it together.
+        await CreateRecordAsync("HIP");
+
+        var created = await Task.WhenAll(Enumerable.Range(0, 6).Select(i => SendAsync(HttpMethod.Post, "odata/ManagementOfChangeRecord",
+            new JsonObject { ["TitleOfChange"] = "Liferaft out of service", ["ManagementOfChangeField"] = "HIP", ["RecordNumber"] = $"MOC/HIP/YYYY/{i:D14}" },
+            HttpStatusCode.Created)));
+
+        var numbers = created.Select(x => x["RecordNumber"]!.GetValue<string>()).ToList();
+        Assert.Equal(6, numbers.Distinct().Count());
     }
 
     [Fact]
