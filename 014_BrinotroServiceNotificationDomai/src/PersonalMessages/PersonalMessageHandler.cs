@@ -19,6 +19,7 @@ public class PersonalMessageHandler : HandlerBase<PersonalMessage>
     public override async Task OnCreateAsync(PersonalMessage entity)
     {
         entity.CreatedDateTime = DateTimeOffset.UtcNow;
+        entity.User = entity.User?.ToLower();
 
         await base.OnCreateAsync(entity);
     }
