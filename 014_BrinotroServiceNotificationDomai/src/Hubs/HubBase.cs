@@ -35,7 +35,7 @@ public abstract class HubBase : Hub
             .Where(x => x.Type == Constant.UniqueName)
             .FirstOrDefault();
 
-        await Groups.AddToGroupAsync(Context.ConnectionId, claimUniqueName?.Value ?? Constant.DefaultGroup);
+        await Groups.AddToGroupAsync(Context.ConnectionId, claimUniqueName?.Value.ToLower() ?? Constant.DefaultGroup);
 
         await base.OnConnectedAsync();
     }
@@ -46,7 +46,7 @@ public abstract class HubBase : Hub
             .Where(x => x.Type == Constant.UniqueName)
             .FirstOrDefault();
 
-        await Groups.RemoveFromGroupAsync(Context.ConnectionId, claimUniqueName?.Value ?? Constant.DefaultGroup);
+        await Groups.RemoveFromGroupAsync(Context.ConnectionId, claimUniqueName?.Value.ToLower() ?? Constant.DefaultGroup);
 
         await base.OnDisconnectedAsync(exception);
     }
