@@ -37,6 +37,17 @@ public class PurchaseRequisitionFormHandlerTests
     }
 
     [Fact]
+    public async Task OnCreated_of_a_form_without_department_codes_refreshes_the_overall_analytics()
+    {
+        var form = new PurchaseRequisitionForm { Id = 8, RecordNumber = "PRF-HIP", CreatedDateTime = DateTimeOffset.UtcNow };
+
+        await CreateHandler().OnCreatedAsync(form);
+
+        Assert.Equal(1, unitOfWork.Saves);
+        Assert.Single(analyticService.Calls, x => x.DepartmentCode == null);
+    }
+
+    [Fact]
     public async Task OnUpdate_of_a_new_form_rebuilds_the_record_number_departments_and_target_date()
     {
         var later = new DateTimeOffset(2030, 5, 2, 0, 0, 0, TimeSpan.Zero);
