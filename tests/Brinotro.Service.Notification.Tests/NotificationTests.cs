@@ -102,6 +102,17 @@ public class NotificationTests : IClassFixture<NotificationFixture>
     }
 
     [Fact]
+    public async Task SenderWithUppercaseNameSeesTheMessageItCreated()
+    {
+        var sender = Client($"Sender-{Guid.NewGuid():N}@Example.com");
+        var response = await sender.PostAsJsonAsync("/Notification-api/odata/Message", new { Subject = "Own", Content = "C" });
+
+        Assert.Equal(HttpStatusCode.Created, response.StatusCode);
+        var id = (await response.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("Id").GetString();
+        Assert.Contains(id, await sender.GetStringAsync($"/Notification-api/odata/Message?$filter=Id eq {id}"));
+    }
+
+    [Fact]
     public async Task CreatedPersonalMessageRepushesItsMessageToItsUser()
     {
         var sender = Client("sender@example.com");
