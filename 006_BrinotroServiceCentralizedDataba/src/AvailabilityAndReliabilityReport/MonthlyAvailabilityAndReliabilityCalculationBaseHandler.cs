@@ -105,9 +105,12 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndRelia
         {
             decimal hundredPercent = 100;
 
-            // Working days run from month 1 up to the timezone-adjusted current month, within the
-            // record's year. This number is the divisor for year-to-date availability.
-            decimal numberOfWorkingDayToDate = _helper.GetTotalWorkingDays(1, DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0)).Month, item.Date.Year);
+            // Working days run from month 1 up to the timezone-adjusted current month, or to
+            // December for a past year, within the record's year. This number is the divisor for
+            // year-to-date availability.
+            var dateTimeNow = DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0));
+            var ytdMonth = item.Date.Year < dateTimeNow.Year ? 12 : dateTimeNow.Month;
+            decimal numberOfWorkingDayToDate = _helper.GetTotalWorkingDays(1, ytdMonth, item.Date.Year);
             // AsNoTracking reads the stored rows as they are in the database. This runs after
             // create or update, so the saved record's own row is in this list alongside the other
             // months of its year.
@@ -119,12 +122,12 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndRelia
 
             #region Average
             // The year-to-date window is decided by the current clock month, shifted back by the
-            // configured timezone hours, not by the month of the record being saved. A record for
-            // a later month in the same year is therefore left out of these sums. LINQ Sum over
-            // nullable decimals skips nulls.
-            var sumYearlyOnDutyUntilCurrentMonth = (allMonthlyData.Where(x => x.Date.Month <= DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0)).Month).Sum(x => x.TotalOnDuty));
-            var sumYearlyUCUntilCurrentMonth = (allMonthlyData.Where(x => x.Date.Month <= DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0)).Month).Sum(x => x.TotalUnplannedInterruption));
-            var sumYearlyPUntilCurrentMonth = (allMonthlyData.Where(x => x.Date.Month <= DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0)).Month).Sum(x => x.TotalPlannedInterrupion));
+            // configured timezone hours (all twelve months for a past year), not by the month of
+            // the record being saved. A record for a later month in the same year is therefore
+            // left out of these sums. LINQ Sum over nullable decimals skips nulls.
+            var sumYearlyOnDutyUntilCurrentMonth = (allMonthlyData.Where(x => x.Date.Month <= ytdMonth).Sum(x => x.TotalOnDuty));
+            var sumYearlyUCUntilCurrentMonth = (allMonthlyData.Where(x => x.Date.Month <= ytdMonth).Sum(x => x.TotalUnplannedInterruption));
+            var sumYearlyPUntilCurrentMonth = (allMonthlyData.Where(x => x.Date.Month <= ytdMonth).Sum(x => x.TotalPlannedInterrupion));
             var sumTotalUC = allMonthlyData.Sum(x => x.TotalUnplannedInterruption);
             var sumTotalP = allMonthlyData.Sum(x => x.TotalPlannedInterrupion);
             var sumTotalStandby = allMonthlyData.Sum(x => x.TotalStandby);
