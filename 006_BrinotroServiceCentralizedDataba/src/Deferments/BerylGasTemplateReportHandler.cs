@@ -103,9 +103,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
                     // YTD ends at the current month after shifting the local clock back by
                     // TimezoneDifference hours. Near a month boundary this can give the previous
                     // month; for example, 00:30 on 1 May shifted back 8 hours gives 30 April, so
-                    // the range is January to April.
+                    // the range is January to April. A report for a past year covers all twelve months.
                     dateNow = dateNow.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0));
-                    monthEnd = dateNow.Month;
+                    monthEnd = monthlyGasObject.Year < dateNow.Year ? 12 : dateNow.Month;
                     break;
                 case DefermentTemplateReportType.YEP:
                     monthStart = 1;
