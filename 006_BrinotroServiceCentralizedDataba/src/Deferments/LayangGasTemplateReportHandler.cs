@@ -84,9 +84,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
                     var currentDate = DateTime.Now;
                     // YTD ends at the current month after shifting the clock back by
                     // TimezoneDifference hours. With a difference of 8, a call at 03:00 on 1 March
-                    // becomes 19:00 on 28 February, so endMonth is 2 and March is left out.
+                    // becomes 19:00 on 28 February, so endMonth is 2 and March is left out. A
+                    // report for a past year covers all twelve months.
                     currentDate = currentDate.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference,0,0));
-                    endMonth = currentDate.Month;
+                    endMonth = monthlyGasObject.Year < currentDate.Year ? 12 : currentDate.Month;
                     break;
                 case DefermentTemplateReportType.YEP:
                     startMonth = 1;
