@@ -67,9 +67,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
                 case DefermentTemplateReportType.YTD:
                     monthFrom = 1;
                     // YTD ends at the month of the current clock shifted back by
-                    // TimezoneDifference hours, not at a month taken from the report. On a report
-                    // for another year this still sums January up to today's month of that year.
-                    monthTo = DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0)).Month;
+                    // TimezoneDifference hours, not at a month taken from the report. A report for
+                    // a past year covers all twelve months.
+                    var now = DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0));
+                    monthTo = monthlyGasObject.Year < now.Year ? 12 : now.Month;
                     break;
                 case DefermentTemplateReportType.YEP:
                     monthFrom = 1;
