@@ -85,9 +85,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
                     // The current month is taken after subtracting the configured timezone offset
                     // in hours. Near a month boundary this can move YTD back by one month.
                     dateTimeNow = dateTimeNow.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0));
-                    // YTD stops at the current calendar month regardless of the report's Year.
-                    // Later months of the year are left out of YTD.
-                    endMonth = dateTimeNow.Month;
+                    // YTD stops at the current calendar month, or covers all twelve months for a
+                    // past report Year. Later months of the current year are left out of YTD.
+                    endMonth = monthlyOilObject.Year < dateTimeNow.Year ? 12 : dateTimeNow.Month;
                     break;
 
                 case DefermentTemplateReportType.YEP:
