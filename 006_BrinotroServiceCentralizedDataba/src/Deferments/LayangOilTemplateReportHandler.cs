@@ -84,10 +84,10 @@ public class LayangOilTemplateReportHandler : HandlerBase<LayangOilTemplateRepor
             case DefermentTemplateReportType.YTD:
                 fromMonth = 1;
                 // The year-to-date range runs up to the current month of the clock shifted back by
-                // TimezoneDifference hours. It is not based on the report's Year, so a past year's
-                // YTD still stops at today's month number. Near month end, the shift can move the
-                // boundary to the previous or next month.
-                toMonth = DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0)).Month;
+                // TimezoneDifference hours, or covers all twelve months for a past report Year.
+                // Near month end, the shift can move the boundary to the previous or next month.
+                var now = DateTime.Now.Subtract(new TimeSpan(_dateTimeConfigurations.TimezoneDifference, 0, 0));
+                toMonth = monthlyOilObject.Year < now.Year ? 12 : now.Month;
                 break;
             case DefermentTemplateReportType.YEP:
                 fromMonth = 1;
