@@ -19,7 +19,7 @@ public class ProcessExtractedDataService : ProcessExtractedDataServiceCombinedDa
     private readonly IGenericService<DailyHIPSale> _dailyHIPSaleService;
     private readonly Helper _helper;
 
-    private const string DateTimeFormat = "d/M/yyyy hh:mm:ss";
+    private const string DateTimeFormat = "d/M/yyyy HH:mm:ss";
 
     public ProcessExtractedDataService(ILogger<ProcessExtractedDataService> logger, Helper helper, IUserIdentity userIdentity,
         IGenericService<DailyHIPSale> dailyHIPSaleService, IUnitOfWork unitOfWork) : base(unitOfWork, logger)
