@@ -10,7 +10,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyGasChromatograp
     {
         public string FilePath { get; set; }
         /// <summary>
-        /// Parsed with the format "d/M/yyyy hh:mm:ss"; a value that does not match stops processing
+        /// Parsed with the format "d/M/yyyy HH:mm:ss"; a value that does not match stops processing
         /// without saving anything.
         /// </summary>
         public string Date { get; set; }
