@@ -74,8 +74,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.PowerGenerationAndDi
         }
 
         /// <summary>
-        /// Finds the generator by trimmed name, ignoring case, or adds a new one under the name as
-        /// given, then takes on the stored spelling. The foreign key is on Name, so this keeps the
+        /// Finds the generator by trimmed name, ignoring case, or adds a new one under the trimmed
+        /// name, then takes on the stored spelling. The foreign key is on Name, so this keeps the
         /// daily row pointing at an existing principal.
         /// </summary>
         private async Task CheckAndCreatePowerGeneratorAsync(IUnitOfWork unitOfWork)
@@ -89,7 +89,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.PowerGenerationAndDi
             // The insert is only staged in the unit of work and is saved together with this row.
             foundPowerGenerator ??= unitOfWork.GetGenericRepository<PowerGenerator>().Insert(new PowerGenerator()
             {
-                Name = this.PowerGeneratorName,
+                Name = this.PowerGeneratorName.Trim(),
             });
             
             this.PowerGeneratorName = foundPowerGenerator.Name;
