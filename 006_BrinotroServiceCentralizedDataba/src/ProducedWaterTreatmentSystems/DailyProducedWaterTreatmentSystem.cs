@@ -87,8 +87,8 @@ public partial class DailyProducedWaterTreatmentSystem
 
     /// <summary>
     /// Matches the unit name ignoring case and surrounding spaces and then adopts the stored
-    /// spelling, so " pwt-a" becomes "PWT-A" when that unit exists. An unknown name is inserted as
-    /// given, untrimmed.
+    /// spelling, so " pwt-a" becomes "PWT-A" when that unit exists. An unknown name is inserted
+    /// trimmed.
     /// </summary>
     private async Task CheckAndCreateProducedWaterTreatmentSystemAsync(IUnitOfWork unitOfWork)
     {
@@ -103,7 +103,7 @@ public partial class DailyProducedWaterTreatmentSystem
                 .Insert(
                     new ProducedWaterTreatmentSystem()
                     {
-                        Name = ProducedWaterTreatmentSystemName
+                        Name = ProducedWaterTreatmentSystemName.Trim()
                     }
                 );
 
