@@ -94,8 +94,8 @@ public class DailyVendorActivity : IValidation, IPosgresEntitiy, ICombinedDailyR
         var vendor = await unitOfWork.GetGenericRepository<Vendor>().Get().Where(x => x.Name.ToUpper() == vendorName).FirstOrDefaultAsync();
         if (vendor == null)
         {
-            // The new vendor keeps the untrimmed, original-case name.
-            vendor = unitOfWork.GetGenericRepository<Vendor>().Insert(new Vendor() { Name = VendorName });
+            // The new vendor keeps the trimmed, original-case name.
+            vendor = unitOfWork.GetGenericRepository<Vendor>().Insert(new Vendor() { Name = VendorName.Trim() });
         }
 
         // Aligns the foreign key with the principal's exact Name, since the key comparison is
