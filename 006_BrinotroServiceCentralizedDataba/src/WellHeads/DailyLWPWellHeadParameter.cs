@@ -127,7 +127,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads
 
         /// <summary>
         /// Trimmed, upper-cased match on existing LWP well heads; unknown names insert a new well
-        /// head with the name as entered, which the reading then adopts.
+        /// head with the trimmed name, which the reading then adopts.
         /// </summary>
         private async Task CheckAndCreateWellHeadAsync(IUnitOfWork unitOfWork)
         {
@@ -136,7 +136,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads
 
             wellHead ??= unitOfWork.GetGenericRepository<LWPWellHead>().Insert(new LWPWellHead()
             {
-                Name = LWPWellHeadName
+                Name = LWPWellHeadName.Trim()
             });
 
             LWPWellHeadName = wellHead.Name;
