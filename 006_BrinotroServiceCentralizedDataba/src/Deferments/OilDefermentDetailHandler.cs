@@ -24,6 +24,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
 		private readonly DateTimeConfigurations _dateTimeConfigurations;
 		private IUnitOfWork _unitOfWork;
 		private readonly Helper _helper;
+		private OilDefermentDetail _previousOilDefermentDetail;
 		public OilDefermentDetailHandler(IOptions<DateTimeConfigurations> dateTimeConfigurations, IUnitOfWork unitOfWork, Helper helper, IGenericService<HelangOilTemplateReport> helangOilTemplateReportService,
 			IGenericService<LayangOilTemplateReport> layangOilTemplateReportService, IGenericService<SK10OilTemplateReport> sk10OilTemplateReportService,
 			IGenericService<MonthlyHIPAvailabilityAndReliabilityCalculation> monthlyHIPAvailabilityAndReliabilityCalculation,
@@ -53,13 +54,15 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
 
 		public override async Task OnUpdateAsync(OilDefermentDetail entity, OilDefermentDetail entityInDb = null)
 		{
+			_previousOilDefermentDetail = entityInDb == null ? null : new OilDefermentDetail { StartDate = entityInDb.StartDate };
 			this.CalculateOilDefermentDetail(entity);
 			await base.OnUpdateAsync(entity, entityInDb);
 		}
 
 		/// <summary>
 		/// Reports are rebuilt only after the record is saved; the template and availability
-		/// upserts each read from the service and depend on that saved state.
+		/// upserts each read from the service and depend on that saved state. When an update moves
+		/// StartDate, the old period is rebuilt as well (the same period again if it did not change).
 		/// </summary>
 		public override async Task OnCreatedAsync(OilDefermentDetail entity)
 		{
@@ -83,6 +86,19 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
 			await UpsertMonthlyHIPAvailabilityAndReliabilityCalculation(entity);
 			await UpsertMonthlyFPSOAvailabilityAndReliabilityCalculation(entity);
 			await UpsertMonthlyLayangAvailabilityAndReliabilityCalculation(entity);
+
+			var previous = _previousOilDefermentDetail;
+			_previousOilDefermentDetail = null;
+			if (previous != null && previous.StartDate != entity.StartDate)
+			{
+				await this.UpsertHelangOilTemplateReportAsync(previous);
+				await UpsertLayangOilTemplateReportAsync(previous);
+				await UpsertSK10OilTemplateReportAsync(previous);
+
+				await UpsertMonthlyHIPAvailabilityAndReliabilityCalculation(previous);
+				await UpsertMonthlyFPSOAvailabilityAndReliabilityCalculation(previous);
+				await UpsertMonthlyLayangAvailabilityAndReliabilityCalculation(previous);
+			}
 
 			await base.OnUpdatedAsync(entity);
 		}
