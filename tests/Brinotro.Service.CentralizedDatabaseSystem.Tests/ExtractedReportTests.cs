@@ -112,6 +112,22 @@ public class ExtractedReportTests : IClassFixture<CDSFactory>
     }
 
     /// <summary>
+    /// A gas metering report stamped in the afternoon (24-hour clock, no AM/PM) is stored like a
+    /// morning one.
+    /// </summary>
+    [Fact]
+    public async Task Daily_gas_metering_report_stamped_after_noon_is_stored()
+    {
+        var report = new DailyGasMeteringReport { FilePath = "Daily Gas Metering Report.pdf", Date = $"6/3/{_year} 14:00:00" };
+        report.DailyTotal.StdVolC1C4Station = "1070";
+
+        Assert.True(await ProcessAsync(report));
+
+        Assert.Single(await GetAsync<DailyHIPFiscalMeteringReport>(x => x.Date == new DateTime(_year, 3, 5)));
+        Assert.Equal(1070m, (await GetAsync<DailyGasMetering>(x => x.Date == LocalDay(5))).Single().StdVolC1_C4);
+    }
+
+    /// <summary>
     /// Raw well test: one row per 15-minute reading, named after the file, and the DailyWellTest the
     /// raw-test handler binds them to.
     /// </summary>
