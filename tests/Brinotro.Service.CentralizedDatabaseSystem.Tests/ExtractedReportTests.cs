@@ -215,6 +215,37 @@ public class ExtractedReportTests : IClassFixture<CDSFactory>
         Assert.Equal(0.6m, template.March.RotatingEquipment);
     }
 
+    /// <summary>
+    /// A deferment whose start moves from March to April on a later report leaves March's template
+    /// figures and comes into April's.
+    /// </summary>
+    [Fact]
+    public async Task Deferment_moved_to_another_month_leaves_the_old_month()
+    {
+        var no = "G-" + Guid.NewGuid().ToString("N");
+        DefermentDetailReport Report(string start, string end) => new()
+        {
+            FilePath = "deferment.xlsx",
+            DefermentDetail_Gas =
+            {
+                new DefermentDetailMessage
+                {
+                    No = no, Field = "Helang", FacilityPlatform = "HIP", DowntimeCategory = "Unplanned Downtime",
+                    StartDate = start, EndDate = end,
+                    PrimaryCause = "Rotating", SecondaryCause = "R1: Export compressor trip", DowntimeType = "UPD1: Trip",
+                    Status = "Closed", CumulativeVolume_kb = "93", LY_Loss_MMscfd = "0.6"
+                }
+            }
+        };
+        Assert.True(await ProcessAsync(Report($"10/3/{_year} 6:00:00 AM", $"11/3/{_year} 6:00:00 PM")));
+
+        Assert.True(await ProcessAsync(Report($"10/4/{_year} 6:00:00 AM", $"11/4/{_year} 6:00:00 PM")));
+
+        var template = (await GetAsync<LayangGasTemplateReport>(x => x.Year == _year)).Single();
+        Assert.Equal(0m, template.March.RotatingEquipment);
+        Assert.Equal(0.6m, template.April.RotatingEquipment);
+    }
+
     [Fact]
     public async Task Report_with_unreadable_date_writes_nothing()
     {
