@@ -379,6 +379,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                     if (existingDatas.TryGetValue(dataToBeProcessed.EventTime, out var existingData))
                     {
                         dataToBeProcessed.Id = existingData.Id;
+                        dataToBeProcessed.CreatedAt = existingData.CreatedAt;
+                        dataToBeProcessed.Acknowledgement = existingData.Acknowledgement;
+                        dataToBeProcessed.AcknowledgementStatus = existingData.AcknowledgementStatus;
                         logger.LogInformation("Method={Method} Update existing data. Data={@Data}", nameof(UpsertGasCompositionEventsAsync), dataToBeProcessed);
                         await gasCompositionEventService.UpdateAsync(dataToBeProcessed, dataToBeProcessed.Id);
                     }
@@ -388,7 +391,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                         await gasCompositionEventService.InsertAsync(dataToBeProcessed);
                     }
                     
-                    SendEmailNotification("[Fault Detection] Gas Composition Event", $"We have detected an out of range gas composition event on {helper.ConvertUTCTime(dataToBeProcessed.EventTime):s}. <br/> Please login into the system to check for more details.");
+                    if (existingData?.Acknowledgement == null)
+                        SendEmailNotification("[Fault Detection] Gas Composition Event", $"We have detected an out of range gas composition event on {helper.ConvertUTCTime(dataToBeProcessed.EventTime):s}. <br/> Please login into the system to check for more details.");
                 }
                 catch (Exception ex)
                 {
@@ -418,6 +422,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                     if (existingDatas.TryGetValue((dataToBeProcessed.EventTime, dataToBeProcessed.GasChromatographyAnomalyEventDetail?.ComponentName), out var existingData))
                     {
                         dataToBeProcessed.Id = existingData.Id;
+                        dataToBeProcessed.CreatedAt = existingData.CreatedAt;
+                        dataToBeProcessed.Acknowledgement = existingData.Acknowledgement;
+                        dataToBeProcessed.AcknowledgementStatus = existingData.AcknowledgementStatus;
                         logger.LogInformation("Method={Method} Update existing data. Data={@Data}", nameof(UpsertGasChromatographyAnomalyEventsAsync), dataToBeProcessed);
                         await gasChromatographyAnomalyEventService.UpdateAsync(dataToBeProcessed, dataToBeProcessed.Id);
                     }
@@ -427,7 +434,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                         await gasChromatographyAnomalyEventService.InsertAsync(dataToBeProcessed);
                     }
                     
-                    SendEmailNotification("[Fault Detection] Gas Chromatography Anomaly Event", $"We have detected a gas composition component freeze event since {helper.ConvertUTCTime(dataToBeProcessed.StartTime):s}. <br/> Please login into the system to check for more details.");
+                    if (existingData?.Acknowledgement == null)
+                        SendEmailNotification("[Fault Detection] Gas Chromatography Anomaly Event", $"We have detected a gas composition component freeze event since {helper.ConvertUTCTime(dataToBeProcessed.StartTime):s}. <br/> Please login into the system to check for more details.");
                 }
                 catch (Exception ex)
                 {
