@@ -246,6 +246,36 @@ public class ExtractedReportTests : IClassFixture<CDSFactory>
         Assert.Equal(0.6m, template.April.RotatingEquipment);
     }
 
+    /// <summary>
+    /// A downtime type longer than five characters without a colon is kept whole (no enum value),
+    /// and the row is still written.
+    /// </summary>
+    [Fact]
+    public async Task Deferment_detail_row_whose_downtime_type_has_no_colon_is_written()
+    {
+        var no = "G-" + Guid.NewGuid().ToString("N");
+        var report = new DefermentDetailReport
+        {
+            FilePath = "deferment.xlsx",
+            DefermentDetail_Gas =
+            {
+                new DefermentDetailMessage
+                {
+                    No = no, Field = "Helang", FacilityPlatform = "HIP", DowntimeCategory = "Unplanned Downtime",
+                    StartDate = $"10/3/{_year} 6:00:00 AM", EndDate = $"11/3/{_year} 6:00:00 PM",
+                    PrimaryCause = "Rotating", SecondaryCause = "R1: Export compressor trip", DowntimeType = "Unplanned trip",
+                    Status = "Closed", CumulativeVolume_kb = "93", LY_Loss_MMscfd = "0.6"
+                }
+            }
+        };
+
+        Assert.True(await ProcessAsync(report));
+
+        var deferment = (await GetAsync<GasDefermentDetail>(x => x.No == no)).Single();
+        Assert.Null(deferment.DowntimeType);
+        Assert.Equal(DefermentDetailSecondaryCause.R1, deferment.SecondaryCause);
+    }
+
     [Fact]
     public async Task Report_with_unreadable_date_writes_nothing()
     {
