@@ -107,11 +107,12 @@ public class ProcessExtractedDataService : ProcessExtractedDataServiceCombinedDa
             return;
         }
 
-        // The match key is date, contractor and project title; a changed title on the sheet
-        // creates a new record instead of updating the old one.
+        // The match key is date, contractor (ignoring case and surrounding spaces) and project
+        // title; a changed title on the sheet creates a new record instead of updating the old one.
+        var contractorKey = data.Contractor?.Trim().ToUpper();
         var dbData = await _dailyVendorActivityService.Get()
             .Where(dailyVendorActivity => dailyVendorActivity.Date == reportDate)
-            .Where(dailyVendorActivity => dailyVendorActivity.VendorName == data.Contractor)
+            .Where(dailyVendorActivity => dailyVendorActivity.VendorName.Trim().ToUpper() == contractorKey)
             .Where(dailyVendorActivity => dailyVendorActivity.Title == data.ProjectTitle)
             .FirstOrDefaultAsync();
 
