@@ -49,13 +49,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports
             await base.OnUpdateAsync(entity, entityInDb);
         }
 
-        /// <summary>
-        /// Forwards to the base OnUpdateAsync, not OnUpdatedAsync, so the base update hook runs
-        /// again without an in-database entity.
-        /// </summary>
         public override async Task OnUpdatedAsync(T entity)
         {
-            await base.OnUpdateAsync(entity);
+            await base.OnUpdatedAsync(entity);
         }
 
         private async Task UpsertCombinedDailyReportAsync(DateTimeOffset date)
