@@ -23,6 +23,8 @@ using Brinotro.Service.CentralizedDatabaseSystem.Domain.UnitOfWorks;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Utilities;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellGasProductions;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTests;
+using Brinotro.Service.TheiaDocumentExtractor.Domain.Amq.WellTestReport.Results;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -274,6 +276,32 @@ public class ExtractedReportTests : IClassFixture<CDSFactory>
         var deferment = (await GetAsync<GasDefermentDetail>(x => x.No == no)).Single();
         Assert.Null(deferment.DowntimeType);
         Assert.Equal(DefermentDetailSecondaryCause.R1, deferment.SecondaryCause);
+    }
+
+    /// <summary>
+    /// Well test report: two wells whose tests began at the same moment keep a monthly well test row
+    /// each, and a report sent again (the well name in another case) updates those rows.
+    /// </summary>
+    [Fact]
+    public async Task Well_test_report_keeps_a_row_per_well_for_tests_starting_at_the_same_moment()
+    {
+        WellTestReport Report(string firstWell) => new()
+        {
+            FilePath = "welltest.pdf",
+            WellTestReportDetails =
+            [
+                new WellTestReportDetail { WellName = firstWell, Date = $"10/3/{_year} 8:00:00 AM", QgMMscfd = "12.5" },
+                new WellTestReportDetail { WellName = "HL2", Date = $"10/3/{_year} 8:00:00 AM", QgMMscfd = "7.5" },
+            ],
+        };
+
+        Assert.True(await ProcessAsync(Report("HL1")));
+        Assert.True(await ProcessAsync(Report("hl1")));
+
+        var rows = (await GetAsync<MonthlyWellTest>(x => x.WellName.ToUpper() == "HL1" || x.WellName.ToUpper() == "HL2"))
+            .Where(x => x.TestStartDate.Year == _year).ToList();
+        Assert.Equal(12.5m, rows.Single(x => x.WellName.ToUpper() == "HL1").FlowRateGas);
+        Assert.Equal(7.5m, rows.Single(x => x.WellName.ToUpper() == "HL2").FlowRateGas);
     }
 
     [Fact]

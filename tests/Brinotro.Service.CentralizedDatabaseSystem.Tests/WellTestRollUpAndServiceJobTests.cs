@@ -74,6 +74,20 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
         Assert.DoesNotContain(oldName, names);
     }
 
+    /// <summary>Raw tests posted without a test name for one well and day share one daily well test.</summary>
+    [Fact]
+    public async Task Raw_well_tests_without_a_test_name_share_one_daily_well_test()
+    {
+        await MigrateAsync();
+        var date = RandomDate();
+        var well = "W-" + Guid.NewGuid().ToString("N")[..8];
+
+        var first = await PostRawTestAsync(well, null, date, "PT8H", "PT9H", 80m, gas: 10m);
+        var second = await PostRawTestAsync(well, null, date, "PT9H", "PT10H", 90m, gas: 20m);
+
+        Assert.Equal(first.GetProperty("DailyWellTestId").GetInt64(), second.GetProperty("DailyWellTestId").GetInt64());
+    }
+
     /// <summary>
     /// CalculateWellTestAverageData averages the raw rows lying wholly inside the window and not
     /// excluded from validation.
