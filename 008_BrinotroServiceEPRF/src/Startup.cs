@@ -264,10 +264,11 @@ namespace Brinotro.Service.EPRF
                 // is left as it is, and a null connection string makes Regex.Replace throw.
                 connectionString = Regex.Replace(connectionString, DatabaseRegex, m => m.Groups[1].Value + m.Groups[2].Value + "-" + Environment.EnvironmentName);
             }
-            // Both the context and its options are scoped, so ConfigureSqlProvider runs again each
-            // time a scope builds a context. The health check builder is captured in this lambda,
-            // so any database check it adds only appears once a context is created.
-            services.AddDbContext<EPRFDbContext>(options => ConfigureSqlProvider(provider, connectionString, options, healthChecksBuilder)
+            // The database health check is registered once here, before the provider is built. Both the
+            // context and its options are scoped, so ConfigureSqlProvider runs again each time a scope
+            // builds a context; it gets a throwaway health-check builder so no check is registered again.
+            ConfigureSqlProvider(provider, connectionString, new DbContextOptionsBuilder(), healthChecksBuilder);
+            services.AddDbContext<EPRFDbContext>(options => ConfigureSqlProvider(provider, connectionString, options, new ServiceCollection().AddHealthChecks())
                 .UseQueryTrackingBehavior(QueryTrackingBehavior.TrackAll),
             contextLifetime: ServiceLifetime.Scoped,
             optionsLifetime: ServiceLifetime.Scoped
