@@ -205,7 +205,7 @@ public class MOCJobTests : IClassFixture<MOCFactory>
         var created = await CreateRecordAsync("HIP");
         var id = created["Id"]!.GetValue<long>();
 
-        // Publishing runs in the background: wait for the message of this record.
+        // Wait for the message of this record.
         BasicGetResult message = null;
         for (var attempt = 0; attempt < 40 && message == null; attempt++)
         {
