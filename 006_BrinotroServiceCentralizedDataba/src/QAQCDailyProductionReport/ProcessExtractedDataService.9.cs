@@ -206,10 +206,14 @@ public partial class ProcessExtractedDataService : ProcessExtractedDataServicePE
             dailyAllocatedWellProduction.RatioBeryl = 100 - dailyAllocatedWellProduction.RatioHelang - dailyAllocatedWellProduction.RatioLayang;
         }
 
-        // Only condensate rows carry TotalWellAlloc, and it sums HL1 to HL3 only, not every well.
+        // Only condensate rows carry TotalWellAlloc; it sums every HL, HM, LA and BU well.
         if (dailyAllocatedWellProduction is DailyAllocatedWellCondensateProduction dailyAllocatedWellCondensateProduction)
         {
-            dailyAllocatedWellCondensateProduction.TotalWellAlloc = (dailyAllocatedWellProduction.HL1 ?? 0) + (dailyAllocatedWellProduction.HL2 ?? 0) + (dailyAllocatedWellProduction.HL3 ?? 0);
+            dailyAllocatedWellCondensateProduction.TotalWellAlloc = (dailyAllocatedWellProduction.HL1 ?? 0) + (dailyAllocatedWellProduction.HL2 ?? 0) + (dailyAllocatedWellProduction.HL3 ?? 0) + (dailyAllocatedWellProduction.HL4 ?? 0) + (dailyAllocatedWellProduction.HL5 ?? 0) + (dailyAllocatedWellProduction.HL6 ?? 0)
+                + (dailyAllocatedWellProduction.HL7 ?? 0) + (dailyAllocatedWellProduction.HL8 ?? 0) + (dailyAllocatedWellProduction.HL9 ?? 0) + (dailyAllocatedWellProduction.HL10 ?? 0) + (dailyAllocatedWellProduction.HL11 ?? 0) + (dailyAllocatedWellProduction.HL12 ?? 0) + (dailyAllocatedWellProduction.HL13 ?? 0)
+                + (dailyAllocatedWellProduction.HM1 ?? 0) + (dailyAllocatedWellProduction.HM2 ?? 0) + (dailyAllocatedWellProduction.HM3 ?? 0) + (dailyAllocatedWellProduction.HM4 ?? 0) + (dailyAllocatedWellProduction.HM5 ?? 0) + (dailyAllocatedWellProduction.HM6 ?? 0)
+                + (dailyAllocatedWellProduction.LA1 ?? 0) + (dailyAllocatedWellProduction.LA2 ?? 0) + (dailyAllocatedWellProduction.LA3 ?? 0) + (dailyAllocatedWellProduction.LA4 ?? 0)
+                + (dailyAllocatedWellProduction.BU1ST1 ?? 0) + (dailyAllocatedWellProduction.BU2 ?? 0) + (dailyAllocatedWellProduction.BU3 ?? 0);
             return dailyAllocatedWellCondensateProduction;
         }
 
