@@ -127,6 +127,31 @@ public class HistorianAndProsperJobTests : IClassFixture<CDSFactory>
         Assert.Equal(Math.Sqrt(90 * 90 + 10 / 5e-6), accepted.GetProperty("ResPress").GetDouble(), 3);
     }
 
+    /// <summary>
+    /// An MPFM raw well test of a Layang well takes its well-head readings from the historian when
+    /// it is saved again (DailyRawWellTestHandler): WHT is the temperature tag LWPTI0111 (62.5 at
+    /// 08:00), not the choke position LWPZI0111 (0.5).
+    /// </summary>
+    [Fact]
+    public async Task Layang_MPFM_raw_well_test_takes_the_historian_well_head_temperature()
+    {
+        var client = _factory.CreateClient();
+        var raw = await client.PostAsync(Base + "odata/DailyRawWellTest", JsonContent.Create(new
+        {
+            WellName = "LA-1", WellTestName = Guid.NewGuid().ToString("N"), Date = "2024-10-10", TestStartDate = "2024-10-10", TestEndDate = "2024-10-10",
+            TestStartTime = "PT8H", TestEndTime = "PT8H15M", RawWellTestType = "MPFM", Status = "Completed"
+        }));
+        var rawBody = await raw.Content.ReadAsStringAsync();
+        Assert.Equal(HttpStatusCode.Created, raw.StatusCode);
+        var id = JsonDocument.Parse(rawBody).RootElement.GetProperty("Id").GetInt64();
+
+        var patch = await client.PatchAsync(Base + $"odata/DailyRawWellTest({id})", JsonContent.Create(new { Status = "Completed" }));
+        Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
+
+        var saved = JsonDocument.Parse(await client.GetStringAsync(Base + $"odata/DailyRawWellTest({id})")).RootElement;
+        Assert.Equal(62.5m, saved.GetProperty("WHT").GetDecimal());
+    }
+
     private static async Task<JsonElement> GetValuesAsync(HttpClient client, string url)
     {
         var body = await client.GetStringAsync(Base + url);
