@@ -89,6 +89,26 @@ public class ExtractedReportTests : IClassFixture<CDSFactory>
     }
 
     /// <summary>
+    /// Muster list and ERT: the day's health-safety row gets the beds left and the headcounts with
+    /// "pax" stripped; a headcount the report lacks leaves its part empty. The date is d-M-yy, so it
+    /// takes a year the two digits reach.
+    /// </summary>
+    [Fact]
+    public async Task Muster_list_with_a_missing_headcount_still_fills_the_health_safety_row()
+    {
+        var report = new Domain.MusterListAndERTReport.MusterListAndERTReport
+        {
+            FilePath = "muster.pdf", Date = "9-3-49", FensaNor = "12 pax", ContractorsAndVendors = "3 pax", TotalHIPPOB = "60"
+        };
+
+        Assert.True(await ProcessAsync(report));
+
+        var row = (await GetAsync<DailyHealthSafetyEnvironment>(x => x.Date == new DateTimeOffset(2049, 3, 9, 0, 0, 0, TimeSpan.Zero).AddHours(-8))).Single();
+        Assert.Equal("12 :  : 3", row.Operation_Catering_NonEssential);
+        Assert.Equal(4, row.AvailableBedding);
+    }
+
+    /// <summary>
     /// Daily gas metering: the fiscal metering report of the day before, and the sales rows whose gas
     /// stream is the three C1-C4 streams in MMscf (kSm3 x 35.31467 / 1000, 3 places). Only a file whose
     /// name holds "Daily" may create a fiscal metering report.
