@@ -138,9 +138,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.InstrumentDailyRepor
                 .FirstOrDefaultAsync();
 
             // Carriage returns are stripped so that a value ending in "\r" still compares equal to
-            // "N/A". A null content throws here.
-            var gasContent = data.GasContent.Replace("\r", "");
-            var condyContent = data.CondyContent.Replace("\r", "");
+            // "N/A". A null content is stored as no value.
+            var gasContent = data.GasContent?.Replace("\r", "");
+            var condyContent = data.CondyContent?.Replace("\r", "");
             var model = new DailyGasCondensateExportSamplerAndExportLine
             {
                 Date = reportDate ?? DateTimeOffset.MinValue,
