@@ -440,7 +440,7 @@ public partial class ExcelReportService : IExcelReportService {
         });
 #else
         // The body above is a copy from another program (it reads the Light service); this service's
-        // EPRF worker is GenerateEPRFAsync (.3), run on an instance of the new scope (as the HIP job).
+        // EPRF worker is GenerateEPRFAsync (ExcelReportService.EPRFAndWellTestV1.cs), run on an instance of the new scope (as the HIP job).
         var task = Task.Run(async () => {
             using var scope = scopeService;
             var excelReportService = (ExcelReportService)scope.ServiceProvider.GetRequiredService<IExcelReportService>();
@@ -590,7 +590,7 @@ public partial class ExcelReportService : IExcelReportService {
         });
 #else
         // The body above is a copy from another program (it reads the Light service); this service's
-        // accepted well test worker is Generate (.4), which reads CDS.
+        // accepted well test worker is Generate (ExcelReportService.AcceptedWellTestReport.cs), which reads CDS.
         var task = Task.Run(() => Generate(scopeService, referenceId, templateFile, reportQuery, receipt));
 #endif
 

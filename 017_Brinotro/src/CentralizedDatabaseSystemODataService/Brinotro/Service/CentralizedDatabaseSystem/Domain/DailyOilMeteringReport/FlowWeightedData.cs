@@ -2,7 +2,7 @@ namespace CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedData
 {
     /// <summary>
     /// Client proxy type for the CDS complex type Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyOilMeteringReport.FlowWeightedData; the generated proxy shipped without it,
-    /// so it is written from the server class (006_BrinotroServiceCentralizedDataba/src/DailyOilMeteringReport/DailyOilMeteringReport.2.cs).
+    /// so it is written from the server class (006_BrinotroServiceCentralizedDataba/src/DailyOilMeteringReport/DailyOilMeteringReport.Sections.cs).
     /// </summary>
     public partial class FlowWeightedData : global::Microsoft.OData.Client.BaseEntityType
     {

@@ -2,7 +2,7 @@ namespace CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedData
 {
     /// <summary>
     /// Client proxy type for the CDS entity Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyOilMeteringReport.OilMeteringTotal; the generated proxy shipped without it,
-    /// so it is written from the server class (006_BrinotroServiceCentralizedDataba/src/DailyOilMeteringReport/DailyOilMeteringReport.2.cs).
+    /// so it is written from the server class (006_BrinotroServiceCentralizedDataba/src/DailyOilMeteringReport/DailyOilMeteringReport.Sections.cs).
     /// </summary>
     public partial class OilMeteringTotal : global::Microsoft.OData.Client.BaseEntityType
     {

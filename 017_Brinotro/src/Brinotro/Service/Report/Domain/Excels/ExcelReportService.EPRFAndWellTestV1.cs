@@ -124,7 +124,8 @@ public partial class ExcelReportService : IExcelReportService {
 
 #if WELL_TEST_VALIDATION_V1
     // Another schema version of the accepted well test report (DataYear/DataMonth/Properties,
-    // WellTestValidationRepository); the current one is Generate (.4) with the helpers in .6/.7.
+    // WellTestValidationRepository); the current one is Generate (ExcelReportService.AcceptedWellTestReport.cs) with the helpers in
+    // ExcelReportService.AcceptedWellTestSummary.cs and ExcelReportService.LastWHSP.cs.
     private async Task<decimal?> GetWHSPAsync(
         ICDSUnitOfWork unitOfWork,
         string wellName,
