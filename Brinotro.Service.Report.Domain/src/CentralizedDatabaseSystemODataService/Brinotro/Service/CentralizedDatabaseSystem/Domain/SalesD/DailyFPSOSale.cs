@@ -1,0 +1,21 @@
+namespace CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.SalesD
+{
+    /// <summary>
+    /// Client proxy type for the CDS entity Brinotro.Service.CentralizedDatabaseSystem.Domain.SalesD.DailyFPSOSale; the generated proxy shipped without it,
+    /// so it is written from the server class (Brinotro.Service.CentralizedDatabaseSystem.Domain/src/SalesD/DailyFPSOSale.cs).
+    /// </summary>
+    [global::Microsoft.OData.Client.Key("Id")]
+    public partial class DailyFPSOSale : global::Microsoft.OData.Client.BaseEntityType
+    {
+        public long Id { get; set; }
+        public string Extras { get; set; }
+        public global::System.DateTimeOffset Date { get; set; }
+        public long xmin { get; set; }
+        public decimal? GasStreamC1_C4_MMscf { get; set; }
+        public decimal? GasStreamC1_C4_MMBtu { get; set; }
+        public decimal? GasStreamGHV { get; set; }
+        public decimal? GasStreamC5Plus { get; set; }
+        public global::System.DateTimeOffset Month { get; set; }
+        public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.PEReports.PEReport PEReport { get; set; }
+    }
+}

@@ -1,0 +1,36 @@
+namespace CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.SalesD
+{
+    /// <summary>
+    /// Client proxy type for the CDS entity Brinotro.Service.CentralizedDatabaseSystem.Domain.SalesD.DailyHIPSale; the generated proxy shipped without it,
+    /// so it is written from the server class (Brinotro.Service.CentralizedDatabaseSystem.Domain/src/SalesD/DailyHIPSale.cs).
+    /// </summary>
+    [global::Microsoft.OData.Client.Key("Id")]
+    public partial class DailyHIPSale : global::Microsoft.OData.Client.BaseEntityType
+    {
+        public long Id { get; set; }
+        public string Extras { get; set; }
+        public global::System.DateTimeOffset Date { get; set; }
+        public long xmin { get; set; }
+        public decimal? GasStreamC1_C4_MMscf { get; set; }
+        public decimal? GasStreamC1_C4_MMBtu { get; set; }
+        public decimal? GasStreamGHV { get; set; }
+        public decimal? GasStreamC5Plus { get; set; }
+        public decimal? CondensateStreamC1_C4_MMscf { get; set; }
+        public decimal? CondensateStreamC1_C4_MMBtu { get; set; }
+        public decimal? CondensateStreamGHV { get; set; }
+        public decimal? CondensateStreamC5Plus { get; set; }
+        public decimal? TotalNetProductionC1_C4_MMscf { get; set; }
+        public decimal? TotalNetProductionC1_C4_MMBtu { get; set; }
+        public decimal? TotalNetProductionC5Plus { get; set; }
+        public decimal? MeteredProductionGas { get; set; }
+        public decimal? MeteredProductionCond { get; set; }
+        public decimal? YieldGasStreamC1_C4 { get; set; }
+        public decimal? YieldGasStreamC5Plus { get; set; }
+        public decimal? YieldCondStreamC1_C4 { get; set; }
+        public decimal? YieldCondStreamC5Plus { get; set; }
+        public decimal? ExportYieldC1_C4 { get; set; }
+        public decimal? ExportYieldC5Plus { get; set; }
+        public global::System.DateTimeOffset Month { get; set; }
+        public global::CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.PEReports.PEReport PEReport { get; set; }
+    }
+}
