@@ -21,19 +21,19 @@ namespace Brinotro.Service.ActionCentre.Domain.Extensions
             switch (record.ManagementOfChangeStatus)
             {
                 case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForLineManagerApproval:
-                    var moc = (record.Endorsement?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
-                    return string.Join(",", moc);
+                    var endorsementEmails = (record.Endorsement?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
+                    return string.Join(",", endorsementEmails);
                 case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForAuthorityApproval:
-                    var auth = (record.AuthorisationAndApproval?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
-                    return string.Join(",", auth);
+                    var authorisationEmails = (record.AuthorisationAndApproval?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
+                    return string.Join(",", authorisationEmails);
                 case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForCloseOut:
-                    var closeout = (record.CloseOut?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
-                    return string.Join(",", closeout);
+                    var closeOutEmails = (record.CloseOut?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
+                    return string.Join(",", closeOutEmails);
                 case ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.Extension:
                     // Only the latest extension request is pending, so earlier extensions are
                     // ignored.
-                    var extension = (record.Extensions?.LastOrDefault()?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
-                    return string.Join(",", extension);
+                    var extensionEmails = (record.Extensions?.LastOrDefault()?.ManagerApprovals?.Where(ma => ma.Approver != null).Select(ma => ma.Approver.Email).ToList()) ?? new List<string>();
+                    return string.Join(",", extensionEmails);
                 default:
                     return string.Empty;
             }

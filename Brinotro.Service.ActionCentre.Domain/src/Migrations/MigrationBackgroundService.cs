@@ -22,7 +22,7 @@ public class MigrationBackgroundService : BackgroundService
     }
     protected override async Task ExecuteAsync(CancellationToken stoppingToken)
     {
-        using var activiy = new Activity("ExecuteAsync").Start();
+        using var activity = new Activity("ExecuteAsync").Start();
 
         _logger.LogInformation("Service={Service} Hosted Service running.", GetType().Name);
         await DoWorkAsync(stoppingToken);
@@ -30,7 +30,7 @@ public class MigrationBackgroundService : BackgroundService
 
     protected async Task DoWorkAsync(CancellationToken stoppingToken)
     {
-        using var activiy = new Activity("DoWorkAsync").Start();
+        using var activity = new Activity("DoWorkAsync").Start();
 
         _logger.LogInformation("Service={Service} is working.", GetType().Name);
         // The manager and its DbContexts are scoped, so a scope is needed inside a singleton

@@ -91,7 +91,7 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
         {
             _logger.LogInformation("Starting GetStatusHistory for date: {Date}", date.ToString("yyyy-MM-dd"));
             
-            List<StatusHistoryRecord> _statusHistoryRecords = new();
+            List<StatusHistoryRecord> statusHistoryRecords = new();
 
             try
             {
@@ -101,7 +101,7 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
                 var statusHistories = await _statusHistoryService.Get().Where(sh => sh.Date == date.Date).ToCollectionAsync();
                 _logger.LogInformation("Retrieved {Count} status history records from database", statusHistories.Count);
 
-                _statusHistoryRecords.AddRange(statusHistories.Select(sh =>
+                statusHistoryRecords.AddRange(statusHistories.Select(sh =>
                 {
                     // The stored type text must match an ActionCentreType name exactly, or
                     // Enum.Parse throws and the whole call fails.
@@ -122,8 +122,8 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
                     };
                 }));
 
-                _logger.LogInformation("GetStatusHistory completed successfully with {Count} records", _statusHistoryRecords.Count);
-                return _statusHistoryRecords;
+                _logger.LogInformation("GetStatusHistory completed successfully with {Count} records", statusHistoryRecords.Count);
+                return statusHistoryRecords;
             }
             catch (Exception ex)
             {
