@@ -400,7 +400,7 @@ public class ObjectUpdateSubscriptionService(
                         foreach (var extension in moc.Extensions)
                         {
                             var previousExtension = originalMoc.Extensions?.FirstOrDefault(pe => pe.ExtensionNo == extension.ExtensionNo);
-                            var previousExtensionHistories = previousExtension?.ApprovalHistories?.Cast<ApprovalHistory>().ToList() ?? new List<ApprovalHistory>();
+                            var previousExtensionHistories = previousExtension?.ApprovalHistories?.ToList() ?? new List<ApprovalHistory>();
 
                             // Each extension is compared only with the snapshot extension that has
                             // the same ExtensionNo. An extension number missing from the snapshot
@@ -411,7 +411,6 @@ public class ObjectUpdateSubscriptionService(
                                     ph.Date == h.Date &&
                                     ph.ApprovalAction == h.ApprovalAction &&
                                     ph.ActionBy == h.ActionBy))
-                                .Cast<ApprovalHistory>()
                                 .ToList() ?? new List<ApprovalHistory>();
 
                             foreach (var h in newExtensionHistories)
@@ -445,7 +444,7 @@ public class ObjectUpdateSubscriptionService(
                     if (moc.CloseOut?.ApprovalHistories != null)
                     {
                         logger.LogDebug("Processing CloseOut approval histories for ManagementOfChangeRecord");
-                        var previousCloseOutHistories = originalMoc.CloseOut?.ApprovalHistories?.Cast<ApprovalHistory>().ToList() ?? new List<ApprovalHistory>();
+                        var previousCloseOutHistories = originalMoc.CloseOut?.ApprovalHistories?.ToList() ?? new List<ApprovalHistory>();
                         var newCloseOutHistories = moc.CloseOut.ApprovalHistories
                             .Where(h => !previousCloseOutHistories.Any(ph =>
                                 ph.Date == h.Date &&
