@@ -29,8 +29,7 @@ public class ObjectUpdateSubscriptionService(
 
         try
         {
-            var routingKeyLower = routingKey;
-            switch (routingKeyLower)
+            switch (routingKey)
             {
                 case nameof(CombinedDailyReport):
                     logger.LogDebug("Processing CombinedDailyReport message");
