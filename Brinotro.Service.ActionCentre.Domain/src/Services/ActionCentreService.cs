@@ -189,10 +189,10 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
                 managementOfChangeRecords = await _managementOfChangeunitOfWork
                     .GetGenericRepository<ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeRecord>()
                     .Get()
-                    .Where(x => (int)x.ManagementOfChangeStatus == 9 || // Endorsement
-                    (int)x.ManagementOfChangeStatus == 8 || // Technical Review
-                    (int)x.ManagementOfChangeStatus == 7 || // Close-Out
-                    (int)x.ManagementOfChangeStatus == 2 // Extension of Time Limit
+                    .Where(x => (int)x.ManagementOfChangeStatus == (int)ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForLineManagerApproval || // Endorsement
+                    (int)x.ManagementOfChangeStatus == (int)ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForAuthorityApproval || // Technical Review
+                    (int)x.ManagementOfChangeStatus == (int)ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForCloseOut || // Close-Out
+                    (int)x.ManagementOfChangeStatus == (int)ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.Extension // Extension of Time Limit
                     )
                     .ToCollectionAsync();
                 
@@ -270,7 +270,7 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
                 opInstructionRecords = await _managementOfChangeunitOfWork
                     .GetGenericRepository<ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionRecord>()
                     .Get()
-                    .Where(x => (int)x.OperationInstructionStatus == 1) // Endorsement
+                    .Where(x => (int)x.OperationInstructionStatus == (int)ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionStatus.PendingForApproval) // Endorsement
                     .ToCollectionAsync();
 
                 _logger.LogInformation("Retrieved {Count} Operation Instruction records from database", opInstructionRecords.Count);
@@ -335,10 +335,10 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
                     .GetGenericRepository<EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionForm>()
                     .Get()
                     .Where(x =>
-                    (int)x.CurrentStep == 2 || // Endorsement
-                    (int)x.CurrentStep == 4 || // Op Eng Evaluation
-                    (int)x.CurrentStep == 6 || // Op Mgr Evaluation
-                    (int)x.CurrentStep == 8 // Procurement
+                    (int)x.CurrentStep == (int)EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.EndorsementPendingForApproval || // Endorsement
+                    (int)x.CurrentStep == (int)EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval || // Op Eng Evaluation
+                    (int)x.CurrentStep == (int)EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.OperationManagerPendingForApproval || // Op Mgr Evaluation
+                    (int)x.CurrentStep == (int)EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionFormStep.FocalPersonAssigned // Procurement
                     )
                     .ToCollectionAsync();
 
