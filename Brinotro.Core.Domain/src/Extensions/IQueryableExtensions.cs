@@ -176,8 +176,7 @@ public static class IQueryableExtensions
 			dataserviceQuery = dataserviceQuery.IncludeCount(false);
 
 			var response = await dataserviceQuery.ExecuteAsync(cancellationToken);
-			var results = (response as QueryOperationResponse<TSource>).FirstOrDefault();
-			return results;
+			return (response as QueryOperationResponse<TSource>).FirstOrDefault();
 		}
 
 		if (source is not IAsyncEnumerable<TSource>)
@@ -208,9 +207,7 @@ public static class IQueryableExtensions
 			dataserviceQuery = dataserviceQuery.Take(0) as DataServiceQuery<TSource>;
 			dataserviceQuery = dataserviceQuery.IncludeCount(true);
 
-			var result = (int)(await dataserviceQuery.ExecuteAsync(cancellationToken) as QueryOperationResponse<TSource>).Count!;
-
-			return result;
+			return (int)(await dataserviceQuery.ExecuteAsync(cancellationToken) as QueryOperationResponse<TSource>).Count!;
 		}
 
 		if (source is not IAsyncEnumerable<TSource>)
