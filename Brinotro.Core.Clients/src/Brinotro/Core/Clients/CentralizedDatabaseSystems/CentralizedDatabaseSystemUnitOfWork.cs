@@ -9,8 +9,8 @@ public class CentralizedDatabaseSystemUnitOfWork : ODataUnitOfWorkBase, ICentral
     /// Url must be an absolute URI, or the Uri constructor throws when the unit of work is
     /// resolved.
     /// </summary>
-    public CentralizedDatabaseSystemUnitOfWork(IODataClientFactory oDataClientFactory, IOptions<CentralizedDatabaseSystemConfigurations> configrations)
-        : base(oDataClientFactory.CreateClient<CentralizedDatabaseSystemODataService.Default.Container>(new Uri(configrations.Value.Url), "CentralizedDatabaseSystemUnitOfWork"))
+    public CentralizedDatabaseSystemUnitOfWork(IODataClientFactory oDataClientFactory, IOptions<CentralizedDatabaseSystemConfigurations> configurations)
+        : base(oDataClientFactory.CreateClient<CentralizedDatabaseSystemODataService.Default.Container>(new Uri(configurations.Value.Url), "CentralizedDatabaseSystemUnitOfWork"))
     {
     }
 }

@@ -9,8 +9,8 @@ public class EPRFUnitOfWork : ODataUnitOfWorkBase, IEPRFUnitOfWork
     /// Url must be an absolute URI, or the Uri constructor throws when the unit of work is
     /// resolved.
     /// </summary>
-    public EPRFUnitOfWork(IODataClientFactory oDataClientFactory, IOptions<EPRFConfigurations> configrations)
-        : base(oDataClientFactory.CreateClient<EPRFODataService.Default.Container>(new Uri(configrations.Value.Url), "EPRFUnitOfWork"))
+    public EPRFUnitOfWork(IODataClientFactory oDataClientFactory, IOptions<EPRFConfigurations> configurations)
+        : base(oDataClientFactory.CreateClient<EPRFODataService.Default.Container>(new Uri(configurations.Value.Url), "EPRFUnitOfWork"))
     {
     }
 }

@@ -9,8 +9,8 @@ public class ManagementOfChangeUnitOfWork : ODataUnitOfWorkBase, IManagementOfCh
     /// Url must be an absolute URI, or the Uri constructor throws when the unit of work is
     /// resolved.
     /// </summary>
-    public ManagementOfChangeUnitOfWork(IODataClientFactory oDataClientFactory, IOptions<ManagementOfChangeConfigurations> configrations)
-        : base(oDataClientFactory.CreateClient<ManagementOfChangeODataService.Default.Container>(new Uri(configrations.Value.Url), "ManagementOfChangeUnitOfWork"))
+    public ManagementOfChangeUnitOfWork(IODataClientFactory oDataClientFactory, IOptions<ManagementOfChangeConfigurations> configurations)
+        : base(oDataClientFactory.CreateClient<ManagementOfChangeODataService.Default.Container>(new Uri(configurations.Value.Url), "ManagementOfChangeUnitOfWork"))
     {
     }
 }
