@@ -19,7 +19,7 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
 {
     public class ActionCentreService : IActionCentreService
     {
-        private readonly IManagementOfChangeUnitOfWork _managementOfChangeunitOfWork;
+        private readonly IManagementOfChangeUnitOfWork _managementOfChangeUnitOfWork;
         private readonly ICentralizedDatabaseSystemUnitOfWork _centralizedUnitOfWork;
         private readonly IEPRFUnitOfWork _purchaseUnitOfWork;
         private readonly IGenericService<StatusHistory> _statusHistoryService;
@@ -36,7 +36,7 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
             IOptions<BaseUrlConfiguration> baseUrlSettings,
             IEPRFService eprfService)
         {
-            _managementOfChangeunitOfWork = unitOfWork;
+            _managementOfChangeUnitOfWork = unitOfWork;
             _centralizedUnitOfWork = centralizedUnitOfWork;
             _purchaseUnitOfWork = purchaseUnitOfWork;
             _statusHistoryService = statusHistoryService;
@@ -186,7 +186,7 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
                 // Only records in the statuses listed below are fetched; all other records never
                 // appear in the results, whatever emails are passed. The statuses are compared as
                 // integers so the filter can go into the query rather than run in memory.
-                managementOfChangeRecords = await _managementOfChangeunitOfWork
+                managementOfChangeRecords = await _managementOfChangeUnitOfWork
                     .GetGenericRepository<ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeRecord>()
                     .Get()
                     .Where(x => (int)x.ManagementOfChangeStatus == (int)ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges.ManagementOfChangeStatus.PendingForLineManagerApproval || // Endorsement
@@ -267,7 +267,7 @@ namespace Brinotro.Service.ActionCentre.Domain.Services
                 ICollection<ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionRecord> opInstructionRecords = new List<ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionRecord>();
 
                 // Only operation instructions awaiting endorsement are fetched.
-                opInstructionRecords = await _managementOfChangeunitOfWork
+                opInstructionRecords = await _managementOfChangeUnitOfWork
                     .GetGenericRepository<ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionRecord>()
                     .Get()
                     .Where(x => (int)x.OperationInstructionStatus == (int)ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions.OperationInstructionStatus.PendingForApproval) // Endorsement
