@@ -205,20 +205,20 @@ public class Helper
     public void SetCurrentMonthPercentage(object yearlyItem, decimal? percentage, string month)
     {
         if (!percentage.HasValue) return;
-        var prop1 = yearlyItem.GetType().GetProperty(month);
-        if (prop1 == null) return;
-        if (!prop1.CanWrite) return;
-        prop1.SetValue(yearlyItem, Convert.ToDouble(percentage));
+        var monthProperty = yearlyItem.GetType().GetProperty(month);
+        if (monthProperty == null) return;
+        if (!monthProperty.CanWrite) return;
+        monthProperty.SetValue(yearlyItem, Convert.ToDouble(percentage));
     }
 
     public void SetCurrentMonthPercentage(object yearlyItem, double? percentage, string month)
     {
         if (!percentage.HasValue) return;
 
-        PropertyInfo? prop1 = yearlyItem.GetType().GetProperty(month);
-        if (prop1 == null) return;
-        if (!prop1.CanWrite) return;
-        prop1.SetValue(yearlyItem, Convert.ToDouble(percentage));
+        PropertyInfo? monthProperty = yearlyItem.GetType().GetProperty(month);
+        if (monthProperty == null) return;
+        if (!monthProperty.CanWrite) return;
+        monthProperty.SetValue(yearlyItem, Convert.ToDouble(percentage));
     }
 
     public DateTime? ConvertToDateTime(string input, string[] format)
