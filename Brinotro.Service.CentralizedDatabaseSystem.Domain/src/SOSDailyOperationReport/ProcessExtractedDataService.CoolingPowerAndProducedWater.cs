@@ -268,9 +268,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.SOSDailyOperationRep
                     // Only the first two parts are read, so with more than one slash, "1/2/3" is
                     // treated as 1/2 and the rest is ignored.
                     var values = result.Split("/");
-                    var num = values[0].ToDecimal();
-                    var dem = values[1].ToDecimal();
-                    if (!num.HasValue || !dem.HasValue)
+                    var numerator = values[0].ToDecimal();
+                    var denominator = values[1].ToDecimal();
+                    if (!numerator.HasValue || !denominator.HasValue)
                     {
                         return null;
                     }
@@ -278,7 +278,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.SOSDailyOperationRep
                     {
                         // Decimal division by zero throws DivideByZeroException rather than
                         // returning null, so a matched "1/0" fails the caller.
-                        return num.Value / dem.Value;
+                        return numerator.Value / denominator.Value;
                     }
                 }
                 else

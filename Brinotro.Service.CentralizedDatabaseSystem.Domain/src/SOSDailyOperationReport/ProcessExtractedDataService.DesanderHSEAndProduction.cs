@@ -91,7 +91,7 @@ public partial class ProcessExtractedDataService
         {
             if (combinedDailyReport == null)
             {
-                var dd = new CombinedDailyReport()
+                var newCombinedDailyReport = new CombinedDailyReport()
                 {
                     Date = (DateTimeOffset)reportDate,
                     SandDisposalDesanderNotes = new SectionNote[]
@@ -99,7 +99,7 @@ public partial class ProcessExtractedDataService
                         new() { Note = data.WellheadParameter.DesanderActivities },
                     },
                 };
-                await _combinedDailyReportService.InsertAsync(dd);
+                await _combinedDailyReportService.InsertAsync(newCombinedDailyReport);
             }
             else
             {
