@@ -66,7 +66,7 @@ public partial class ProcessExtractedDataService: ProcessExtractedDataServicePER
         {
             // Only the first field record for the date is used. When there is none, fuel and flare
             // both count as 0.
-            var r = await _dailyFPSOFieldDService.Get().Where(x => x.Date == estimatedWellProductionBase.Date).FirstOrDefaultAsync();
+            var fpsoFieldRecord = await _dailyFPSOFieldDService.Get().Where(x => x.Date == estimatedWellProductionBase.Date).FirstOrDefaultAsync();
             // A null rate counts as 0, so that well adds nothing even when its uptime is positive.
             return
                 HL1_UpTime * estimatedWellProductionBase.HL1.GetValueOrDefault() +
@@ -92,13 +92,13 @@ public partial class ProcessExtractedDataService: ProcessExtractedDataServicePER
                 LA1_UpTime * estimatedWellProductionBase.LA1.GetValueOrDefault() +
                 LA2_UpTime * estimatedWellProductionBase.LA2.GetValueOrDefault() +
                 LA3_UpTime * estimatedWellProductionBase.LA3.GetValueOrDefault() +
-                (r?.GasFuel).GetValueOrDefault() +
-                (r?.GasFlare).GetValueOrDefault();
+                (fpsoFieldRecord?.GasFuel).GetValueOrDefault() +
+                (fpsoFieldRecord?.GasFlare).GetValueOrDefault();
         }
         else
         {
             // When no HIP field record exists for the date, fuel and vent count as 0.
-            var r = await _dailyHIPFieldDService.Get().Where(x => x.Date == estimatedWellProductionBase.Date).FirstOrDefaultAsync();
+            var hipFieldRecord = await _dailyHIPFieldDService.Get().Where(x => x.Date == estimatedWellProductionBase.Date).FirstOrDefaultAsync();
             return
                 HL1_UpTime * estimatedWellProductionBase.HL1.GetValueOrDefault() +
                 HL2_UpTime * estimatedWellProductionBase.HL2.GetValueOrDefault() +
@@ -123,8 +123,8 @@ public partial class ProcessExtractedDataService: ProcessExtractedDataServicePER
                 LA1_UpTime * estimatedWellProductionBase.LA1.GetValueOrDefault() +
                 LA2_UpTime * estimatedWellProductionBase.LA2.GetValueOrDefault() +
                 LA3_UpTime * estimatedWellProductionBase.LA3.GetValueOrDefault() +
-                (r?.GasFuel).GetValueOrDefault() +
-                (r?.GasVent).GetValueOrDefault();
+                (hipFieldRecord?.GasFuel).GetValueOrDefault() +
+                (hipFieldRecord?.GasVent).GetValueOrDefault();
         }
     }
 
