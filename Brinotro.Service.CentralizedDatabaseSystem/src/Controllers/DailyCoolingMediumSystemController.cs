@@ -116,9 +116,9 @@ public class DailyCoolingMediumSystemController : ODataControllerBase
         [FromHeader(Name = HeaderPrefer)] string prefer = HeaderValueReturnRepresentation)
     {
         /// https://learn.microsoft.com/en-us/aspnet/core/data/odata/?view=aspnetcore-8.0#support_for_actions
-        var dbC = await _genericService.PatchAsync(key, dailyCoolingMediumSystem);
+        var updated = await _genericService.PatchAsync(key, dailyCoolingMediumSystem);
         // The Delta carries only the fields the client sent. The service applies them to the
         // stored record, and that merged record is what is returned.
-        return Updated(dbC);
+        return Updated(updated);
     }
 }
