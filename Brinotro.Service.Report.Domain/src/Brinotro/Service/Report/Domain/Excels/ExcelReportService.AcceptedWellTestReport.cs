@@ -32,8 +32,8 @@ public partial class ExcelReportService : IExcelReportService
         {
             _logger.LogDebug("Generating report for TemplateFile={TemplateFile} ReferenceId={ReferenceId}. ReportQuery={@ReportQuery}", templateFile, referenceId, reportQuery);
 
-            var folderId = await _workspaceService.GetIdAsync(TemplatesWorkspace, templateFile);
-            var response = await _workspaceService.DownloadAsync(folderId);
+            var templateFileId = await _workspaceService.GetIdAsync(TemplatesWorkspace, templateFile);
+            var response = await _workspaceService.DownloadAsync(templateFileId);
 
             using var stream = new MemoryStream();
             await response.Stream.CopyToAsync(stream);

@@ -55,8 +55,8 @@ public partial class ExcelReportService : IExcelReportService
         else
         {
             // Like the HIP branch, this matches the stored Date exactly against the shifted date.
-            var dailyHIPWellHeadParameter = await (unitOfWork.DailyLWPWellHeadParameterRepository.Get().Where(x => x.LWPWellHeadName.ToLower() == acceptedWellTestValidation.WellName.ToLower()).Where(x => x.Date == date).Take(1) as DataServiceQuery<CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads.DailyLWPWellHeadParameter>).ExecuteAsync();
-            resultData.ChokeMode = dailyHIPWellHeadParameter.FirstOrDefault()?.ChokeMode;
+            var dailyLWPWellHeadParameter = await (unitOfWork.DailyLWPWellHeadParameterRepository.Get().Where(x => x.LWPWellHeadName.ToLower() == acceptedWellTestValidation.WellName.ToLower()).Where(x => x.Date == date).Take(1) as DataServiceQuery<CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads.DailyLWPWellHeadParameter>).ExecuteAsync();
+            resultData.ChokeMode = dailyLWPWellHeadParameter.FirstOrDefault()?.ChokeMode;
         }
 
         return resultData;
@@ -110,7 +110,7 @@ public partial class ExcelReportService : IExcelReportService
         return 0;
     }
 
-    private async Task<CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation.AcceptedWellTestValidation> GetFifthRowDataAsync(string wellName, Microsoft.OData.Edm.Date dataDate, ICDSUnitOfWork unitOfWork)
+    private async Task<CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation.AcceptedWellTestValidation> GetLastOpenChokeWellTestAsync(string wellName, Microsoft.OData.Edm.Date dataDate, ICDSUnitOfWork unitOfWork)
     {
         // Latest accepted test for the well strictly before dataDate, skipping tests with a zero
         // choke; null when none exists. The well name match here is case-sensitive.

@@ -45,7 +45,7 @@ public partial class ExcelReportService : IExcelReportService {
 
             var top = 100;
             var skip = 0;
-            var metadata = 0;
+            var offset = 0;
             var includeCount = true;
 
             var purchaseRequisitionForms = new List<PurchaseRequisitionForm>();
@@ -70,7 +70,7 @@ public partial class ExcelReportService : IExcelReportService {
                     model = model.OrderBy(reportQuery?.OrderBy);
                 }
 
-                var request = model.Skip(metadata).Take(top) as DataServiceQuery<PurchaseRequisitionForm>;
+                var request = model.Skip(offset).Take(top) as DataServiceQuery<PurchaseRequisitionForm>;
 
                 if (includeCount) {
                     request = request.IncludeCount();
@@ -86,7 +86,7 @@ public partial class ExcelReportService : IExcelReportService {
                     purchaseRequisitionForms.Add(purchaseRequisitionForm);
                 }
 
-                metadata += top;
+                offset += top;
             } while (skip == top);
 
             template.AddVariable("PurchaseRequisitionForms", purchaseRequisitionForms);
@@ -102,11 +102,11 @@ public partial class ExcelReportService : IExcelReportService {
             template.SaveAs(result);
             result.Position = 0;
 
-            var uploadwfileResponse = await _workspaceService.UploadAsync(UploadsWorkspace, new WorkspaceAPI.FileParameter(result));
-            _logger.LogInformation("Successfully uploaded. ReferenceId={ReferenceId} FileId={FileId}", referenceId, uploadwfileResponse?.Id);
+            var uploadedFile = await _workspaceService.UploadAsync(UploadsWorkspace, new WorkspaceAPI.FileParameter(result));
+            _logger.LogInformation("Successfully uploaded. ReferenceId={ReferenceId} FileId={FileId}", referenceId, uploadedFile?.Id);
 
             var reportReceiptService = scopeService.ServiceProvider.GetRequiredService<IGenericService<ReportReceipt>>();
-            receipt.FileId = uploadwfileResponse.Id;
+            receipt.FileId = uploadedFile.Id;
             receipt.CompletedDateTime = DateTime.UtcNow;
             receipt.Status = ReportGenerationStatus.Completed;
             await reportReceiptService.UpdateAsync(receipt, receipt.Id);

@@ -48,22 +48,22 @@ namespace Brinotro.Service.Report.Domain.Excels
                         throw new InvalidOperationException("Previous file not found, please upload the file in previous month folder.");
                     }
 
-                    var wb = new XLWorkbook(previousFilePath);
+                    var workbook = new XLWorkbook(previousFilePath);
 
                     var dataSheetName = wellName + "DB";
 
-                    var dataSheet = wb.Worksheet(dataSheetName);
+                    var dataSheet = workbook.Worksheet(dataSheetName);
                     if (dataSheet == null)
                     {
-                        dataSheet = wb.AddWorksheet(dataSheetName);
+                        dataSheet = workbook.AddWorksheet(dataSheetName);
                     }
 
                     int lastRow = dataSheet.LastRowUsed().RowNumber();
                     var copyRow = dataSheet.Row(lastRow);
                     var pasteCell = dataSheet.Cell(lastRow + 1, 1);
 
-                    var _unitOfWork = scopeService.ServiceProvider.GetRequiredService<ICDSUnitOfWork>();
-                    var _centralizedDatabaseSystemService = scopeService.ServiceProvider.GetRequiredService<ICentralizedDatabaseSystemService>();
+                    var unitOfWork = scopeService.ServiceProvider.GetRequiredService<ICDSUnitOfWork>();
+                    var centralizedDatabaseSystemService = scopeService.ServiceProvider.GetRequiredService<ICentralizedDatabaseSystemService>();
 
                     int pageSize = 100;
                     int totalRow = 0;
@@ -73,37 +73,37 @@ namespace Brinotro.Service.Report.Domain.Excels
 
                     do
                     {
-                        var acceptedWellTestValidation = _unitOfWork.AcceptedWellTestValidationRepository.Get();
+                        var query = unitOfWork.AcceptedWellTestValidationRepository.Get();
 
                         if (reportQuery.StartDate > DateTime.MinValue && reportQuery.EndDate > reportQuery.StartDate)
                         {
                             var startDate = new Date(reportQuery.StartDate.Year, reportQuery.StartDate.Month, reportQuery.StartDate.Day);
                             var endDate = new Date(reportQuery.EndDate.Year, reportQuery.EndDate.Month, reportQuery.EndDate.Day);
 
-                            acceptedWellTestValidation = acceptedWellTestValidation.Where(x => x.Date >= startDate && x.Date <= endDate);
+                            query = query.Where(x => x.Date >= startDate && x.Date <= endDate);
                         }
 
                         if (!string.IsNullOrEmpty(reportQuery.WellName))
                         {
-                            acceptedWellTestValidation = acceptedWellTestValidation.Where(x => x.WellName == reportQuery.WellName);
+                            query = query.Where(x => x.WellName == reportQuery.WellName);
                         }
 
                         if (!String.IsNullOrEmpty(reportQuery.Where))
                         {
-                            acceptedWellTestValidation = acceptedWellTestValidation.Where(reportQuery?.Where);
+                            query = query.Where(reportQuery?.Where);
                         }
 
                         if (!String.IsNullOrEmpty(reportQuery.Where2))
                         {
-                            acceptedWellTestValidation = acceptedWellTestValidation.Where(reportQuery?.Where2);
+                            query = query.Where(reportQuery?.Where2);
                         }
 
                         if (!String.IsNullOrEmpty(reportQuery.OrderBy))
                         {
-                            acceptedWellTestValidation = acceptedWellTestValidation.OrderBy(reportQuery?.OrderBy);
+                            query = query.OrderBy(reportQuery?.OrderBy);
                         }
 
-                        var pagedWellTestValidations = await acceptedWellTestValidation
+                        var pagedWellTestValidations = await query
                                 .Skip(currentPage)
                                 .Take(pageSize)
                                 .ToCollectionAsync();
@@ -119,7 +119,7 @@ namespace Brinotro.Service.Report.Domain.Excels
                     }
                     while (totalRow == pageSize);
 
-                    var wellTestData = await GetWellTestAsync(acceptedWellTestValidations, wellType, reportQuery.WellName, dataSheet, lastRow, _unitOfWork, _centralizedDatabaseSystemService);
+                    var wellTestData = await GetWellTestAsync(acceptedWellTestValidations, wellType, reportQuery.WellName, dataSheet, lastRow, unitOfWork, centralizedDatabaseSystemService);
 
                     pasteCell.InsertData(wellTestData.AsEnumerable());
 
@@ -137,13 +137,13 @@ namespace Brinotro.Service.Report.Domain.Excels
                         throw new InvalidOperationException("Invalid well name for the output file.");
                     }
 
-                    wb.SaveAs(outputFile);
+                    workbook.SaveAs(outputFile);
 
                     _logger.LogInformation("Successfully generated. ReferenceId={ReferenceId}", referenceId);
 
                     using var stream = new MemoryStream();
 
-                    wb.SaveAs(stream);
+                    workbook.SaveAs(stream);
                     stream.Position = 0;
 
                     var uploadedFile = await _workspaceService.UploadAsync(UploadsWorkspace, new FileParameter(stream), default);

@@ -16,8 +16,8 @@ public partial class ExcelReportService : IExcelReportService
         string wellType, string wellName, IXLWorksheet worksheet, int lastRowUsed, ICDSUnitOfWork unitOfWork,
         ICentralizedDatabaseSystemService cdsService)
     {
-        const int TubingInternalDiameter = 1000;
-        const int ORIFICE_DIAMETER_CM = 64;
+        const int KilopascalFactor = 1000;
+        const int SixtyFourthsPerInch = 64;
 
         var table = new DataTable();
 
@@ -99,7 +99,7 @@ public partial class ExcelReportService : IExcelReportService
                               (data.ProdWater * new decimal(0.1589873)),
                               whspPsig,
                               (data.WHP * new decimal(14.5038)),
-                              (data.WHSP * TubingInternalDiameter),
+                              (data.WHSP * KilopascalFactor),
                               (data.WHT * new decimal(1.8)) + 32,
                               data.WHT,
                               cgr,
@@ -172,7 +172,7 @@ public partial class ExcelReportService : IExcelReportService
                         // reference pressure.
                         if(data.Choke != null && data.Choke != 0)
                         {
-                            var lastRecord = await GetFifthRowDataAsync(wellName, data.Date, unitOfWork);
+                            var lastRecord = await GetLastOpenChokeWellTestAsync(wellName, data.Date, unitOfWork);
                             var lastDHGP1 = await GetDHGPAsync(wellName, lastRecord?.Date, lastRecord, true, cdsService);
                             var lastDHGP2 = await GetDHGPAsync(wellName, lastRecord?.Date, lastRecord, false, cdsService);
                             // A zero reference pressure gives 0 instead of dividing by zero. The
@@ -191,7 +191,7 @@ public partial class ExcelReportService : IExcelReportService
                               (data.ProdWater * new decimal(0.1589873)),
                               whspPsig,
                               (data.WHP * new decimal(14.5038)),
-                              (data.WHSP * TubingInternalDiameter),
+                              (data.WHSP * KilopascalFactor),
                               (data.WHT * new decimal(1.8)) + 32,
                               data.WHT,
                               fbhp1,
@@ -268,7 +268,7 @@ public partial class ExcelReportService : IExcelReportService
                         (data.ProdWater * new decimal(0.1589873)),
                         whspPsig,
                         (data.WHP * new decimal(14.5038)),
-                        (data.WHSP * TubingInternalDiameter),
+                        (data.WHSP * KilopascalFactor),
                         (data.WHT * new decimal(1.8)) + 32,
                         data.WHT,
                         (data.FlowlinePressure * new decimal(14.5038)),
@@ -335,7 +335,7 @@ public partial class ExcelReportService : IExcelReportService
                     decimal? chokePer64 = (decimal?)(((-215.55) * Math.Pow((double)(data.Choke ?? 0) / 100, 2) + (410.15 * (double)(data.Choke ?? 0) / 100) - 2.2843));
                     // This converts 64ths into centimetres using 2.54 per 64. For example, 148.90
                     // * 2.54 / 64 gives about 5.91.
-                    decimal? chokecm = ((chokePer64 * (decimal)2.54) / ORIFICE_DIAMETER_CM);
+                    decimal? chokecm = ((chokePer64 * (decimal)2.54) / SixtyFourthsPerInch);
 
                     table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).GetString(), data.Choke!, chokePer64, chokecm,
                         data.GasTestRate,
@@ -346,7 +346,7 @@ public partial class ExcelReportService : IExcelReportService
                         (data.ProdWater * new decimal(0.1589873)),
                         whspPsig,
                         (data.WHP * new decimal(14.5038)),
-                        (data.WHSP * TubingInternalDiameter),
+                        (data.WHSP * KilopascalFactor),
                         (data.WHT * new decimal(1.8)) + 32,
                         data.WHT,
                         (data.FlowlinePressure * new decimal(14.5038)),
@@ -416,7 +416,7 @@ public partial class ExcelReportService : IExcelReportService
                           (data.ProdWater * new decimal(0.1589873)),
                           whspPsig,
                           (data.WHP * new decimal(14.5038)),
-                          (data.WHSP * TubingInternalDiameter),
+                          (data.WHSP * KilopascalFactor),
                           data.WHT,
                           (data.WHT * new decimal(1.8)) + 32,
                           CGR,

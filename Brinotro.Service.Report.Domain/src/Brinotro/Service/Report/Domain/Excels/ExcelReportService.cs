@@ -106,12 +106,12 @@ public partial class ExcelReportService : IExcelReportService {
             ProcessStatusStyle(template);
         }
 
-        MemoryStream data1 = new MemoryStream();
-        template.SaveAs(data1);
+        MemoryStream outputStream = new MemoryStream();
+        template.SaveAs(outputStream);
 
-        data1.Position = 0;
+        outputStream.Position = 0;
 
-        return data1;
+        return outputStream;
     }
 
     public async Task<(Guid, Stream)> GenerateReportAsync<T>(T data, string templateFile, string password = null, bool processStatus = false, string copyToPath = null, ExportFileFormat exportFileFormat = ExportFileFormat.Excel, bool isRunInBackground = true, bool adjustHeight = true, bool returnResultInStream = false, string fileName = null) {
@@ -183,14 +183,14 @@ public partial class ExcelReportService : IExcelReportService {
 
                     this._logger.LogInformation("Successfully generated. ReferenceId={ReferenceId}", referenceId);
 
-                WorkspaceFile file1 = await this._workspaceService.UploadAsync(UploadsWorkspace, new FileParameter(stream, fileName));
+                WorkspaceFile uploadedFile = await this._workspaceService.UploadAsync(UploadsWorkspace, new FileParameter(stream, fileName));
                 
 
-                    this._logger.LogInformation("Successfully uploaded. ReferenceId={ReferenceId} FileId={FileId}", referenceId, file1?.Id);
+                    this._logger.LogInformation("Successfully uploaded. ReferenceId={ReferenceId} FileId={FileId}", referenceId, uploadedFile?.Id);
 
                 var reportReceiptService = scope.ServiceProvider.GetRequiredService<IGenericService<ReportReceipt>>();
 
-                receipt.FileId = file1.Id;
+                receipt.FileId = uploadedFile.Id;
                 receipt.CompletedDateTime = DateTime.UtcNow;
                 receipt.Status = ReportGenerationStatus.Completed;
 
