@@ -23,7 +23,7 @@ namespace Brinotro.Service.Report.Domain.Excels;
 public partial class ExcelReportService : IExcelReportService
 {
 
-    private async Task<AcceptedWellTestValidationSummary> GetSummmaryWellTestValidationAsync(CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation.AcceptedWellTestValidation acceptedWellTestValidation, string wellType, ICDSUnitOfWork unitOfWork)
+    private async Task<AcceptedWellTestValidationSummary> GetAcceptedWellTestValidationSummaryAsync(CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation.AcceptedWellTestValidation acceptedWellTestValidation, string wellType, ICDSUnitOfWork unitOfWork)
     {
         var resultData = new AcceptedWellTestValidationSummary();
         // Midnight UTC of the test day shifted back 8 hours, so the lookup key is the previous day

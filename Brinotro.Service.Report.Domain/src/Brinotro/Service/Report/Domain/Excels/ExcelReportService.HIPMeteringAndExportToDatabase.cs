@@ -175,7 +175,7 @@ public partial class ExcelReportService : IExcelReportService
             }
 
             var wellType = wellName.StartsWith("LA", StringComparison.OrdinalIgnoreCase) ? "LWP" : "HIP";
-            list.Add(await GetSummmaryWellTestValidationAsync(acceptedWellTestValidation, wellType, unitOfWork));
+            list.Add(await GetAcceptedWellTestValidationSummaryAsync(acceptedWellTestValidation, wellType, unitOfWork));
         }
 
         return summary;
@@ -248,7 +248,7 @@ public partial class ExcelReportService : IExcelReportService
     /// Marks the appended rows that carry a remark (the test's note) with a light yellow fill, so
     /// they stand out from the earlier rows of the sheet.
     /// </summary>
-    private static void ApplyRowHightlighting(DataTable wellTestData, IXLWorksheet worksheet, int lastRow)
+    private static void ApplyRowHighlighting(DataTable wellTestData, IXLWorksheet worksheet, int lastRow)
     {
         if (!wellTestData.Columns.Contains("Remark")) return;
 

@@ -125,7 +125,7 @@ namespace Brinotro.Service.Report.Domain.Excels
 
                     CopyCellStyle(copyRow, dataSheet.Row(lastRow + 1));
 
-                    ApplyRowHightlighting(wellTestData, dataSheet, lastRow);
+                    ApplyRowHighlighting(wellTestData, dataSheet, lastRow);
 
                     _logger.LogInformation("Start generating report. ReferenceId={ReferenceId}", referenceId);
 
