@@ -254,7 +254,7 @@ public partial class ExcelReportService : IExcelReportService
 
                     // In this formula the choke value goes in as it is stored, with no scaling.
                     decimal? chokePer64 = (decimal?)(((-215.55) * Math.Pow((double)(data.Choke ?? 0), 2) + (410.15 * (double)(data.Choke ?? 0)) - 2.2843));
-                    decimal? chokecm = ((chokePer64 * (decimal)2.54) / 64);
+                    decimal? chokecm = ((chokePer64 * (decimal)2.54) / SixtyFourthsPerInch);
 
                     // The HL and HM layouts add a Chokecm column after ChokePer64. They also add
                     // flowline and test-separator pressure and temperature columns before the
