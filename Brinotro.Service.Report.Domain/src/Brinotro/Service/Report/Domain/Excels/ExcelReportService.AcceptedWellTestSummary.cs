@@ -114,7 +114,6 @@ public partial class ExcelReportService : IExcelReportService
     {
         // Latest accepted test for the well strictly before dataDate, skipping tests with a zero
         // choke; null when none exists. The well name match here is case-sensitive.
-        var dataResponse = (await (unitOfWork.AcceptedWellTestValidationRepository.Get().Where(x => x.WellName == wellName).Where(x => x.Choke != 0).Where(x => x.Date < dataDate).OrderByDescending(x => x.Date).Skip(0).Take(1) as DataServiceQuery<CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation.AcceptedWellTestValidation>).ExecuteAsync()).FirstOrDefault();
-        return dataResponse;
+        return (await (unitOfWork.AcceptedWellTestValidationRepository.Get().Where(x => x.WellName == wellName).Where(x => x.Choke != 0).Where(x => x.Date < dataDate).OrderByDescending(x => x.Date).Skip(0).Take(1) as DataServiceQuery<CentralizedDatabaseSystemODataService.Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation.AcceptedWellTestValidation>).ExecuteAsync()).FirstOrDefault();
     }
 }
