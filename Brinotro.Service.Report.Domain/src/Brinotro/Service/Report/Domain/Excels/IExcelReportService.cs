@@ -36,7 +36,7 @@ namespace Brinotro.Service.Report.Domain.Excels
         /// stream is wanted. With the defaults it builds an Excel file without a password and runs
         /// in the background.
         /// </summary>
-        Task<(Guid reportLineId, System.IO.Stream stream)> GenerateReportAsync<T>(
+        Task<(Guid referenceId, System.IO.Stream stream)> GenerateReportAsync<T>(
              T data,
              string templateFile,
              string password = null,

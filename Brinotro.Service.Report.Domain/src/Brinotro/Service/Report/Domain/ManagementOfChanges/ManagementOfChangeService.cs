@@ -7,7 +7,7 @@ using Microsoft.Extensions.Options;
 namespace Brinotro.Service.Report.Domain.ManagementOfChanges;
 
 /// <summary>
-/// Builds PDF reports from spreadsheet templates and returns the report line id from the Excel
+/// Builds PDF reports from spreadsheet templates and returns the reference id from the Excel
 /// report service.
 /// </summary>
 public class ManagementOfChangeService(IOptions<ReportConfigurations> reportConfigurations, IExcelReportService excelReportService) : IManagementOfChangeService
@@ -32,7 +32,7 @@ public class ManagementOfChangeService(IOptions<ReportConfigurations> reportConf
             Directory.CreateDirectory(savePath);
             savePath = Path.Combine(savePath, fileName);
         }
-        return (await this.excelReportService.GenerateReportAsync(data, templateFile, null, false, savePath, ExportFileFormat.Pdf, true, true, returnResultInStream: false, fileName)).reportLineId;
+        return (await this.excelReportService.GenerateReportAsync(data, templateFile, null, false, savePath, ExportFileFormat.Pdf, true, true, returnResultInStream: false, fileName)).referenceId;
     }
 
     public async Task<Guid> GenerateOIReportAsync(OperationInstructionRecord data, string templateFile = "OITemplate.xlsx", string fileName = null)
@@ -46,6 +46,6 @@ public class ManagementOfChangeService(IOptions<ReportConfigurations> reportConf
             Directory.CreateDirectory(savePath);
             savePath = Path.Combine(savePath, fileName);
         }
-        return (await this.excelReportService.GenerateReportAsync(data, templateFile, null, false, savePath, ExportFileFormat.Pdf, true, true, returnResultInStream: false, fileName)).reportLineId;
+        return (await this.excelReportService.GenerateReportAsync(data, templateFile, null, false, savePath, ExportFileFormat.Pdf, true, true, returnResultInStream: false, fileName)).referenceId;
     }
 }
