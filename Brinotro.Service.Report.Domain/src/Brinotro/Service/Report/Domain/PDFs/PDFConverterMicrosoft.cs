@@ -66,8 +66,8 @@ public class PDFConverterMicrosoft : IPDFConverter
 
             _logger.LogInformation("Method={Method} Uploading file to OneDrive at path={Path}.", nameof(ConvertExcelToPdfAsync), uploadPath);
 
-            var user = await graphClient.Users[configurations.UserId].Drive.GetAsync();
-            var driveId = user?.Id ?? throw new Exception("Unable to resolve user's drive id");
+            var drive = await graphClient.Users[configurations.UserId].Drive.GetAsync();
+            var driveId = drive?.Id ?? throw new Exception("Unable to resolve user's drive id");
 
             // Copy input to a non-disposed MemoryStream so Graph can read it
             using var msCopy = new MemoryStream();
