@@ -32,10 +32,10 @@ public class RowsAutoFitTag : OptionTag
 		}
 		else if (substitutionColumn == 1)
 		{
-			var columnNumberFirst = worksheet.FirstColumnUsed();
-			if (columnNumberFirst != null)
+			var firstColumnUsed = worksheet.FirstColumnUsed();
+			if (firstColumnUsed != null)
 			{
-				worksheet.Rows(substitutionRow, substitutionRow).AdjustToContents(columnNumberFirst.ColumnNumber(), worksheet.LastColumnUsed().ColumnNumber());
+				worksheet.Rows(substitutionRow, substitutionRow).AdjustToContents(firstColumnUsed.ColumnNumber(), worksheet.LastColumnUsed().ColumnNumber());
 			}
 		}
 		else if (this.IsSpecialRangeCell(cell))
@@ -51,10 +51,10 @@ public class RowsAutoFitTag : OptionTag
 		// row is fitted across the range's used columns, and otherwise across its own column only.
 		if (substitutionColumn == substitutionRange.RangeAddress.FirstAddress.ColumnNumber)
 		{
-			var columnNumberFirst = substitutionRange.FirstColumnUsed();
-			if (columnNumberFirst != null)
+			var firstColumnUsed = substitutionRange.FirstColumnUsed();
+			if (firstColumnUsed != null)
 			{
-				worksheet.Rows(substitutionRow, substitutionRow).AdjustToContents(columnNumberFirst.ColumnNumber(), substitutionRange.LastColumnUsed().ColumnNumber());
+				worksheet.Rows(substitutionRow, substitutionRow).AdjustToContents(firstColumnUsed.ColumnNumber(), substitutionRange.LastColumnUsed().ColumnNumber());
 			}
 		}
 		else
