@@ -329,7 +329,7 @@ namespace Brinotro.Service.Report
             var timeout = TimeSpan.FromSeconds(healthChecksConfigurations.TimeoutInSeconds);
             // The OK check is tagged "ok", "ready" and "live", so every filtered health endpoint
             // includes at least this check.
-            var healthCheckBuilder = services
+            return services
                 .AddHealthChecks()
                 .AddCheck<OkHealthCheck>(
                     "OK checking",
@@ -337,7 +337,6 @@ namespace Brinotro.Service.Report
                     tags: new[] { "ok", "ready", "live" },
                     timeout: timeout
                 );
-            return healthCheckBuilder;
         }
     }
 }

@@ -23,8 +23,7 @@ namespace Brinotro.Service.Report.Handlers
             // Strips every "/System.ToString()" segment from the URI. The whole URI is rebuilt
             // from its string form, so a relative or null RequestUri fails here.
             request.RequestUri = new Uri(request.RequestUri.ToString().Replace("/System.ToString()", ""));
-            var response = await base.SendAsync(request, cancellationToken);
-            return response;
+            return await base.SendAsync(request, cancellationToken);
         }
     }
 }
