@@ -91,7 +91,7 @@ namespace Brinotro.Service.Report
             IApplicationBuilder builder,
             IWebHostEnvironment env,
             ILogger<Startup> logger,
-            ReportDbContext ReportDbContext,
+            ReportDbContext reportDbContext,
             IServicePipeline servicePipeline
         )
         {
@@ -105,7 +105,7 @@ namespace Brinotro.Service.Report
                 app.UseForwardedHeaders();
                 // Creates the schema if the database is missing; this does not apply migrations,
                 // so an existing database keeps its old schema.
-                ReportDbContext.Database.EnsureCreated();
+                reportDbContext.Database.EnsureCreated();
                 if (env.IsDevelopment())
                 {
                     app.UseDeveloperExceptionPage();
