@@ -116,8 +116,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndRelia
             // months of its year.
             var allMonthlyData =  await _unitOfWork.GetGenericRepository<T>().Get().AsNoTracking().Where(x => x.Date.Year == item.Date.Year).ToListAsync();
             #region Availability and Reliability Month
-            ((MonthlyAvailabilityAndReliabilityCalulationBase)item).AvailabilityPercentage = hundredPercent - ((DateTime.DaysInMonth(item.Date.Year, item.Date.Month) - item.TotalUnplannedInterruption - item.TotalPlannedInterrupion) / DateTime.DaysInMonth(item.Date.Year, item.Date.Month));
-            ((MonthlyAvailabilityAndReliabilityCalulationBase)item).ReliabilityPercentage = hundredPercent - (item.TotalUnplannedInterruption / (item.TotalOnDuty + item.TotalUnplannedInterruption));
+            item.AvailabilityPercentage = hundredPercent - ((DateTime.DaysInMonth(item.Date.Year, item.Date.Month) - item.TotalUnplannedInterruption - item.TotalPlannedInterrupion) / DateTime.DaysInMonth(item.Date.Year, item.Date.Month));
+            item.ReliabilityPercentage = hundredPercent - (item.TotalUnplannedInterruption / (item.TotalOnDuty + item.TotalUnplannedInterruption));
             #endregion
 
             #region Average
@@ -136,11 +136,11 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndRelia
             #region YTD Reliability
             if (sumYearlyOnDutyUntilCurrentMonth + sumYearlyUCUntilCurrentMonth > 0)
             {
-                ((MonthlyAvailabilityAndReliabilityCalulationBase)item).YTDReliabillity = hundredPercent - (sumYearlyOnDutyUntilCurrentMonth / (sumYearlyOnDutyUntilCurrentMonth + sumYearlyUCUntilCurrentMonth));
+                item.YTDReliabillity = hundredPercent - (sumYearlyOnDutyUntilCurrentMonth / (sumYearlyOnDutyUntilCurrentMonth + sumYearlyUCUntilCurrentMonth));
             }
             #endregion
             #region YTD Availability
-            ((MonthlyAvailabilityAndReliabilityCalulationBase)item).YTDAvailability = hundredPercent - ((numberOfWorkingDayToDate - sumYearlyUCUntilCurrentMonth - sumYearlyPUntilCurrentMonth) / numberOfWorkingDayToDate);
+            item.YTDAvailability = hundredPercent - ((numberOfWorkingDayToDate - sumYearlyUCUntilCurrentMonth - sumYearlyPUntilCurrentMonth) / numberOfWorkingDayToDate);
             #endregion
             #region YEP Reliability
             // Year-end projections are computed only when the planned uptime total is positive,
@@ -148,8 +148,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndRelia
             // null, YEPReliability and YEPAvailability keep whatever value they already had.
             if (sumEndYearPlanProductionUpTime > 0)
             {
-				((MonthlyAvailabilityAndReliabilityCalulationBase)item).YEPReliability = hundredPercent - (((sumEndYearPlanProductionUpTime - sumTotalUC) - sumTotalP - sumTotalStandby) / (((sumEndYearPlanProductionUpTime - sumTotalUC) - sumTotalP - sumTotalStandby) + sumTotalUC));
-				((MonthlyAvailabilityAndReliabilityCalulationBase)item).YEPAvailability = hundredPercent - (((sumEndYearPlanProductionUpTime - sumTotalUC) - sumTotalP) / sumEndYearPlanProductionUpTime);
+				item.YEPReliability = hundredPercent - (((sumEndYearPlanProductionUpTime - sumTotalUC) - sumTotalP - sumTotalStandby) / (((sumEndYearPlanProductionUpTime - sumTotalUC) - sumTotalP - sumTotalStandby) + sumTotalUC));
+				item.YEPAvailability = hundredPercent - (((sumEndYearPlanProductionUpTime - sumTotalUC) - sumTotalP) / sumEndYearPlanProductionUpTime);
             }
 			#endregion
 			// The percentages above are set after the entity was first stored, so this save is

@@ -42,7 +42,7 @@ public class ProcessExtractedDataService(System.IServiceProvider serviceProvider
     {
       _logger.LogInformation("Start process extracted data for report {report}", nameof(DailyOilMeteringReport));
 
-      var dailyOilMeteringReport = model as DailyOilMeteringReport;
+      var dailyOilMeteringReport = model;
 
       await ProcessDailyOilMeteringDataAsync(dailyOilMeteringReport!, cancellationToken);
     }

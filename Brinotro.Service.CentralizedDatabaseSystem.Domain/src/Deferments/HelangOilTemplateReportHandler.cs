@@ -211,21 +211,21 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
                 // Each month's values are weighted by that month's WorkingDay before summing, so
                 // longer months count for more. For example, January at 31 days with TP 100 and
                 // February at 28 days with TP 200 give TotalTP = 3100 + 5600 = 8700.
-                totalOilCalculation.TotalTP = totalOilCalculation.TotalTP + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TP ?? 0));
-                totalOilCalculation.TotalSurfaceConstraint = totalOilCalculation.TotalSurfaceConstraint + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.SurfaceConstraint ?? 0));
-                totalOilCalculation.TotalActualProductionSystemCapacity = totalOilCalculation.TotalActualProductionSystemCapacity + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualProductionSystemCapacity ?? 0));
-                totalOilCalculation.TotalActualPlannedDeferment = totalOilCalculation.TotalActualPlannedDeferment + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualPlannedDeferment ?? 0));
-                totalOilCalculation.TotalActualPlannedDefermentPercentage = totalOilCalculation.TotalActualPlannedDefermentPercentage + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualPlannedDefermentPercentage ?? 0));
-                totalOilCalculation.TotalActualUnplannedDeferment = totalOilCalculation.TotalActualUnplannedDeferment + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualUnplannedDeferment ?? 0));
-                totalOilCalculation.TotalActualUnplannedDefermentPercentage = totalOilCalculation.TotalActualUnplannedDefermentPercentage + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualUnplannedDefermentPercentage ?? 0));
-                totalOilCalculation.TotalWellRelated = totalOilCalculation.TotalWellRelated + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.WellRelated ?? 0));
-                totalOilCalculation.TotalOperationRelated = totalOilCalculation.TotalOperationRelated + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.OperationRelated ?? 0));
-                totalOilCalculation.TotalRotatingEquipment = totalOilCalculation.TotalRotatingEquipment + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.RotatingEquipment ?? 0));
-                totalOilCalculation.TotalProcessRelated = totalOilCalculation.TotalProcessRelated + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.ProcessRelated ?? 0));
-                totalOilCalculation.TotalExternalDeferment = totalOilCalculation.TotalExternalDeferment + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.ExternalDeferment ?? 0));
-                totalOilCalculation.TotalTheoreticalProduction = totalOilCalculation.TotalTheoreticalProduction + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalTheoreticalProduction ?? 0));
-                totalOilCalculation.TotalMeteredProduction = totalOilCalculation.TotalMeteredProduction + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalMeteredProduction ?? 0));
-                totalOilCalculation.TotalUnaccountedGainLoss = totalOilCalculation.TotalUnaccountedGainLoss + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.UnaccountedGainLoss ?? 0));
+                totalOilCalculation.TotalTP = totalOilCalculation.TotalTP + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TP ?? 0));
+                totalOilCalculation.TotalSurfaceConstraint = totalOilCalculation.TotalSurfaceConstraint + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.SurfaceConstraint ?? 0));
+                totalOilCalculation.TotalActualProductionSystemCapacity = totalOilCalculation.TotalActualProductionSystemCapacity + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualProductionSystemCapacity ?? 0));
+                totalOilCalculation.TotalActualPlannedDeferment = totalOilCalculation.TotalActualPlannedDeferment + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualPlannedDeferment ?? 0));
+                totalOilCalculation.TotalActualPlannedDefermentPercentage = totalOilCalculation.TotalActualPlannedDefermentPercentage + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualPlannedDefermentPercentage ?? 0));
+                totalOilCalculation.TotalActualUnplannedDeferment = totalOilCalculation.TotalActualUnplannedDeferment + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualUnplannedDeferment ?? 0));
+                totalOilCalculation.TotalActualUnplannedDefermentPercentage = totalOilCalculation.TotalActualUnplannedDefermentPercentage + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualUnplannedDefermentPercentage ?? 0));
+                totalOilCalculation.TotalWellRelated = totalOilCalculation.TotalWellRelated + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.WellRelated ?? 0));
+                totalOilCalculation.TotalOperationRelated = totalOilCalculation.TotalOperationRelated + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.OperationRelated ?? 0));
+                totalOilCalculation.TotalRotatingEquipment = totalOilCalculation.TotalRotatingEquipment + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.RotatingEquipment ?? 0));
+                totalOilCalculation.TotalProcessRelated = totalOilCalculation.TotalProcessRelated + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.ProcessRelated ?? 0));
+                totalOilCalculation.TotalExternalDeferment = totalOilCalculation.TotalExternalDeferment + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.ExternalDeferment ?? 0));
+                totalOilCalculation.TotalTheoreticalProduction = totalOilCalculation.TotalTheoreticalProduction + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalTheoreticalProduction ?? 0));
+                totalOilCalculation.TotalMeteredProduction = totalOilCalculation.TotalMeteredProduction + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalMeteredProduction ?? 0));
+                totalOilCalculation.TotalUnaccountedGainLoss = totalOilCalculation.TotalUnaccountedGainLoss + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.UnaccountedGainLoss ?? 0));
             }
         }
 

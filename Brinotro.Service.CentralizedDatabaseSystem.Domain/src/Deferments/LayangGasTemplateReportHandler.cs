@@ -199,23 +199,23 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
         {
             // The cast to decimal keeps the whole sum in decimal arithmetic, so no value is
             // truncated before the final division.
-            totalGasCalculation.TotalTP += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TP ?? 0);
-            totalGasCalculation.TotalSurfaceConstraint += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.SurfaceConstraint ?? 0);
-            totalGasCalculation.TotalActualProductionSystemCapacity += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalActualProductionSystemCapacity ?? 0);
-            totalGasCalculation.TotalGasUtilization += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.GasUtilization ?? 0);
-            totalGasCalculation.TotalActualPlannedDeferment += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalActualPlannedDeferment ?? 0);
-            totalGasCalculation.TotalActualPlannedDefermentPercentage += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalActualPlannedDefermentPercentage ?? 0);
-            totalGasCalculation.TotalActualUnplannedDeferment += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalActualUnplannedDeferment ?? 0);
-            totalGasCalculation.TotalActualUnplannedDefermentPercentage += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalActualUnplannedDefermentPercentage ?? 0);
-            totalGasCalculation.TotalWellRelated += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.WellRelated ?? 0);
-            totalGasCalculation.TotalOperationRelated += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.OperationRelated ?? 0);
-            totalGasCalculation.TotalRotatingEquipment += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.RotatingEquipment ?? 0);
-            totalGasCalculation.TotalProcessRelated += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.ProcessRelated ?? 0);
-            totalGasCalculation.TotalExternalDeferment += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.ExternalDeferment ?? 0);
-            totalGasCalculation.TotalTheoreticalProduction += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalTheoreticalProduction ?? 0);
-            totalGasCalculation.TotalMeteredProduction += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalMeteredProduction ?? 0);
-            totalGasCalculation.TotalUnaccountedGainLoss += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.UnaccountedGainLoss ?? 0);
-            totalGasCalculation.TotalGasNomination += (decimal)monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.GasNomination ?? 0);
+            totalGasCalculation.TotalTP += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TP ?? 0);
+            totalGasCalculation.TotalSurfaceConstraint += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.SurfaceConstraint ?? 0);
+            totalGasCalculation.TotalActualProductionSystemCapacity += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalActualProductionSystemCapacity ?? 0);
+            totalGasCalculation.TotalGasUtilization += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.GasUtilization ?? 0);
+            totalGasCalculation.TotalActualPlannedDeferment += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalActualPlannedDeferment ?? 0);
+            totalGasCalculation.TotalActualPlannedDefermentPercentage += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalActualPlannedDefermentPercentage ?? 0);
+            totalGasCalculation.TotalActualUnplannedDeferment += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalActualUnplannedDeferment ?? 0);
+            totalGasCalculation.TotalActualUnplannedDefermentPercentage += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalActualUnplannedDefermentPercentage ?? 0);
+            totalGasCalculation.TotalWellRelated += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.WellRelated ?? 0);
+            totalGasCalculation.TotalOperationRelated += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.OperationRelated ?? 0);
+            totalGasCalculation.TotalRotatingEquipment += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.RotatingEquipment ?? 0);
+            totalGasCalculation.TotalProcessRelated += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.ProcessRelated ?? 0);
+            totalGasCalculation.TotalExternalDeferment += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.ExternalDeferment ?? 0);
+            totalGasCalculation.TotalTheoreticalProduction += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalTheoreticalProduction ?? 0);
+            totalGasCalculation.TotalMeteredProduction += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.TotalMeteredProduction ?? 0);
+            totalGasCalculation.TotalUnaccountedGainLoss += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.UnaccountedGainLoss ?? 0);
+            totalGasCalculation.TotalGasNomination += monthGasTemplateReportDetail.WorkingDay * (monthGasTemplateReportDetail.GasNomination ?? 0);
         }
 
         /// <summary>

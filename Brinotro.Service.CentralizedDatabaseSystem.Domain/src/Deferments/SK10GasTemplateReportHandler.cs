@@ -254,19 +254,19 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
             // monthly WorkingDay values. If the two differ, the averages are scaled by their
             // ratio.
             gasTemplateReportDetail.TP =
-                (totalGasCalculation.TotalTP / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalTP / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.SurfaceConstraint =
-                (totalGasCalculation.TotalSurfaceConstraint / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalSurfaceConstraint / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.TotalActualProductionSystemCapacity =
-                (totalGasCalculation.TotalActualProductionSystemCapacity / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalActualProductionSystemCapacity / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.GasUtilization =
-                (totalGasCalculation.TotalGasUtilization / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalGasUtilization / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.TotalActualPlannedDeferment =
-                (totalGasCalculation.TotalActualPlannedDeferment / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalActualPlannedDeferment / totalGasCalculation.TotalWorkingDaysToDate);
 
             // This is the only place the scaling by one hundred happens. The monthly percentage is
             // averaged and then multiplied by 100. With 20 days at 0.05 and 22 days at 0.10 over
@@ -274,42 +274,42 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
             // percent it would be scaled a second time.
             gasTemplateReportDetail.TotalActualPlannedDefermentPercentage =
                 ((totalGasCalculation.TotalActualPlannedDefermentPercentage /
-                (decimal)totalGasCalculation.TotalWorkingDaysToDate) * fixedDivisionNumber);
+                totalGasCalculation.TotalWorkingDaysToDate) * fixedDivisionNumber);
 
             gasTemplateReportDetail.TotalActualUnplannedDeferment =
-                (totalGasCalculation.TotalActualUnplannedDeferment / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalActualUnplannedDeferment / totalGasCalculation.TotalWorkingDaysToDate);
 
             // Same weighting and scaling by one hundred as the planned percentage above.
             gasTemplateReportDetail.TotalActualUnplannedDefermentPercentage =
                 ((totalGasCalculation.TotalActualUnplannedDefermentPercentage /
-                (decimal)totalGasCalculation.TotalWorkingDaysToDate) * fixedDivisionNumber);
+                totalGasCalculation.TotalWorkingDaysToDate) * fixedDivisionNumber);
 
             gasTemplateReportDetail.WellRelated =
-                (totalGasCalculation.TotalWellRelated / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalWellRelated / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.OperationRelated =
-                (totalGasCalculation.TotalOperationRelated / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalOperationRelated / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.RotatingEquipment =
-                (totalGasCalculation.TotalRotatingEquipment / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalRotatingEquipment / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.ProcessRelated =
-                (totalGasCalculation.TotalProcessRelated / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalProcessRelated / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.ExternalDeferment =
-                (totalGasCalculation.TotalExternalDeferment / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalExternalDeferment / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.TotalTheoreticalProduction =
-                (totalGasCalculation.TotalTheoreticalProduction / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalTheoreticalProduction / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.TotalMeteredProduction =
-                (totalGasCalculation.TotalMeteredProduction / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalMeteredProduction / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.UnaccountedGainLoss =
-                (totalGasCalculation.TotalUnaccountedGainLoss / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalUnaccountedGainLoss / totalGasCalculation.TotalWorkingDaysToDate);
 
             gasTemplateReportDetail.GasNomination =
-                (totalGasCalculation.TotalGasNomination / (decimal)totalGasCalculation.TotalWorkingDaysToDate);
+                (totalGasCalculation.TotalGasNomination / totalGasCalculation.TotalWorkingDaysToDate);
         }
 
         /// <summary>

@@ -200,21 +200,21 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
             // January with 22 days and TP 100 plus February with 20 days and TP 110 gives TotalTP
             // 4,200; over 42 days that averages 100. A month with null values adds nothing to the
             // sums, but its days can still be counted in the divisor.
-            totalOilCalculation.TotalTP = totalOilCalculation.TotalTP + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TP ?? (decimal)0));
-            totalOilCalculation.TotalSurfaceConstraint = totalOilCalculation.TotalSurfaceConstraint + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.SurfaceConstraint ?? (decimal)0));
-            totalOilCalculation.TotalActualProductionSystemCapacity = totalOilCalculation.TotalActualProductionSystemCapacity + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualProductionSystemCapacity ?? (decimal)0));
-            totalOilCalculation.TotalActualPlannedDeferment = totalOilCalculation.TotalActualPlannedDeferment + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualPlannedDeferment ?? (decimal)0));
-            totalOilCalculation.TotalActualPlannedDefermentPercentage = totalOilCalculation.TotalActualPlannedDefermentPercentage + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualPlannedDefermentPercentage ?? (decimal)0));
-            totalOilCalculation.TotalActualUnplannedDeferment = totalOilCalculation.TotalActualUnplannedDeferment + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualUnplannedDeferment ?? (decimal)0));
-            totalOilCalculation.TotalActualUnplannedDefermentPercentage = totalOilCalculation.TotalActualUnplannedDefermentPercentage + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualUnplannedDefermentPercentage ?? (decimal)0));
-            totalOilCalculation.TotalWellRelated = totalOilCalculation.TotalWellRelated + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.WellRelated ?? (decimal)0));
-            totalOilCalculation.TotalOperationRelated = totalOilCalculation.TotalOperationRelated + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.OperationRelated ?? (decimal)0));
-            totalOilCalculation.TotalRotatingEquipment = totalOilCalculation.TotalRotatingEquipment + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.RotatingEquipment ?? (decimal)0));
-            totalOilCalculation.TotalProcessRelated = totalOilCalculation.TotalProcessRelated + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.ProcessRelated ?? (decimal)0));
-            totalOilCalculation.TotalExternalDeferment = totalOilCalculation.TotalExternalDeferment + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.ExternalDeferment ?? (decimal)0));
-            totalOilCalculation.TotalTheoreticalProduction = totalOilCalculation.TotalTheoreticalProduction + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalTheoreticalProduction ?? (decimal)0));
-            totalOilCalculation.TotalMeteredProduction = totalOilCalculation.TotalMeteredProduction + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalMeteredProduction ?? (decimal)0));
-            totalOilCalculation.TotalUnaccountedGainLoss = totalOilCalculation.TotalUnaccountedGainLoss + ((decimal)monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.UnaccountedGainLoss ?? (decimal)0));
+            totalOilCalculation.TotalTP = totalOilCalculation.TotalTP + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TP ?? 0));
+            totalOilCalculation.TotalSurfaceConstraint = totalOilCalculation.TotalSurfaceConstraint + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.SurfaceConstraint ?? 0));
+            totalOilCalculation.TotalActualProductionSystemCapacity = totalOilCalculation.TotalActualProductionSystemCapacity + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualProductionSystemCapacity ?? 0));
+            totalOilCalculation.TotalActualPlannedDeferment = totalOilCalculation.TotalActualPlannedDeferment + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualPlannedDeferment ?? 0));
+            totalOilCalculation.TotalActualPlannedDefermentPercentage = totalOilCalculation.TotalActualPlannedDefermentPercentage + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualPlannedDefermentPercentage ?? 0));
+            totalOilCalculation.TotalActualUnplannedDeferment = totalOilCalculation.TotalActualUnplannedDeferment + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualUnplannedDeferment ?? 0));
+            totalOilCalculation.TotalActualUnplannedDefermentPercentage = totalOilCalculation.TotalActualUnplannedDefermentPercentage + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalActualUnplannedDefermentPercentage ?? 0));
+            totalOilCalculation.TotalWellRelated = totalOilCalculation.TotalWellRelated + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.WellRelated ?? 0));
+            totalOilCalculation.TotalOperationRelated = totalOilCalculation.TotalOperationRelated + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.OperationRelated ?? 0));
+            totalOilCalculation.TotalRotatingEquipment = totalOilCalculation.TotalRotatingEquipment + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.RotatingEquipment ?? 0));
+            totalOilCalculation.TotalProcessRelated = totalOilCalculation.TotalProcessRelated + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.ProcessRelated ?? 0));
+            totalOilCalculation.TotalExternalDeferment = totalOilCalculation.TotalExternalDeferment + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.ExternalDeferment ?? 0));
+            totalOilCalculation.TotalTheoreticalProduction = totalOilCalculation.TotalTheoreticalProduction + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalTheoreticalProduction ?? 0));
+            totalOilCalculation.TotalMeteredProduction = totalOilCalculation.TotalMeteredProduction + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.TotalMeteredProduction ?? 0));
+            totalOilCalculation.TotalUnaccountedGainLoss = totalOilCalculation.TotalUnaccountedGainLoss + (monthOilTemplateReportDetail.WorkingDay * (monthOilTemplateReportDetail.UnaccountedGainLoss ?? 0));
         }
 
         /// <summary>
@@ -229,24 +229,24 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments
             oilTemplateReportDetail.WorkingDay = totalOilCalculation.TotalWorkingDaysToDate;
             // Every field below is a per-working-day average: the weighted total divided by
             // TotalWorkingDaysToDate.
-            oilTemplateReportDetail.TP = totalOilCalculation.TotalTP / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.SurfaceConstraint = totalOilCalculation.TotalSurfaceConstraint / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.TotalActualProductionSystemCapacity = totalOilCalculation.TotalActualProductionSystemCapacity / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.TotalActualPlannedDeferment = totalOilCalculation.TotalActualPlannedDeferment / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.TP = totalOilCalculation.TotalTP / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.SurfaceConstraint = totalOilCalculation.TotalSurfaceConstraint / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.TotalActualProductionSystemCapacity = totalOilCalculation.TotalActualProductionSystemCapacity / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.TotalActualPlannedDeferment = totalOilCalculation.TotalActualPlannedDeferment / totalOilCalculation.TotalWorkingDaysToDate;
             // The percentage is the working-day-weighted average of the monthly percentage values,
             // scaled by 100. It is not recomputed from the averaged deferment and capacity. For
             // example, monthly values of 0.04 and 0.06 over equal days give 0.05, stored as 5.
-            oilTemplateReportDetail.TotalActualPlannedDefermentPercentage = (totalOilCalculation.TotalActualPlannedDefermentPercentage / (decimal)totalOilCalculation.TotalWorkingDaysToDate) * oneHundred;
-            oilTemplateReportDetail.TotalActualUnplannedDeferment = totalOilCalculation.TotalActualUnplannedDeferment / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.TotalActualUnplannedDefermentPercentage = (totalOilCalculation.TotalActualUnplannedDefermentPercentage / (decimal)totalOilCalculation.TotalWorkingDaysToDate) * oneHundred;
-            oilTemplateReportDetail.WellRelated = totalOilCalculation.TotalWellRelated / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.OperationRelated = totalOilCalculation.TotalOperationRelated / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.RotatingEquipment = totalOilCalculation.TotalRotatingEquipment / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.ProcessRelated = totalOilCalculation.TotalProcessRelated / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.ExternalDeferment = totalOilCalculation.TotalExternalDeferment / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.TotalTheoreticalProduction = totalOilCalculation.TotalTheoreticalProduction / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.TotalMeteredProduction = totalOilCalculation.TotalMeteredProduction / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
-            oilTemplateReportDetail.UnaccountedGainLoss = totalOilCalculation.TotalUnaccountedGainLoss / (decimal)totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.TotalActualPlannedDefermentPercentage = (totalOilCalculation.TotalActualPlannedDefermentPercentage / totalOilCalculation.TotalWorkingDaysToDate) * oneHundred;
+            oilTemplateReportDetail.TotalActualUnplannedDeferment = totalOilCalculation.TotalActualUnplannedDeferment / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.TotalActualUnplannedDefermentPercentage = (totalOilCalculation.TotalActualUnplannedDefermentPercentage / totalOilCalculation.TotalWorkingDaysToDate) * oneHundred;
+            oilTemplateReportDetail.WellRelated = totalOilCalculation.TotalWellRelated / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.OperationRelated = totalOilCalculation.TotalOperationRelated / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.RotatingEquipment = totalOilCalculation.TotalRotatingEquipment / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.ProcessRelated = totalOilCalculation.TotalProcessRelated / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.ExternalDeferment = totalOilCalculation.TotalExternalDeferment / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.TotalTheoreticalProduction = totalOilCalculation.TotalTheoreticalProduction / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.TotalMeteredProduction = totalOilCalculation.TotalMeteredProduction / totalOilCalculation.TotalWorkingDaysToDate;
+            oilTemplateReportDetail.UnaccountedGainLoss = totalOilCalculation.TotalUnaccountedGainLoss / totalOilCalculation.TotalWorkingDaysToDate;
         }
 
         /// <summary>

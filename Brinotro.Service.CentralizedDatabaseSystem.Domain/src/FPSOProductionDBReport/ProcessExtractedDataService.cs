@@ -50,7 +50,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FPSOProductionDBRepo
             try
             {
                 _logger.LogInformation("Start process extracted data for report {report}", nameof(FPSOProductionDBReport));
-                var data = model as FPSOProductionDBReport;
+                var data = model;
                 using var scope = _serviceProvider.CreateScope();
                 var userInfo = scope.ServiceProvider.GetRequiredService<IUserIdentity>();
                 // The scoped identity takes the source file path as its name, so records written
