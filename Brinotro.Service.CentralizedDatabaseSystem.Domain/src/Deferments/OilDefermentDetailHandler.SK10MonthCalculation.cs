@@ -32,52 +32,52 @@ public partial class OilDefermentDetailHandler : HandlerBase<OilDefermentDetail>
         // From here to the switch, every sum is over the loaded list. A month with no matching
         // rows gives zero for each, so the report month is overwritten with zeros rather than left
         // as it was.
-        var pm_planneddOil = oilDefermentDetail.Where(x => x.DowntimeCategory == DefermentDetailDowntimeCategory.PD)
+        var buPlanned = oilDefermentDetail.Where(x => x.DowntimeCategory == DefermentDetailDowntimeCategory.PD)
                                                    .Sum(x => x.BU_Loss_MMscfd);
 
-        var pm_well = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Well && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD)
+        var buWell = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Well && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD)
                                                    .Sum(x => x.BU_Loss_MMscfd);
 
-        var pm_operation = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Operations && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD)
+        var buOperation = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Operations && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD)
                                                    .Sum(x => x.BU_Loss_MMscfd);
 
-        var pm_rotating = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Rotating && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD)
+        var buRotating = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Rotating && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD)
                                                   .Sum(x => x.BU_Loss_MMscfd);
 
-        var pm_prcess = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Process && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD)
+        var buProcess = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Process && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD)
                                                   .Sum(x => x.BU_Loss_MMscfd);
 
-        var pm_external = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.External && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD)
+        var buExternal = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.External && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD)
                                                    .Sum(x => x.BU_Loss_MMscfd);
 
         // This is the HL source block, with the same PD and UPD-per-cause split as the BU block.
         // All six sums read HL_Loss_MMscfd.
-        var sm_planneddOil = oilDefermentDetail.Where(x => x.DowntimeCategory == DefermentDetailDowntimeCategory.PD).Sum(x => x.HL_Loss_MMscfd);
+        var hlPlanned = oilDefermentDetail.Where(x => x.DowntimeCategory == DefermentDetailDowntimeCategory.PD).Sum(x => x.HL_Loss_MMscfd);
 
-        var sm_well = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Well && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.HL_Loss_MMscfd);
+        var hlWell = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Well && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.HL_Loss_MMscfd);
 
-        var sm_operation = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Operations && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.HL_Loss_MMscfd);
+        var hlOperation = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Operations && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.HL_Loss_MMscfd);
 
-        var sm_rotating = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Rotating && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.HL_Loss_MMscfd);
+        var hlRotating = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Rotating && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.HL_Loss_MMscfd);
 
-        var sm_prcess = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Process && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.HL_Loss_MMscfd);
+        var hlProcess = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Process && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.HL_Loss_MMscfd);
 
-        var sm_external = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.External && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.HL_Loss_MMscfd);
+        var hlExternal = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.External && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.HL_Loss_MMscfd);
 
-        // Despite its name, this filters PD records. It is the LY source's share of the planned
-        // total, not an unplanned figure. Renaming it must not move it into the unplanned sums.
-        var pm_UnplanneddOil = oilDefermentDetail.Where(x => x.DowntimeCategory == DefermentDetailDowntimeCategory.PD).Sum(x => x.LY_Loss_MMscfd);
+        // This filters PD records. It is the LY source's share of the planned total, not an
+        // unplanned figure.
+        var lyPlanned = oilDefermentDetail.Where(x => x.DowntimeCategory == DefermentDetailDowntimeCategory.PD).Sum(x => x.LY_Loss_MMscfd);
 
         // These are the LY source sums for UPD per cause. All of them read LY_Loss_MMscfd.
-        var pm_Unplanwell = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Well && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.LY_Loss_MMscfd);
+        var lyWell = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Well && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.LY_Loss_MMscfd);
 
-        var pm_UnplanOperation = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Operations && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.LY_Loss_MMscfd);
+        var lyOperation = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Operations && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.LY_Loss_MMscfd);
 
-        var pm_Unplanrotating = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Rotating && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.LY_Loss_MMscfd);
+        var lyRotating = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Rotating && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.LY_Loss_MMscfd);
 
-        var pm_Unplanprcess = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Process && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.LY_Loss_MMscfd);
+        var lyProcess = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.Process && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.LY_Loss_MMscfd);
 
-        var pm_Unplanexternal = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.External && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.LY_Loss_MMscfd);
+        var lyExternal = oilDefermentDetail.Where(x => x.PrimaryCause == DefermentDetailPrimaryCause.External && x.DowntimeCategory == DefermentDetailDowntimeCategory.UPD).Sum(x => x.LY_Loss_MMscfd);
 
 
 
@@ -92,131 +92,131 @@ public partial class OilDefermentDetailHandler : HandlerBase<OilDefermentDetail>
             case 1:
                 // Planned deferment is the PD total across all three loss sources, BU, HL and LY.
                 // PD rows count here whatever their PrimaryCause.
-                sk10OilTemplate.January.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
+                sk10OilTemplate.January.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
                 // The unplanned total is exactly the sum of the five cause fields written below.
                 // UPD rows whose PrimaryCause is none of these five appear in neither. Rows in any
                 // category other than PD or UPD are left out of every figure. Adding a cause means
                 // updating both this total and a new per-cause field.
-                sk10OilTemplate.January.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                         (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
+                sk10OilTemplate.January.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                         (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
                 // Each cause adds its three source sums. For example, BU 0.25, HL 1.0 and LY 0.5
                 // for Well give 1.75.
-                sk10OilTemplate.January.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.January.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.January.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.January.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.January.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.January.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.January.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.January.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.January.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.January.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
             case 2:
-                sk10OilTemplate.February.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.February.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                         (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.February.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.February.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.February.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.February.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.February.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.February.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.February.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                         (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.February.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.February.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.February.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.February.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.February.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
             case 3:
-                sk10OilTemplate.March.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.March.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                      (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.March.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.March.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.March.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.March.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.March.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.March.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.March.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                      (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.March.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.March.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.March.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.March.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.March.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
             case 4:
-                sk10OilTemplate.April.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.April.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                   (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.April.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.April.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.April.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.April.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.April.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.April.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.April.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                   (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.April.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.April.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.April.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.April.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.April.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
             case 5:
-                sk10OilTemplate.May.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.May.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                   (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.May.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.May.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.May.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.May.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.May.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.May.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.May.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                   (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.May.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.May.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.May.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.May.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.May.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
             case 6:
-                sk10OilTemplate.June.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.June.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                     (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.June.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.June.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.June.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.June.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.June.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.June.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.June.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                     (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.June.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.June.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.June.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.June.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.June.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
             case 7:
-                sk10OilTemplate.July.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.July.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                   (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.July.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.July.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.July.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.July.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.July.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.July.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.July.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                   (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.July.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.July.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.July.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.July.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.July.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
             case 8:
-                sk10OilTemplate.August.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.August.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                       (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.August.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.August.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.August.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.August.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.August.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.August.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.August.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                       (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.August.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.August.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.August.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.August.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.August.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
             case 9:
-                sk10OilTemplate.September.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.September.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                   (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.September.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.September.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.September.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.September.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.September.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.September.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.September.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                   (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.September.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.September.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.September.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.September.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.September.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
             case 10:
-                sk10OilTemplate.October.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.October.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                   (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.October.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.October.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.October.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.October.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.October.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.October.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.October.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                   (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.October.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.October.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.October.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.October.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.October.ExternalDeferment = hlExternal + lyExternal + buExternal;
 
                 break;
             case 11:
-                sk10OilTemplate.November.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.November.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                   (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.November.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.November.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.November.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.November.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.November.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.November.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.November.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                   (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.November.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.November.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.November.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.November.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.November.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
             case 12:
-                sk10OilTemplate.December.TotalActualPlannedDeferment = sm_planneddOil + pm_UnplanneddOil + pm_planneddOil;
-                sk10OilTemplate.December.TotalActualUnplannedDeferment = (sm_well + pm_Unplanwell + pm_well) + (sm_operation + pm_UnplanOperation + pm_operation) + (sm_rotating + pm_Unplanrotating + pm_rotating) +
-                                                                   (sm_prcess + pm_Unplanprcess + pm_prcess) + (sm_external + pm_Unplanexternal + pm_external);
-                sk10OilTemplate.December.WellRelated = sm_well + pm_Unplanwell + pm_well;
-                sk10OilTemplate.December.OperationRelated = sm_operation + pm_UnplanOperation + pm_operation;
-                sk10OilTemplate.December.RotatingEquipment = sm_rotating + pm_Unplanrotating + pm_rotating;
-                sk10OilTemplate.December.ProcessRelated = sm_prcess + pm_Unplanprcess + pm_prcess;
-                sk10OilTemplate.December.ExternalDeferment = sm_external + pm_Unplanexternal + pm_external;
+                sk10OilTemplate.December.TotalActualPlannedDeferment = hlPlanned + lyPlanned + buPlanned;
+                sk10OilTemplate.December.TotalActualUnplannedDeferment = (hlWell + lyWell + buWell) + (hlOperation + lyOperation + buOperation) + (hlRotating + lyRotating + buRotating) +
+                                                                   (hlProcess + lyProcess + buProcess) + (hlExternal + lyExternal + buExternal);
+                sk10OilTemplate.December.WellRelated = hlWell + lyWell + buWell;
+                sk10OilTemplate.December.OperationRelated = hlOperation + lyOperation + buOperation;
+                sk10OilTemplate.December.RotatingEquipment = hlRotating + lyRotating + buRotating;
+                sk10OilTemplate.December.ProcessRelated = hlProcess + lyProcess + buProcess;
+                sk10OilTemplate.December.ExternalDeferment = hlExternal + lyExternal + buExternal;
                 break;
         }
     }
