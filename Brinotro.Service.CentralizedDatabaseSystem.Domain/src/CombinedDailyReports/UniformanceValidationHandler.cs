@@ -186,10 +186,10 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports
                 var resultResponse = uniformanceResponses.First();
                 output = resultResponse.TimeStamp.Zip(resultResponse.Value, (timestamp, value) =>
                 {
-                    var x = DateTime.Parse(timestamp);
+                    var parsedTimestamp = DateTime.Parse(timestamp);
                     return new
                     {
-                        DateTime = new DateTime(x.Year, x.Month, x.Day, x.Hour, x.Minute, 0),
+                        DateTime = new DateTime(parsedTimestamp.Year, parsedTimestamp.Month, parsedTimestamp.Day, parsedTimestamp.Hour, parsedTimestamp.Minute, 0),
                         Value = value
                     };
                 })
@@ -692,8 +692,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports
         private void ValidateUpTime(PropertyInfo propertyInfo, object obj, decimal? uniformanceValue, IUniformanceValidation uniformanceValidation, UniformanceAttribute columnAttribute, string tagName)
         {
             int numberOfHourMinute = 60;
-            decimal toleranveValue = (decimal)columnAttribute.ToleranceDiference;
-            _logger.LogInformation("Method={Method} PropertyName={PropertyName} UniformanceValue={UniformanceValue} ToleranveValue={ToleranveValue}", nameof(ValidateUpTime), propertyInfo.Name, uniformanceValue, toleranveValue);
+            decimal toleranceValue = (decimal)columnAttribute.ToleranceDiference;
+            _logger.LogInformation("Method={Method} PropertyName={PropertyName} UniformanceValue={UniformanceValue} ToleranveValue={ToleranveValue}", nameof(ValidateUpTime), propertyInfo.Name, uniformanceValue, toleranceValue);
             if (uniformanceValue != null)
             {
                 var result = new UniformanceResult()
@@ -704,7 +704,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports
                     PITagNameUsed = tagName
                 };
                 // The raw minute count is passed here, not the hour value stored on the result.
-                CalculateUpTimeUniformanceResult(propertyInfo, obj, uniformanceValue, result, toleranveValue);
+                CalculateUpTimeUniformanceResult(propertyInfo, obj, uniformanceValue, result, toleranceValue);
                 if (uniformanceValidation.UniformanceResults.Count > 0)
                 {
                     var existingResult = uniformanceValidation.UniformanceResults.Where(x => x.PropertyName == propertyInfo.Name).FirstOrDefault();
@@ -729,7 +729,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports
                     {
                         // The earlier result holds hours, yet here it is passed where minutes are
                         // compared.
-                        CalculateUpTimeUniformanceResult(propertyInfo, obj, existingResult.UniformanceValue, existingResult, toleranveValue);
+                        CalculateUpTimeUniformanceResult(propertyInfo, obj, existingResult.UniformanceValue, existingResult, toleranceValue);
                         this.UpdateUniformanceResult(uniformanceValidation.UniformanceResults.Where(x => x.PropertyName == propertyInfo.Name).FirstOrDefault(), existingResult.UniformanceValue, existingResult.ValidationResult, tagName);
                     }
                     else
@@ -816,9 +816,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports
             var splitValue = inputUpTime.Split(':');
             decimal? hours = splitValue[0].Trim().ToDecimal();
             decimal? minutes = splitValue[1].Trim().ToDecimal();
-            TimeSpan time1 = TimeSpan.FromHours((double)hours.Value);
-            TimeSpan time2 = TimeSpan.FromMinutes((double)minutes.Value);
-            TimeSpan totalTime = time1 + time2;
+            TimeSpan hoursSpan = TimeSpan.FromHours((double)hours.Value);
+            TimeSpan minutesSpan = TimeSpan.FromMinutes((double)minutes.Value);
+            TimeSpan totalTime = hoursSpan + minutesSpan;
             return totalTime.TotalMinutes;
         }
 

@@ -120,12 +120,12 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DataPatch
             const char splitChar = ':';
 
             var inputUpTimeInSplit = inputUpTime.Split(splitChar);
-            var hourSec = inputUpTimeInSplit[0].Trim().ToDecimal();
-            var minuteSec = inputUpTimeInSplit[1].Trim().ToDecimal();
+            var hours = inputUpTimeInSplit[0].Trim().ToDecimal();
+            var minutes = inputUpTimeInSplit[1].Trim().ToDecimal();
 
-            var hourSession = TimeSpan.FromHours((double)hourSec!);
-            var minuteSection = TimeSpan.FromMinutes((double)minuteSec!);
-            var totalTimeSpan = hourSession.Add(minuteSection);
+            var hoursSpan = TimeSpan.FromHours((double)hours!);
+            var minutesSpan = TimeSpan.FromMinutes((double)minutes!);
+            var totalTimeSpan = hoursSpan.Add(minutesSpan);
             var inputUpTimeInMinutes = totalTimeSpan.TotalMinutes;
             return inputUpTimeInMinutes;
         }
@@ -156,8 +156,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DataPatch
 
                 // Percentage difference relative to the historian value: recorded 150 against 120
                 // gives 25, which passes only when the tolerance is at least 25.
-                var thousandInputTagPercentageDifferenceValue = (((decimal)convertedInputUpTimeValue - uniformanceValue!.Value) / Math.Abs(uniformanceValue!.Value) * 100);
-                result!.ValidationResult = (thousandInputTagPercentageDifferenceValue >= -toleranceValue && thousandInputTagPercentageDifferenceValue <= toleranceValue) ? UniformanceResultStatus.WithinTolerance : UniformanceResultStatus.NotInTolerance;
+                var percentageDifference = (((decimal)convertedInputUpTimeValue - uniformanceValue!.Value) / Math.Abs(uniformanceValue!.Value) * 100);
+                result!.ValidationResult = (percentageDifference >= -toleranceValue && percentageDifference <= toleranceValue) ? UniformanceResultStatus.WithinTolerance : UniformanceResultStatus.NotInTolerance;
             }
         }
 
