@@ -235,15 +235,15 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndRelia
             }
         }
 
-        private double GetYearlyPropertyValue(object yearlyItem, string month)
+        private double GetYearlyPropertyValue(object facilityCalculation, string propertyName)
         {
             // A facility with no row for the year counts as 100 in every field.
-            if (yearlyItem == null)
+            if (facilityCalculation == null)
             {
                 return 100;
             }
             // A property missing on the facility type also counts as 100 and does not throw.
-            PropertyInfo propertyInfo = yearlyItem.GetType().GetProperty(month);
+            PropertyInfo propertyInfo = facilityCalculation.GetType().GetProperty(propertyName);
             if (propertyInfo == null)
             {
                 return 100;
@@ -252,7 +252,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.AvailabilityAndRelia
             {
                 return 100;
             }
-            return Convert.ToDouble(propertyInfo.GetValue(yearlyItem, null));
+            return Convert.ToDouble(propertyInfo.GetValue(facilityCalculation, null));
         }
     }
 }

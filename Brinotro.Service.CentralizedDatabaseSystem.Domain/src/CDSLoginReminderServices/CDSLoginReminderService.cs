@@ -98,17 +98,17 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CDSLoginReminderServ
                 _logger.LogInformation("Numbers of not login user {count}", response.Count());
                 foreach (var user in response)
                 {
-                    var activity2 = await userActivityService.Get()
+                    var lastLogin = await userActivityService.Get()
                         .Where(x => x.Username == user.Username)
                         .Where(x => x.ActivityType == ActivityType.Login)
                         .OrderByDescending(x => x.CreatedDateTime)
                         .FirstOrDefaultAsync();
 
-                    if (activity2 != null)
+                    if (lastLogin != null)
                     {
                         // A login within the last 15 minutes skips the reminder; managers who have
                         // never logged in are always e-mailed.
-                        if ((DateTimeOffset.UtcNow - activity2.CreatedDateTime).TotalMinutes <= 15) continue;
+                        if ((DateTimeOffset.UtcNow - lastLogin.CreatedDateTime).TotalMinutes <= 15) continue;
                     }
                     _logger.LogInformation("Calling Send Email API - Receipient={receipient}", user.Email);
 

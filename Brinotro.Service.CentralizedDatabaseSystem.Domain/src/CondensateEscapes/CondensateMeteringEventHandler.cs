@@ -71,7 +71,7 @@ public class CondensateMeteringEventHandler : HandlerBase<CondensateMeteringEven
 
         // Collects every event of that day that counts as a real escape: genuine ones
         // acknowledged, plus non-genuine ones rejected.
-        var agreegate = await _condensateMeteringEvent.Get()
+        var escapeEvents = await _condensateMeteringEvent.Get()
                                                       .Where(x => x.Date == entity.Date &&
                                                                   ((x.IsGenuine && x.Acknowledgement == AcknowledgementStatus.Acknowledged) || (!x.IsGenuine && x.Acknowledgement == AcknowledgementStatus.Rejected)))
                                                       .ToListAsync();
@@ -82,22 +82,22 @@ public class CondensateMeteringEventHandler : HandlerBase<CondensateMeteringEven
         {
             if(entity.Acknowledgement == AcknowledgementStatus.Rejected)
             {
-                _dailyHIPFiscalMeteringReportService.ZeroiseCondensateMeteringTicket(fiscalMeteringReport, agreegate);
+                _dailyHIPFiscalMeteringReportService.ZeroiseCondensateMeteringTicket(fiscalMeteringReport, escapeEvents);
             }
             else
             {
-                _dailyHIPFiscalMeteringReportService.CalculateCondensateMeteringTicket(fiscalMeteringReport, agreegate);
+                _dailyHIPFiscalMeteringReportService.CalculateCondensateMeteringTicket(fiscalMeteringReport, escapeEvents);
             }
         }
         else
         {
             if (entity.Acknowledgement == AcknowledgementStatus.Rejected)
             {
-                _dailyHIPFiscalMeteringReportService.CalculateCondensateMeteringTicket(fiscalMeteringReport, agreegate);
+                _dailyHIPFiscalMeteringReportService.CalculateCondensateMeteringTicket(fiscalMeteringReport, escapeEvents);
             }
             else
             {
-                _dailyHIPFiscalMeteringReportService.ZeroiseCondensateMeteringTicket(fiscalMeteringReport, agreegate);
+                _dailyHIPFiscalMeteringReportService.ZeroiseCondensateMeteringTicket(fiscalMeteringReport, escapeEvents);
             }
         }
 

@@ -135,35 +135,35 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductions
             // The window is half-open, from the month's first day up to but not including the
             // first day of the next month. A record stamped exactly at the next month's start
             // belongs to that month.
-            var dailys = await _unitOfWork.GetGenericRepository<DailyHIPFieldD>().Get()
+            var dailyRecords = await _unitOfWork.GetGenericRepository<DailyHIPFieldD>().Get()
                 .Where(x => x.Date >= firstDay)
                 .Where(x => x.Date < firstDayOfNextMonth)
                 .ToListAsync();
 
             // Days counts the stored daily records, not the calendar length of the month.
-            monthlyHIPFieldMY.Days = dailys.Count;
+            monthlyHIPFieldMY.Days = dailyRecords.Count;
             // Uptime hours are summed and turned into days. For example, 29 days at 24 hours plus
             // one at 12 hours gives 708 / 24 = 29.5 days.
-            monthlyHIPFieldMY.UpTimeDays = dailys.Sum(x => x.UpTime) / hours;
+            monthlyHIPFieldMY.UpTimeDays = dailyRecords.Sum(x => x.UpTime) / hours;
             // With 29.5 uptime days over 30 records this gives 98.33 percent. A month with no
             // records yields 0 instead of dividing by zero.
             monthlyHIPFieldMY.UpTimePercentage = monthlyHIPFieldMY.Days == 0 ? 0 : monthlyHIPFieldMY.UpTimeDays / monthlyHIPFieldMY.Days * hundred;
 
             // Sum over nullable values skips nulls and returns 0 for an empty set, so a month with
             // no data stores zeros here.
-            monthlyHIPFieldMY.GasExport = dailys.Sum(x => x.GasExport);
-            monthlyHIPFieldMY.GasFuel = dailys.Sum(x => x.GasFuel);
-            monthlyHIPFieldMY.GasVent = dailys.Sum(x => x.GasVent);
+            monthlyHIPFieldMY.GasExport = dailyRecords.Sum(x => x.GasExport);
+            monthlyHIPFieldMY.GasFuel = dailyRecords.Sum(x => x.GasFuel);
+            monthlyHIPFieldMY.GasVent = dailyRecords.Sum(x => x.GasVent);
             // Any missing part of the gas total counts as zero.
             monthlyHIPFieldMY.GasTotal = (monthlyHIPFieldMY.GasExport ?? 0) + (monthlyHIPFieldMY.GasFuel ?? 0) + (monthlyHIPFieldMY.GasVent ?? 0);
 
-            monthlyHIPFieldMY.CondensateExport = dailys.Sum(x => x.CondensateExport);
+            monthlyHIPFieldMY.CondensateExport = dailyRecords.Sum(x => x.CondensateExport);
             // CGR is condensate per unit of total gas. It is set only when there is gas to divide
             // by; otherwise the stored value is left as it was.
             if (monthlyHIPFieldMY.GasTotal > 0 && monthlyHIPFieldMY.CondensateExport != null)
                 monthlyHIPFieldMY.CGR = monthlyHIPFieldMY.CondensateExport / monthlyHIPFieldMY.GasTotal;
 
-            monthlyHIPFieldMY.WaterProduced = dailys.Sum(x => x.WaterProduced);
+            monthlyHIPFieldMY.WaterProduced = dailyRecords.Sum(x => x.WaterProduced);
             // WGR follows the same rule as CGR, using produced water.
             if (monthlyHIPFieldMY.GasTotal > 0 && monthlyHIPFieldMY.WaterProduced != null)
                 monthlyHIPFieldMY.WGR = monthlyHIPFieldMY.WaterProduced / monthlyHIPFieldMY.GasTotal;
@@ -357,36 +357,36 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductions
             {
                 // When the estimated total is missing or zero, every well gets 0 instead of
                 // causing a division by zero.
-                var tempTotal = data.TotalHIP ?? 0;
+                var estimatedTotal = data.TotalHIP ?? 0;
                 // For example, an estimate of 30 out of an estimated total of 120, with 60
                 // measured, gives 30 / 120 × 60 = 15. A null estimate or a null measured total
                 // leaves the well null.
-                dailyAllocatedWellWaterProduction.HL1 = tempTotal == 0 ? 0 : ((data.HL1 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL2 = tempTotal == 0 ? 0 : ((data.HL2 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL3 = tempTotal == 0 ? 0 : ((data.HL3 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL4 = tempTotal == 0 ? 0 : ((data.HL4 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL5 = tempTotal == 0 ? 0 : ((data.HL5 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL6 = tempTotal == 0 ? 0 : ((data.HL6 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL7 = tempTotal == 0 ? 0 : ((data.HL7 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL8 = tempTotal == 0 ? 0 : ((data.HL8 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL9 = tempTotal == 0 ? 0 : ((data.HL9 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL10 = tempTotal == 0 ? 0 : ((data.HL10 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL11 = tempTotal == 0 ? 0 : ((data.HL11 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL12 = tempTotal == 0 ? 0 : ((data.HL12 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HL13 = tempTotal == 0 ? 0 : ((data.HL13 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HM1 = tempTotal == 0 ? 0 : ((data.HM1 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HM2 = tempTotal == 0 ? 0 : ((data.HM2 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HM3 = tempTotal == 0 ? 0 : ((data.HM3 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HM4 = tempTotal == 0 ? 0 : ((data.HM4 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HM5 = tempTotal == 0 ? 0 : ((data.HM5 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.HM6 = tempTotal == 0 ? 0 : ((data.HM6 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.LA1 = tempTotal == 0 ? 0 : ((data.LA1 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.LA2 = tempTotal == 0 ? 0 : ((data.LA2 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.LA3 = tempTotal == 0 ? 0 : ((data.LA3 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.LA4 = tempTotal == 0 ? 0 : ((data.LA4 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.BU1ST1 = tempTotal == 0 ? 0 : ((data.BU1ST1 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.BU2 = tempTotal == 0 ? 0 : ((data.BU2 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
-                dailyAllocatedWellWaterProduction.BU3 = tempTotal == 0 ? 0 : ((data.BU3 / tempTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL1 = estimatedTotal == 0 ? 0 : ((data.HL1 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL2 = estimatedTotal == 0 ? 0 : ((data.HL2 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL3 = estimatedTotal == 0 ? 0 : ((data.HL3 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL4 = estimatedTotal == 0 ? 0 : ((data.HL4 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL5 = estimatedTotal == 0 ? 0 : ((data.HL5 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL6 = estimatedTotal == 0 ? 0 : ((data.HL6 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL7 = estimatedTotal == 0 ? 0 : ((data.HL7 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL8 = estimatedTotal == 0 ? 0 : ((data.HL8 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL9 = estimatedTotal == 0 ? 0 : ((data.HL9 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL10 = estimatedTotal == 0 ? 0 : ((data.HL10 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL11 = estimatedTotal == 0 ? 0 : ((data.HL11 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL12 = estimatedTotal == 0 ? 0 : ((data.HL12 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HL13 = estimatedTotal == 0 ? 0 : ((data.HL13 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HM1 = estimatedTotal == 0 ? 0 : ((data.HM1 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HM2 = estimatedTotal == 0 ? 0 : ((data.HM2 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HM3 = estimatedTotal == 0 ? 0 : ((data.HM3 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HM4 = estimatedTotal == 0 ? 0 : ((data.HM4 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HM5 = estimatedTotal == 0 ? 0 : ((data.HM5 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.HM6 = estimatedTotal == 0 ? 0 : ((data.HM6 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.LA1 = estimatedTotal == 0 ? 0 : ((data.LA1 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.LA2 = estimatedTotal == 0 ? 0 : ((data.LA2 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.LA3 = estimatedTotal == 0 ? 0 : ((data.LA3 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.LA4 = estimatedTotal == 0 ? 0 : ((data.LA4 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.BU1ST1 = estimatedTotal == 0 ? 0 : ((data.BU1ST1 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.BU2 = estimatedTotal == 0 ? 0 : ((data.BU2 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
+                dailyAllocatedWellWaterProduction.BU3 = estimatedTotal == 0 ? 0 : ((data.BU3 / estimatedTotal) * dailyAllocatedWellWaterProduction.TotalHIP);
             }
 
             // The combined total is built the same way as for gas; the FPSO figure comes from the
@@ -463,33 +463,33 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DailyProductions
             if (data != null)
             {
                 // A missing or zero estimated total sets every well to 0.
-                var tempTotal = data.TotalHIP ?? 0;
-                dailyAllocatedWellCondensateProduction.HL1 = tempTotal == 0 ? 0 : ((data.HL1 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL2 = tempTotal == 0 ? 0 : ((data.HL2 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL3 = tempTotal == 0 ? 0 : ((data.HL3 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL4 = tempTotal == 0 ? 0 : ((data.HL4 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL5 = tempTotal == 0 ? 0 : ((data.HL5 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL6 = tempTotal == 0 ? 0 : ((data.HL6 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL7 = tempTotal == 0 ? 0 : ((data.HL7 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL8 = tempTotal == 0 ? 0 : ((data.HL8 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL9 = tempTotal == 0 ? 0 : ((data.HL9 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL10 = tempTotal == 0 ? 0 : ((data.HL10 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL11 = tempTotal == 0 ? 0 : ((data.HL11 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL12 = tempTotal == 0 ? 0 : ((data.HL12 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HL13 = tempTotal == 0 ? 0 : ((data.HL13 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HM1 = tempTotal == 0 ? 0 : ((data.HM1 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HM2 = tempTotal == 0 ? 0 : ((data.HM2 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HM3 = tempTotal == 0 ? 0 : ((data.HM3 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HM4 = tempTotal == 0 ? 0 : ((data.HM4 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HM5 = tempTotal == 0 ? 0 : ((data.HM5 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.HM6 = tempTotal == 0 ? 0 : ((data.HM6 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.LA1 = tempTotal == 0 ? 0 : ((data.LA1 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.LA2 = tempTotal == 0 ? 0 : ((data.LA2 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.LA3 = tempTotal == 0 ? 0 : ((data.LA3 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.LA4 = tempTotal == 0 ? 0 : ((data.LA4 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.BU1ST1 = tempTotal == 0 ? 0 : ((data.BU1ST1 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.BU2 = tempTotal == 0 ? 0 : ((data.BU2 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
-                dailyAllocatedWellCondensateProduction.BU3 = tempTotal == 0 ? 0 : ((data.BU3 / tempTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                var estimatedTotal = data.TotalHIP ?? 0;
+                dailyAllocatedWellCondensateProduction.HL1 = estimatedTotal == 0 ? 0 : ((data.HL1 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL2 = estimatedTotal == 0 ? 0 : ((data.HL2 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL3 = estimatedTotal == 0 ? 0 : ((data.HL3 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL4 = estimatedTotal == 0 ? 0 : ((data.HL4 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL5 = estimatedTotal == 0 ? 0 : ((data.HL5 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL6 = estimatedTotal == 0 ? 0 : ((data.HL6 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL7 = estimatedTotal == 0 ? 0 : ((data.HL7 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL8 = estimatedTotal == 0 ? 0 : ((data.HL8 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL9 = estimatedTotal == 0 ? 0 : ((data.HL9 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL10 = estimatedTotal == 0 ? 0 : ((data.HL10 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL11 = estimatedTotal == 0 ? 0 : ((data.HL11 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL12 = estimatedTotal == 0 ? 0 : ((data.HL12 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HL13 = estimatedTotal == 0 ? 0 : ((data.HL13 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HM1 = estimatedTotal == 0 ? 0 : ((data.HM1 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HM2 = estimatedTotal == 0 ? 0 : ((data.HM2 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HM3 = estimatedTotal == 0 ? 0 : ((data.HM3 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HM4 = estimatedTotal == 0 ? 0 : ((data.HM4 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HM5 = estimatedTotal == 0 ? 0 : ((data.HM5 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.HM6 = estimatedTotal == 0 ? 0 : ((data.HM6 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.LA1 = estimatedTotal == 0 ? 0 : ((data.LA1 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.LA2 = estimatedTotal == 0 ? 0 : ((data.LA2 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.LA3 = estimatedTotal == 0 ? 0 : ((data.LA3 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.LA4 = estimatedTotal == 0 ? 0 : ((data.LA4 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.BU1ST1 = estimatedTotal == 0 ? 0 : ((data.BU1ST1 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.BU2 = estimatedTotal == 0 ? 0 : ((data.BU2 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
+                dailyAllocatedWellCondensateProduction.BU3 = estimatedTotal == 0 ? 0 : ((data.BU3 / estimatedTotal) * dailyAllocatedWellCondensateProduction.TotalHIP);
             }
 
             // The combined total is the FPSO figure plus the platform figure, with missing values

@@ -63,21 +63,21 @@ public class DailyHIPProductionHandler(Helper helper, IGenericService<DailyHIPFi
     {
         // At most one summary row is kept per date; the first match is reused, otherwise one is
         // created.
-        var dailyHIPFielD = await _dailyHIPFieldDService.Get().Where(x => x.Date == dailyHIPProduction.Date).FirstOrDefaultAsync();
-        if (dailyHIPFielD == null)
+        var dailyHIPFieldD = await _dailyHIPFieldDService.Get().Where(x => x.Date == dailyHIPProduction.Date).FirstOrDefaultAsync();
+        if (dailyHIPFieldD == null)
         {
-            dailyHIPFielD = new DailyHIPFieldD
+            dailyHIPFieldD = new DailyHIPFieldD
             {
                 Date = dailyHIPProduction.Date,
                 Month = _helper.GetFirstDayOfCurrentMonth(dailyHIPProduction.Date),
             };
-            CalculateDailyHIPFieldD(dailyHIPFielD, dailyHIPProduction);
-            await _dailyHIPFieldDService.InsertAsync(dailyHIPFielD);
+            CalculateDailyHIPFieldD(dailyHIPFieldD, dailyHIPProduction);
+            await _dailyHIPFieldDService.InsertAsync(dailyHIPFieldD);
         }
         else
         {
-            CalculateDailyHIPFieldD(dailyHIPFielD, dailyHIPProduction);
-            await _dailyHIPFieldDService.UpdateAsync(dailyHIPFielD, dailyHIPFielD.Id);
+            CalculateDailyHIPFieldD(dailyHIPFieldD, dailyHIPProduction);
+            await _dailyHIPFieldDService.UpdateAsync(dailyHIPFieldD, dailyHIPFieldD.Id);
         }
     }
     private void CalculateDailyHIPFieldD(DailyHIPFieldD dailyHIPFieldD, DailyHIPProduction dailyHIPProduction)

@@ -54,7 +54,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscri
 
         protected override async Task ExecuteAsync(CancellationToken stoppingToken)
         {
-            using var activiy = new Activity(nameof(ExecuteAsync)).Start();
+            using var activity = new Activity(nameof(ExecuteAsync)).Start();
             try
             {
 
@@ -79,7 +79,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscri
 
         protected async Task DoWorkAsync(CancellationToken stoppingToken)
         {
-            using var activiy = new Activity(nameof(DoWorkAsync)).Start();
+            using var activity = new Activity(nameof(DoWorkAsync)).Start();
             try
             {
                 _logger.LogInformation("Service={Service} is working.", this.GetType().Name);

@@ -34,7 +34,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DataExtractorSubscri
 
         private async Task<bool> UpsertExtractedDataAsync(T model)
         {
-            using var activiy = new Activity(nameof(UpsertExtractedDataAsync)).Start();
+            using var activity = new Activity(nameof(UpsertExtractedDataAsync)).Start();
             // Up to three jittered retries starting near one second.
             IEnumerable<TimeSpan> delay = Backoff.DecorrelatedJitterBackoffV2(TimeSpan.FromSeconds(1), RetryLimit);
             return await Policy

@@ -240,7 +240,7 @@ public class LayangOilTemplateReportHandler : HandlerBase<LayangOilTemplateRepor
         // Percentage fields are averaged like the others, then scaled by 100. This assumes the
         // monthly percentage values are fractions; with monthly values of 0.05 and 0.07 over 20
         // and 22 working days, the result is (1 + 1.54) / 42 * 100 ≈ 6.05.
-        var multiplication = 100;
+        var percentageMultiplier = 100;
 
         // The aggregate's WorkingDay holds the range total. This lets a later weighting by
         // WorkingDay treat it the same way as a single month.
@@ -259,12 +259,12 @@ public class LayangOilTemplateReportHandler : HandlerBase<LayangOilTemplateRepor
                                                               totalOilCalculation.TotalWorkingDaysToDate;
         oilTemplateReportDetail.TotalActualPlannedDefermentPercentage =
             totalOilCalculation.TotalActualPlannedDefermentPercentage /
-            totalOilCalculation.TotalWorkingDaysToDate * multiplication;
+            totalOilCalculation.TotalWorkingDaysToDate * percentageMultiplier;
         oilTemplateReportDetail.TotalActualUnplannedDeferment = totalOilCalculation.TotalActualUnplannedDeferment /
                                                                 totalOilCalculation.TotalWorkingDaysToDate;
         oilTemplateReportDetail.TotalActualUnplannedDefermentPercentage =
             totalOilCalculation.TotalActualUnplannedDefermentPercentage /
-            totalOilCalculation.TotalWorkingDaysToDate * multiplication;
+            totalOilCalculation.TotalWorkingDaysToDate * percentageMultiplier;
         oilTemplateReportDetail.WellRelated = totalOilCalculation.TotalWellRelated /
                                               totalOilCalculation.TotalWorkingDaysToDate;
         oilTemplateReportDetail.OperationRelated = totalOilCalculation.TotalOperationRelated /

@@ -603,14 +603,14 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
             // The tag set contains no duplicates, so Add never sees a key twice.
             foreach (var tagName in faultDetectionUniformanceTagNames)
             {
-                var results_ = await GetUniformanceDataAsTupleListAsync(tagName, startTime, endTime, reductionData);
+                var tagReadings = await GetUniformanceDataAsTupleListAsync(tagName, startTime, endTime, reductionData);
                 if (streamUniformanceTagNames.Contains(tagName))
                 {
-                    results.StreamDensitometers.Add(tagName, results_);    
+                    results.StreamDensitometers.Add(tagName, tagReadings);    
                 }
                 else
                 {
-                    results.GasCompositions.Add(tagName, results_);   
+                    results.GasCompositions.Add(tagName, tagReadings);   
                 }
             }
 
