@@ -42,9 +42,7 @@ public class ProcessExtractedDataService(System.IServiceProvider serviceProvider
     {
       _logger.LogInformation("Start process extracted data for report {report}", nameof(DailyOilMeteringReport));
 
-      var dailyOilMeteringReport = model;
-
-      await ProcessDailyOilMeteringDataAsync(dailyOilMeteringReport!, cancellationToken);
+      await ProcessDailyOilMeteringDataAsync(model!, cancellationToken);
     }
     catch (System.Exception ex)
     {

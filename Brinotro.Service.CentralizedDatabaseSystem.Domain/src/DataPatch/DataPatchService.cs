@@ -126,8 +126,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.DataPatch
             var hoursSpan = TimeSpan.FromHours((double)hours!);
             var minutesSpan = TimeSpan.FromMinutes((double)minutes!);
             var totalTimeSpan = hoursSpan.Add(minutesSpan);
-            var inputUpTimeInMinutes = totalTimeSpan.TotalMinutes;
-            return inputUpTimeInMinutes;
+            return totalTimeSpan.TotalMinutes;
         }
 
 
