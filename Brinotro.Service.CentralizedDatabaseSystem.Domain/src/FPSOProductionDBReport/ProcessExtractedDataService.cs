@@ -58,8 +58,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FPSOProductionDBRepo
                 userInfo.UniqueName = data!.FilePath;
 
                 // Process DailyFPSOSale Data
-                var _dailyFPSOSaleGenericService = scope.ServiceProvider.GetRequiredService<IGenericService<SalesD.DailyFPSOSale>>();
-                await ProcessDailyFPSOSaleDataAsync(data!, _dailyFPSOSaleGenericService, cancellationToken);
+                var dailyFPSOSaleGenericService = scope.ServiceProvider.GetRequiredService<IGenericService<SalesD.DailyFPSOSale>>();
+                await ProcessDailyFPSOSaleDataAsync(data!, dailyFPSOSaleGenericService, cancellationToken);
 
 
             }

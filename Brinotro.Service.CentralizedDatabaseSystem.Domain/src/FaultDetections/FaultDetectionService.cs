@@ -147,16 +147,16 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                 var detail = new StreamDensitometerEventDetail();
                 foreach (var (tag, value) in fetchedDatas)
                 {
-                    var streamDesitometerData = new StreamDensitometerData();
+                    var streamDensitometerData = new StreamDensitometerData();
                     // This comparison is strict, so a flow exactly equal to the threshold counts
                     // as offline.
                     var isStreamAReadingOnline = value > streamRunningThreshold;
 
-                    streamDesitometerData.StreamName = tag;
-                    streamDesitometerData.TrainName = GetTrain(tag);
-                    streamDesitometerData.StreamReading = value;
-                    streamDesitometerData.StreamRunningThreshold = streamRunningThreshold;
-                    streamDesitometerData.StreamStatus = isStreamAReadingOnline ? StreamStatus.Online : StreamStatus.Offline;
+                    streamDensitometerData.StreamName = tag;
+                    streamDensitometerData.TrainName = GetTrain(tag);
+                    streamDensitometerData.StreamReading = value;
+                    streamDensitometerData.StreamRunningThreshold = streamRunningThreshold;
+                    streamDensitometerData.StreamStatus = isStreamAReadingOnline ? StreamStatus.Online : StreamStatus.Offline;
                     
                     switch (tag)
                     {
@@ -165,23 +165,23 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.FaultDetections
                             // event time and keeps only the first sample. If the historian returns
                             // nothing, FirstOrDefault gives a default tuple, so the reading
                             // becomes 0 rather than null.
-                            streamDesitometerData.StreamDensitometerReading = isStreamAReadingOnline
+                            streamDensitometerData.StreamDensitometerReading = isStreamAReadingOnline
                                 ? (await GetUniformanceDataAsTupleListAsync("QI2611_DENSITO", eventDate, eventDate.AddMinutes(1), ReductionData.Array)).FirstOrDefault().Value
                                 : null;
                             break;
                         case "FI2621":
-                            streamDesitometerData.StreamDensitometerReading = isStreamAReadingOnline
+                            streamDensitometerData.StreamDensitometerReading = isStreamAReadingOnline
                                 ? (await GetUniformanceDataAsTupleListAsync("QI2621_DENSITO", eventDate, eventDate.AddMinutes(1), ReductionData.Array)).FirstOrDefault().Value
                                 : null;
                             break;
                         case "FI2631":
-                            streamDesitometerData.StreamDensitometerReading = isStreamAReadingOnline
+                            streamDensitometerData.StreamDensitometerReading = isStreamAReadingOnline
                                 ? (await GetUniformanceDataAsTupleListAsync("QI2631_DENSITO", eventDate, eventDate.AddMinutes(1), ReductionData.Array)).FirstOrDefault().Value
                                 : null;
                             break;
                     }
                     
-                    detail.StreamDensitometerDatas.Add(streamDesitometerData);
+                    detail.StreamDensitometerDatas.Add(streamDensitometerData);
                 }
 
                 // Streams are kept in the order their tags came out of the grouping.
