@@ -172,20 +172,20 @@ namespace Brinotro.Service.EPRF
         /// </summary>
         private static IEdmModel GetEdmModel()
         {
-            var m = new ODataConventionModelBuilder();
-            m.EntitySet<Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionForm>("PurchaseRequisitionForm");
-            m.EntitySet<Brinotro.Service.EPRF.Domain.Analytics.YearlyPurchaseRequisitionForm>("YearlyPurchaseRequisitionForm");
-            m.EntitySet<Brinotro.Service.EPRF.Analytics.DailyPurchaseRequisitionFormView>("DailyPurchaseRequisitionFormView");
-            m.EntitySet<Brinotro.Service.EPRF.Analytics.MonthlyPurchaseRequisitionFormView>("MonthlyPurchaseRequisitionFormView");
+            var builder = new ODataConventionModelBuilder();
+            builder.EntitySet<Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms.PurchaseRequisitionForm>("PurchaseRequisitionForm");
+            builder.EntitySet<Brinotro.Service.EPRF.Domain.Analytics.YearlyPurchaseRequisitionForm>("YearlyPurchaseRequisitionForm");
+            builder.EntitySet<Brinotro.Service.EPRF.Analytics.DailyPurchaseRequisitionFormView>("DailyPurchaseRequisitionFormView");
+            builder.EntitySet<Brinotro.Service.EPRF.Analytics.MonthlyPurchaseRequisitionFormView>("MonthlyPurchaseRequisitionFormView");
 
-            m.EntitySet<Brinotro.Service.EPRF.Analytics.DailyDepartmentPurchaseRequisitionFormView>("DailyDepartmentPurchaseRequisitionFormView");
-            m.EntitySet<Brinotro.Service.EPRF.Analytics.MonthlyDepartmentPurchaseRequisitionFormView>("MonthlyDepartmentPurchaseRequisitionFormView");
+            builder.EntitySet<Brinotro.Service.EPRF.Analytics.DailyDepartmentPurchaseRequisitionFormView>("DailyDepartmentPurchaseRequisitionFormView");
+            builder.EntitySet<Brinotro.Service.EPRF.Analytics.MonthlyDepartmentPurchaseRequisitionFormView>("MonthlyDepartmentPurchaseRequisitionFormView");
 
-            m.EntitySet<Brinotro.Service.EPRF.Domain.Analytics.YearlyDepartmentPurchaseRequisitionForm>("YearlyDepartmentPurchaseRequisitionForm");
+            builder.EntitySet<Brinotro.Service.EPRF.Domain.Analytics.YearlyDepartmentPurchaseRequisitionForm>("YearlyDepartmentPurchaseRequisitionForm");
 
-            m.EntitySet<Brinotro.Service.EPRF.Domain.Approvals.DesignatedApproverConfiguration>("DesignatedApproverConfiguration");
+            builder.EntitySet<Brinotro.Service.EPRF.Domain.Approvals.DesignatedApproverConfiguration>("DesignatedApproverConfiguration");
 
-            return m.GetEdmModel();
+            return builder.GetEdmModel();
         }
 
         /// <summary>

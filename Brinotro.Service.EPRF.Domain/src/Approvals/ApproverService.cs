@@ -71,14 +71,14 @@ namespace Brinotro.Service.EPRF.Domain.Approvals
             var personInCharges = Array.Empty<PersonInCharge>();
             try
             {
-                var results = new List<string>();
+                var allDelegationEmails = new List<string>();
                 foreach (var email in emails)
                 {
                     var person = await _userService.GetPersonAsync(email);
                     var delegationEmails = await _userService.GetDelegationsAsync(email, person.Department);
                     foreach (var delegationEmail in delegationEmails)
                     {
-                        results.Add(delegationEmail);
+                        allDelegationEmails.Add(delegationEmail);
                     }
                 }
 
@@ -86,10 +86,10 @@ namespace Brinotro.Service.EPRF.Domain.Approvals
                 // fetched for. Duplicate delegate emails are fetched more than once and then
                 // reduced to the first by DistinctBy.
                 return (await Task.WhenAll(
-                    results
+                    allDelegationEmails
                         .Select(email => _userService.GetPersonAsync(email))
                         .ToList()))
-                    .Zip(results, (x, email) => new PersonInCharge
+                    .Zip(allDelegationEmails, (x, email) => new PersonInCharge
                     {
                         Name = x.FullName,
                         DepartmentCode = x.Department,

@@ -86,7 +86,7 @@ namespace Brinotro.Service.EPRF.Domain.PurchaseRequisitionFormMaximoStatusCheckS
 
             // Only open forms at the focal-person step that are not yet delivered are checked, so
             // a delivered form is never notified twice.
-            var purchaseRequisitionForm = await purchaseRequisitionFormService.Get()
+            var purchaseRequisitionForms = await purchaseRequisitionFormService.Get()
                 .Where(x => x.CurrentStep == PurchaseRequisitionFormStep.FocalPersonAssigned)
                 .Where(x => x.MaximoPurchaseOrderStatus != PurchaseRequisitionForms.MaximoStatus.Delivered)
                 .Where(x => x.Status != Status.Closed)
@@ -98,82 +98,82 @@ namespace Brinotro.Service.EPRF.Domain.PurchaseRequisitionFormMaximoStatusCheckS
                     .Where(x => x.Position.Trim() == "Technical Assistant")
                     .OrderByDescending(x => x.Name)
                     .ToQueryOperationResponseAsync();
-            Collection<string>? email = new(users.Select(x => x.Email).ToList());
+            Collection<string>? technicalAssistantEmails = new(users.Select(x => x.Email).ToList());
 
             // Each form is handled in its own try block, so one failing order lookup or save skips
             // just that form and the rest still run.
-            foreach (var item in purchaseRequisitionForm)
+            foreach (var purchaseRequisitionForm in purchaseRequisitionForms)
             {
                 try
                 {
                     // Only order numbers still not complete are queried, and each distinct number
                     // once; two items sharing one order cost one lookup.
-                    foreach (var purchaseOrderNumber in item.PurchaseRequisitionFormDetail.Items
+                    foreach (var purchaseOrderNumber in purchaseRequisitionForm.PurchaseRequisitionFormDetail.Items
                         .Where(x => x.MaximoPurchaseOrderNumber != null && (x.MaximoPurchaseOrderStatus == null || !(x.MaximoPurchaseOrderStatus.Equals(Complete, StringComparison.OrdinalIgnoreCase))))
                         .DistinctBy(x => x.MaximoPurchaseOrderNumber).Select(x => x.MaximoPurchaseOrderNumber).ToList())
                     {
                         var orderStatus = await maximoService.GetMaxPOReceiptStatusAsync(purchaseOrderNumber);
 
                         // One status reply is copied to every item that carries that order number.
-                        UpdateMaximoOrderStatus(item.PurchaseRequisitionFormDetail.Items, purchaseOrderNumber, orderStatus);
+                        UpdateMaximoOrderStatus(purchaseRequisitionForm.PurchaseRequisitionFormDetail.Items, purchaseOrderNumber, orderStatus);
                     }
                     // A form with no order numbers keeps its current status; without this check it
                     // would be reset to the default.
-                    if (item.PurchaseRequisitionFormDetail.Items.Any(x => !string.IsNullOrEmpty(x.MaximoPurchaseOrderNumber)))
+                    if (purchaseRequisitionForm.PurchaseRequisitionFormDetail.Items.Any(x => !string.IsNullOrEmpty(x.MaximoPurchaseOrderNumber)))
                     { 
                         // Delivered only when every item, including items without an order number,
                         // reads COMPLETE in any letter case; otherwise the status goes back to the
                         // default.
-                        item.MaximoPurchaseOrderStatus = item.PurchaseRequisitionFormDetail.Items.All
+                        purchaseRequisitionForm.MaximoPurchaseOrderStatus = purchaseRequisitionForm.PurchaseRequisitionFormDetail.Items.All
                             (x => x.MaximoPurchaseOrderStatus != null && (x.MaximoPurchaseOrderStatus.Equals(Complete, StringComparison.OrdinalIgnoreCase))) ? PurchaseRequisitionForms.MaximoStatus.Delivered : default(PurchaseRequisitionForms.MaximoStatus);
                     }
-                    if (item.MaximoPurchaseOrderStatus == PurchaseRequisitionForms.MaximoStatus.Delivered)
+                    if (purchaseRequisitionForm.MaximoPurchaseOrderStatus == PurchaseRequisitionForms.MaximoStatus.Delivered)
                     {
-                        _logger.LogInformation("Sending complete notification EPRF. RecordNumber={RecordNumber}", item.RecordNumber);
+                        _logger.LogInformation("Sending complete notification EPRF. RecordNumber={RecordNumber}", purchaseRequisitionForm.RecordNumber);
 
                         await notificationUnitOfWork.InsertAsync(new Message()
                         {
-                            Subject = item.RecordNumber,
+                            Subject = purchaseRequisitionForm.RecordNumber,
                             MessageDetail = new MessageDetail()
                             {
-                                Link = "?search=" + item.RecordNumber
+                                Link = "?search=" + purchaseRequisitionForm.RecordNumber
                             },
                             Content = $"The order for your purchase requisition form has been complete",
-                            Users = new Collection<string>() { item.OriginatorEmail, item.PurchaseRequisitionFormDetail.Endorsement.PersonInCharge.Email, item.PurchaseRequisitionFormDetail.OperationEngineerEvaluation.PersonInCharge.Email }
+                            Users = new Collection<string>() { purchaseRequisitionForm.OriginatorEmail, purchaseRequisitionForm.PurchaseRequisitionFormDetail.Endorsement.PersonInCharge.Email, purchaseRequisitionForm.PurchaseRequisitionFormDetail.OperationEngineerEvaluation.PersonInCharge.Email }
                         });
                         // The technical-assistant message is skipped when no user holds that
                         // position.
-                        if (email != null && email.Count > 0)
+                        if (technicalAssistantEmails != null && technicalAssistantEmails.Count > 0)
                         {
 
                             await notificationUnitOfWork.InsertAsync(new Message()
                             {
-                                Subject = item.RecordNumber,
+                                Subject = purchaseRequisitionForm.RecordNumber,
                                 MessageDetail = new MessageDetail()
                                 {
-                                    Link = "?search=" + item.RecordNumber
+                                    Link = "?search=" + purchaseRequisitionForm.RecordNumber
                                 },
                                 Content = $"This purchase requisition form has been completed!",
-                                Users = email
+                                Users = technicalAssistantEmails
                             });
                         }
                         SendEmailRequest? sendEmail = new()
                         {
                             Sender = "test@gmail.com",
-                            Receipient = item.OriginatorEmail,
-                            Subject = $"Order for {item.RecordNumber} completed",
+                            Receipient = purchaseRequisitionForm.OriginatorEmail,
+                            Subject = $"Order for {purchaseRequisitionForm.RecordNumber} completed",
                             RequestParameterDictionary = new Dictionary<string, string>() {
-                                { "UserName", item.CreatedBy },
+                                { "UserName", purchaseRequisitionForm.CreatedBy },
                                 { "Title", "Order completed" },
-                                { "Message", $"The order for purchase requisition form {item.RecordNumber} has been complete."},
-                                { "RedirectionLink", redirectionLink + "?search=" + item.RecordNumber }
+                                { "Message", $"The order for purchase requisition form {purchaseRequisitionForm.RecordNumber} has been complete."},
+                                { "RedirectionLink", redirectionLink + "?search=" + purchaseRequisitionForm.RecordNumber }
                             }
                         };
                         await notificationService.SendEmailAsync(sendEmail);
                     }
                     // Saved on every pass, delivered or not, so item statuses fetched this run are
                     // kept even when the form is not yet complete.
-                    await purchaseRequisitionFormService.UpdateAsync(item, item.Id);
+                    await purchaseRequisitionFormService.UpdateAsync(purchaseRequisitionForm, purchaseRequisitionForm.Id);
                 }
                 catch (Exception ex)
                 {

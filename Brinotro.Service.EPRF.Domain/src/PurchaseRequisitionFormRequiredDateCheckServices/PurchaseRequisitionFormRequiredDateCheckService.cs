@@ -107,11 +107,11 @@ public class PurchaseRequisitionFormRequiredDateCheckService : BackgroundService
 
         // Position is trimmed before the match, so stray spaces in the stored value still count.
         // The exact text must match.
-        var eoPersonIncharge = await userService.Get()
+        var technicalAssistants = await userService.Get()
             .Where(x => x.Position.Trim() == "Technical Assistant")
             .OrderByDescending(x => x.Name).ToQueryOperationResponseAsync();
 
-        Collection<string> eoPersonInchargeEmail = new Collection<string>(eoPersonIncharge.Select(x => x.Email).ToList());
+        Collection<string> technicalAssistantEmails = new Collection<string>(technicalAssistants.Select(x => x.Email).ToList());
 
         foreach (var eprf in purchaseRequisitionForms)
         {
@@ -213,7 +213,7 @@ public class PurchaseRequisitionFormRequiredDateCheckService : BackgroundService
                         // The list is built once per run from a non-null Select, so the null check
                         // never applies; the count check only skips runs with no Technical
                         // Assistant users.
-                        if (eoPersonInchargeEmail != null && eoPersonInchargeEmail.Count > 0)
+                        if (technicalAssistantEmails != null && technicalAssistantEmails.Count > 0)
                         {
                              // Awaited, so any failure here is caught by the per-form try, and
                              // this insert finishes before the next call uses the same scoped service.
@@ -226,7 +226,7 @@ public class PurchaseRequisitionFormRequiredDateCheckService : BackgroundService
                                 },
                                 Content =
                                     $"The required date and target delivery date for your purchase requisition form has been exceeded, Focal person please folow up for this form!",
-                                Users = eoPersonInchargeEmail
+                                Users = technicalAssistantEmails
                             });
                         }
 

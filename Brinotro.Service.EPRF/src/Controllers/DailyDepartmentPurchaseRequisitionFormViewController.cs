@@ -39,18 +39,18 @@ namespace Brinotro.Service.EPRF.Controllers
             _logger.LogDebug("GET api called.");
             // Year is required, so model validation rejects a missing value before Value is read
             // here.
-            var result = await _analyticService.GetYearlyDepartmentPurchaseRequisitionFormsAsync(year.Value);
+            var yearlyDepartmentPurchaseRequisitionForms = await _analyticService.GetYearlyDepartmentPurchaseRequisitionFormsAsync(year.Value);
             var dailyViews = new List<DailyDepartmentPurchaseRequisitionFormView>();
             // A null service result would throw here; an empty list yields an empty queryable.
-            foreach (var result1 in result)
+            foreach (var yearlyDepartmentPurchaseRequisitionForm in yearlyDepartmentPurchaseRequisitionForms)
             {
                 // Each daily entry is tagged with its department code, so two departments with 5
                 // days each give 10 rows.
-                dailyViews.AddRange(result1.DailyPurchaseRequisitionForms.Select(x =>
+                dailyViews.AddRange(yearlyDepartmentPurchaseRequisitionForm.DailyPurchaseRequisitionForms.Select(x =>
                 {
                     return new DailyDepartmentPurchaseRequisitionFormView
                     {
-                        Department = result1.DepartmentCode,
+                        Department = yearlyDepartmentPurchaseRequisitionForm.DepartmentCode,
                         Date = x.Date,
                         CreatedDetail = x.CreatedDetail,
                         RequiredDetail = x.RequiredDetail,

@@ -38,11 +38,11 @@ namespace Brinotro.Service.EPRF.Controllers
         {
             _logger.LogDebug("GET api called.");
             // Year is required, so validation rejects a missing value before Value is read.
-            var result = await _analyticService.GetYearlyPurchaseRequisitionFormAsync(year.Value);
+            var yearlyPurchaseRequisitionForm = await _analyticService.GetYearlyPurchaseRequisitionFormAsync(year.Value);
 
             // A null result or a null daily list falls back to an empty collection instead of a
             // null response, so callers always receive a list.
-            var dailyViews = result?.DailyPurchaseRequisitionForms?.Select(x =>
+            var dailyViews = yearlyPurchaseRequisitionForm?.DailyPurchaseRequisitionForms?.Select(x =>
             {
                 return new DailyPurchaseRequisitionFormView
                 {

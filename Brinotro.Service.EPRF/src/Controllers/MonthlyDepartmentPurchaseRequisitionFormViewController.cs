@@ -39,17 +39,17 @@ namespace Brinotro.Service.EPRF.Controllers
             _logger.LogDebug("GET api called.");
             // Year is required, so validation rejects a missing value before Value is read; a null
             // result would throw in the loop.
-            var result = await _analyticService.GetYearlyDepartmentPurchaseRequisitionFormsAsync(year.Value);
-            var dailyViews = new List<MonthlyDepartmentPurchaseRequisitionFormView>();
-            foreach (var result1 in result)
+            var yearlyDepartmentPurchaseRequisitionForms = await _analyticService.GetYearlyDepartmentPurchaseRequisitionFormsAsync(year.Value);
+            var monthlyViews = new List<MonthlyDepartmentPurchaseRequisitionFormView>();
+            foreach (var yearlyDepartmentPurchaseRequisitionForm in yearlyDepartmentPurchaseRequisitionForms)
             {
                 // Each monthly entry carries its department code, so 3 departments with 12 months
                 // each give 36 rows.
-                dailyViews.AddRange(result1.MonthlyPurchaseRequisitionForms.Select(x =>
+                monthlyViews.AddRange(yearlyDepartmentPurchaseRequisitionForm.MonthlyPurchaseRequisitionForms.Select(x =>
                 {
                     return new MonthlyDepartmentPurchaseRequisitionFormView
                     {
-                        Department = result1.DepartmentCode,
+                        Department = yearlyDepartmentPurchaseRequisitionForm.DepartmentCode,
                         Date = x.Date,
                         CreatedDetail = x.CreatedDetail,
                         RequiredDetail = x.RequiredDetail,
@@ -59,7 +59,7 @@ namespace Brinotro.Service.EPRF.Controllers
             }
 
 
-            return dailyViews.AsQueryable();
+            return monthlyViews.AsQueryable();
         }
     }
 }
