@@ -25,9 +25,7 @@ namespace Brinotro.Service.EPRF.Domain.Maximo
         /// </summary>
         public async Task<string> GetMaxPOReceiptStatusAsync(string PONum)
         {
-            string poReceiptStatus = await maximoClient.GetMaxPOReceiptStatusAsync(PONum);
-
-            return poReceiptStatus;
+            return await maximoClient.GetMaxPOReceiptStatusAsync(PONum);
         }
     }
 }

@@ -25,8 +25,7 @@ namespace Brinotro.Service.EPRF.Controllers
         {
             // The service result is returned unchanged; any failure surfaces through the base
             // controller's error handling.
-            var result = await ApproverService.GetApproversAndDelegationAsync();
-            return result;
+            return await ApproverService.GetApproversAndDelegationAsync();
         }
     }
 }

@@ -56,7 +56,7 @@ public class MonthlyPurchaseRequisitionFormViewController
         {
             // Each month is projected into a view row, and the OData $filter, $orderby and $expand
             // options then run in memory over this list.
-            var result = yearlyPurchaseRequisitionForm.MonthlyPurchaseRequisitionForms.Select(x =>
+            return yearlyPurchaseRequisitionForm.MonthlyPurchaseRequisitionForms.Select(x =>
                 {
                     return new MonthlyPurchaseRequisitionFormView
                     {
@@ -67,8 +67,6 @@ public class MonthlyPurchaseRequisitionFormViewController
                     };
                 }
             ).AsQueryable();
-
-            return result;
         }
         else
         {

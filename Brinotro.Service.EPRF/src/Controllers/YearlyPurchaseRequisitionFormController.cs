@@ -31,8 +31,7 @@ public class YearlyPurchaseRequisitionFormController : ODataGenericControllerBas
     [HttpPost("Calculate")]
     public void Calculate([FromBody][Required] DateTime[] dateTimes)
     {
-        // A null department code means every department is recalculated. The cast selects the
-        // string overload for the null argument.
-        _analyticService.CalculateAnalyticData((string)null, dateTimes);
+        // A null department code means every department is recalculated.
+        _analyticService.CalculateAnalyticData(null, dateTimes);
     }
 }
