@@ -85,7 +85,7 @@ namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
             // Drops the last 14 characters of the incoming number and appends a three-digit yearly
             // counter. A 20-character number keeps its first 6 characters; counter 7 then gives
             // those 6 plus "007". Numbers shorter than 14 characters throw.
-            var tempRecordNo = entity.RecordNumber.Substring(0, entity.RecordNumber.Length - 14);
+            var recordNumberPrefix = entity.RecordNumber.Substring(0, entity.RecordNumber.Length - 14);
             var recordNumber = 0L;
 
             // The counter is per facility and per local calendar year of creation, so the first
@@ -102,7 +102,7 @@ namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
             if (record == null)
             {
 
-                entity.RecordNumber = tempRecordNo + (++recordNumber).ToString().PadLeft(3, '0');
+                entity.RecordNumber = recordNumberPrefix + (++recordNumber).ToString().PadLeft(3, '0');
                 var yearlyRecord = new YearlyFacilityRecordNumber
                 {
                     ManagementOfChangeFacility = entity.ManagementOfChangeField,
@@ -116,7 +116,7 @@ namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
                 // Read, increment and save run as separate steps; the lock keeps records created
                 // together from reading the same counter value.
                 record.CurrentRecordNumber++;
-                entity.RecordNumber = tempRecordNo + (record.CurrentRecordNumber).ToString().PadLeft(3, '0');
+                entity.RecordNumber = recordNumberPrefix + (record.CurrentRecordNumber).ToString().PadLeft(3, '0');
             }
             // Saves the counter and the new record number together; RecordNumber has a unique
             // index, so a duplicate number makes this save fail.

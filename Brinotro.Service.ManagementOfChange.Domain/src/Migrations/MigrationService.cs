@@ -25,20 +25,20 @@ namespace Brinotro.Service.ManagementOfChange.Domain.Migrations
 
             // The year is taken from the local time of CreatedDateTime, so records near midnight
             // on New Year can land in the adjacent year.
-            var moc = await _unitOfWork.GetGenericRepository<ManagementOfChangeRecord>().Get()
+            var records = await _unitOfWork.GetGenericRepository<ManagementOfChangeRecord>().Get()
                 .Where(x => x.CreatedDateTime.LocalDateTime.Year == year)
                 .OrderBy(x => x.CreatedDateTime)
                 .ToListAsync();
 
-            var hip = moc.Where(x => x.ManagementOfChangeField == ManagementOfChangeField.HIP)
+            var hip = records.Where(x => x.ManagementOfChangeField == ManagementOfChangeField.HIP)
             .OrderBy(x => x.CreatedDateTime)
             .ToList();
 
-            var lwp = moc.Where(x => x.ManagementOfChangeField == ManagementOfChangeField.LWP)
+            var lwp = records.Where(x => x.ManagementOfChangeField == ManagementOfChangeField.LWP)
             .OrderBy(x => x.CreatedDateTime)
             .ToList();
 
-            var others = moc.Where(x => x.ManagementOfChangeField == ManagementOfChangeField.Others)
+            var others = records.Where(x => x.ManagementOfChangeField == ManagementOfChangeField.Others)
             .OrderBy(x => x.CreatedDateTime)
             .ToList();
 
