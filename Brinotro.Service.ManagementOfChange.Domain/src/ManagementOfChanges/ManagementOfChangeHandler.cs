@@ -160,7 +160,7 @@ namespace Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges
             // (Guid.Empty).
             if (currentData != null
                 && currentData.ManagementOfChangeStatus != ManagementOfChangeStatus.Deleted
-                && (int)currentData.ManagementOfChangeCurrentStep >= (int)ManagementOfChangeCurrentStep.AuthorisationAndApprovalSubmitForApproval
+                && currentData.ManagementOfChangeCurrentStep >= ManagementOfChangeCurrentStep.AuthorisationAndApprovalSubmitForApproval
                 && currentData.AuthorisationAndApproval != null
                 && currentData.AuthorisationAndApproval.ReportReferenceId == Guid.Empty)
             {

@@ -86,7 +86,6 @@ public class DefaultApproverController : ODataControllerBase
     public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] DefaultApprover defaultApprover,
         [FromHeader(Name = "Prefer")] string prefer = "return=representation")
     {
-        var result = await _genericService.UpdateAsync(defaultApprover, key);
-        return Updated(result);
+        return Updated(await _genericService.UpdateAsync(defaultApprover, key));
     }
 }

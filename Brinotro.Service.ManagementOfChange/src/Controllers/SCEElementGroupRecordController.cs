@@ -115,8 +115,6 @@ public class SCEElementGroupRecordController : ODataControllerBase
     {
         // Delta carries only the properties the client sent, so fields left out keep their stored
         // values.
-        var o = await _genericService.PatchAsync(key, sceElementGroupRecord);
-
-        return Updated(o);
+        return Updated(await _genericService.PatchAsync(key, sceElementGroupRecord));
     }
 }

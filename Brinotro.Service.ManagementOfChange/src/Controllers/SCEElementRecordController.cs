@@ -114,8 +114,6 @@ public class SCEElementRecordController : ODataControllerBase
     {
         // Only the properties recorded in the Delta are applied, while the rest of the stored row
         // stays unchanged.
-        var o = await _genericService.PatchAsync(key, sceElementRecord);
-
-        return Updated(o);
+        return Updated(await _genericService.PatchAsync(key, sceElementRecord));
     }
 }

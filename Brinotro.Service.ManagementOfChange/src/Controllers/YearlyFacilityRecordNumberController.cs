@@ -114,8 +114,6 @@ public class YearlyFacilityRecordNumberController : ODataControllerBase
         // The body binds to a whole entity rather than a Delta and goes through UpdateAsync. Any
         // property the client leaves out is therefore written with its default value instead of
         // being kept.
-        var o = await _genericService.UpdateAsync(yearlyFacilityRecordNumber, key);
-
-        return Updated(o);
+        return Updated(await _genericService.UpdateAsync(yearlyFacilityRecordNumber, key));
     }
 }
