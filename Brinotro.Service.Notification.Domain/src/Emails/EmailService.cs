@@ -43,9 +43,9 @@ public class EmailService : IEmailService
         }
 
         //Update the dynamic value in Html message template
-        foreach (var val in sendEmailRequest.RequestParameterDictionary)
+        foreach (var parameter in sendEmailRequest.RequestParameterDictionary)
         {
-            messageContent = messageContent.Replace(@"{" + val.Key + "}", val.Value);
+            messageContent = messageContent.Replace(@"{" + parameter.Key + "}", parameter.Value);
         }
 
         return messageContent;

@@ -13,7 +13,7 @@ public abstract class HubBase : Hub
         // create unique_name claim from azure ad
         if (Context.User?.Identity?.IsAuthenticated ?? false)
         {
-            var uniqueName = Context.User.Claims
+            var claims = Context.User.Claims
                 .Select(x =>
                 {
                     var type = x.Type.Split('/').Last();
@@ -28,7 +28,7 @@ public abstract class HubBase : Hub
                 .Where(x => x != default)
                 .ToList();
 
-            Context.User.AddIdentity(new ClaimsIdentity(uniqueName));
+            Context.User.AddIdentity(new ClaimsIdentity(claims));
         }
 
         var claimUniqueName = Context.User.Claims

@@ -284,7 +284,7 @@ namespace Brinotro.Service.Notification
 
         private TokenValidationParameters CreateTokenValidationParameters()
         {
-            var ret = new TokenValidationParameters
+            var tokenValidationParameters = new TokenValidationParameters
             {
                 ValidateIssuer = false,
                 ValidateAudience = false,
@@ -294,8 +294,8 @@ namespace Brinotro.Service.Notification
                 ValidateLifetime = true,
                 ClockSkew = TimeSpan.Zero,
             };
-            ret.RequireSignedTokens = false;
-            return ret;
+            tokenValidationParameters.RequireSignedTokens = false;
+            return tokenValidationParameters;
         }
 
         private IHealthChecksBuilder RegisterHealthChecks(IServiceCollection services)
