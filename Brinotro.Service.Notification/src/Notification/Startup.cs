@@ -305,10 +305,9 @@ namespace Brinotro.Service.Notification
                    new HealthChecksConfigurations());
             var timeout = TimeSpan.FromSeconds(config.TimeoutInSeconds);
 
-            var bulder = services.AddHealthChecks()
+            return services.AddHealthChecks()
                 .AddCheck<OkHealthCheck>("OK checking", failureStatus: HealthStatus.Unhealthy,
                  tags: new[] { "ok", "ready", "live" }, timeout: timeout);
-            return bulder;
 
 
         }
