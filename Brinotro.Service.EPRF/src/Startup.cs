@@ -345,12 +345,11 @@ namespace Brinotro.Service.EPRF
             var healthChecksConfigs = Configuration.BindObject<HealthChecksConfigurations>(new HealthChecksConfigurations());
             var timeout = TimeSpan.FromSeconds(healthChecksConfigs.TimeoutInSeconds);
 
-            var healthChecksBuilder = services.AddHealthChecks()
+            return services.AddHealthChecks()
                 .AddCheck<OkHealthCheck>("OK checking",
                     tags: new[] { "ok", "ready", "live" },
                     timeout: timeout,
                     failureStatus: HealthStatus.Unhealthy);
-            return healthChecksBuilder;
         }
 
 
