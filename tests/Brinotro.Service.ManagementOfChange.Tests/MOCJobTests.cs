@@ -183,6 +183,28 @@ public class MOCJobTests : IClassFixture<MOCFactory>
     }
 
     [Fact]
+    public async Task PATCH_changes_only_the_properties_sent()
+    {
+        var counter = await SendAsync(HttpMethod.Post, "odata/YearlyFacilityRecordNumber",
+            new JsonObject { ["ManagementOfChangeFacility"] = "LWP", ["Year"] = 2020, ["CurrentRecordNumber"] = 17 }, HttpStatusCode.Created);
+        var approver = await SendAsync(HttpMethod.Post, "odata/DefaultApprover",
+            new JsonObject { ["LineManagers"] = new JsonArray("lm@mail.example"), ["ApprovingAuthorities"] = new JsonArray("aa@mail.example") }, HttpStatusCode.Created);
+        var record = await CreateRecordAsync("HIP");
+
+        counter = await SendAsync(new HttpMethod("PATCH"), $"odata/YearlyFacilityRecordNumber({counter["Id"]})", new JsonObject { ["CurrentRecordNumber"] = 18 }, HttpStatusCode.OK);
+        approver = await SendAsync(new HttpMethod("PATCH"), $"odata/DefaultApprover({approver["Id"]})", new JsonObject { ["LineManagers"] = new JsonArray("lm2@mail.example") }, HttpStatusCode.OK);
+        var patched = await SendAsync(new HttpMethod("PATCH"), $"odata/ManagementOfChangeRecord({record["Id"]})",
+            new JsonObject { ["ManagementOfChangeCurrentStep"] = "EndorsementPendingForApproval" }, HttpStatusCode.OK);
+
+        Assert.Equal(("LWP", 2020, 18L), (counter["ManagementOfChangeFacility"]!.GetValue<string>(), counter["Year"]!.GetValue<int>(), counter["CurrentRecordNumber"]!.GetValue<long>()));
+        Assert.Equal("aa@mail.example", approver["ApprovingAuthorities"]!.AsArray().Single()!.GetValue<string>());
+        var stored = await SendAsync(HttpMethod.Get, $"odata/ManagementOfChangeRecord({record["Id"]})", null, HttpStatusCode.OK);
+        Assert.Equal("EndorsementPendingForApproval", patched["ManagementOfChangeCurrentStep"]!.GetValue<string>());
+        Assert.Equal((record["RecordNumber"]!.GetValue<string>(), "Liferaft out of service", "tester@mail.example"),
+            (stored["RecordNumber"]!.GetValue<string>(), stored["TitleOfChange"]!.GetValue<string>(), stored["CreatedBy"]!.GetValue<string>()));
+    }
+
+    [Fact]
     public async Task DefaultApprover_CRUD_keeps_the_lists()
     {
         var created = await SendAsync(HttpMethod.Post, "odata/DefaultApprover",

@@ -3,6 +3,7 @@ namespace Brinotro.Service.ManagementOfChange.Controllers;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.ManagementOfChange.Domain.DefaultApprovers;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.OData.Deltas;
 using Microsoft.AspNetCore.OData.Formatter;
 using Microsoft.AspNetCore.OData.Query;
 using Microsoft.AspNetCore.OData.Results;
@@ -70,8 +71,7 @@ public class DefaultApproverController : ODataControllerBase
     [EnableQuery]
     public async Task<ActionResult> Put([FromODataUri][Required] long key, [FromBody] DefaultApprover update, [FromHeader(Name = "Prefer")] string prefer = "return=representation")
     {
-        // PUT and PATCH both send the whole body through UpdateAsync, so a PATCH body carries the
-        // full entity, not a delta.
+        // PUT sends the whole body through UpdateAsync, unlike PATCH below.
         update = await _genericService.UpdateAsync(update, key);
 
         // Updated chooses 200 with a body or 204 from the request's Prefer header; the prefer
@@ -83,9 +83,9 @@ public class DefaultApproverController : ODataControllerBase
     [ProducesResponseType(typeof(DefaultApprover), StatusCodes.Status200OK)]
     [ProducesResponseType(StatusCodes.Status204NoContent)]
     [EnableQuery]
-    public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] DefaultApprover defaultApprover,
+    public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] Delta<DefaultApprover> defaultApprover,
         [FromHeader(Name = "Prefer")] string prefer = "return=representation")
     {
-        return Updated(await _genericService.UpdateAsync(defaultApprover, key));
+        return Updated(await _genericService.PatchAsync(key, defaultApprover));
     }
 }

@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.OData.Deltas;
 using Microsoft.AspNetCore.OData.Formatter;
 using Microsoft.AspNetCore.OData.Query;
 using Microsoft.AspNetCore.OData.Results;
@@ -79,12 +80,12 @@ public class ManagementOfChangeRecordController : ODataControllerBase
     [ProducesResponseType(typeof(ManagementOfChangeRecord), StatusCodes.Status200OK)]
     [ProducesResponseType(StatusCodes.Status204NoContent)]
     [EnableQuery]
-    public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] ManagementOfChangeRecord managementOfChangeRecord,
+    public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] Delta<ManagementOfChangeRecord> managementOfChangeRecord,
         [FromHeader(Name = "Prefer")] string prefer = "return=representation")
     {
-        // This PATCH binds a full record rather than Delta, so properties left out of the body
-        // reach UpdateAsync with default values.
-        var result = await _genericService.UpdateAsync(managementOfChangeRecord, key);
+        // Delta carries only the properties the client sent, so properties left out of the body
+        // keep their stored values.
+        var result = await _genericService.PatchAsync(key, managementOfChangeRecord);
         // Whether a body is returned depends on the Prefer header the framework reads, not on the
         // prefer argument.
         return Updated(result);

@@ -12,8 +12,7 @@ using Microsoft.EntityFrameworkCore;
 using NSwag.Annotations;
 
 /// <summary>
-/// OData CRUD endpoints for operating instruction records; only this controller patches through a
-/// Delta.
+/// OData CRUD endpoints for operating instruction records; PATCH goes through a Delta.
 /// </summary>
 public class OperationInstructionRecordController : ODataControllerBase
 {

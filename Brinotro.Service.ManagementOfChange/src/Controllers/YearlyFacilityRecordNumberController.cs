@@ -16,8 +16,8 @@ using static Microsoft.AspNetCore.Http.StatusCodes;
 namespace Brinotro.Service.ManagementOfChange.Controllers;
 
 /// <summary>
-/// OData controller for YearlyFacilityRecordNumber. Unlike the other two controllers, PATCH here
-/// does a full replace.
+/// OData controller for YearlyFacilityRecordNumber. PUT replaces the whole entity, while PATCH
+/// applies only the properties sent.
 /// </summary>
 public class YearlyFacilityRecordNumberController : ODataControllerBase
 {
@@ -109,11 +109,10 @@ public class YearlyFacilityRecordNumberController : ODataControllerBase
     [EnableQuery]
     [ProducesResponseType(typeof(YearlyFacilityRecordNumber), Status200OK)]
     [ProducesResponseType(typeof(void), Status204NoContent)]
-    public async Task<IActionResult> PatchAsync([FromODataUri, Required] long key, [FromBody] YearlyFacilityRecordNumber yearlyFacilityRecordNumber, [FromHeader(Name = "Prefer")] string prefer = "return=representation")
+    public async Task<IActionResult> PatchAsync([FromODataUri, Required] long key, [FromBody] Delta<YearlyFacilityRecordNumber> yearlyFacilityRecordNumber, [FromHeader(Name = "Prefer")] string prefer = "return=representation")
     {
-        // The body binds to a whole entity rather than a Delta and goes through UpdateAsync. Any
-        // property the client leaves out is therefore written with its default value instead of
-        // being kept.
-        return Updated(await _genericService.UpdateAsync(yearlyFacilityRecordNumber, key));
+        // Delta carries only the properties the client sent, so any property left out keeps its
+        // stored value.
+        return Updated(await _genericService.PatchAsync(key, yearlyFacilityRecordNumber));
     }
 }
