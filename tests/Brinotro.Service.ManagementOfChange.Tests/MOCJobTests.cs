@@ -2,8 +2,13 @@ using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using System.Text;
+using Brinotro.Service.ManagementOfChange.Domain.DbContexts;
 using Brinotro.Service.ManagementOfChange.Domain.ManagementOfChangeWatchService;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.Extensions.DependencyInjection;
 using RabbitMQ.Client;
 
@@ -166,6 +171,22 @@ public class MOCJobTests : IClassFixture<MOCFactory>
         Assert.Equal("tester@mail.example", group["CreatedBy"]!.GetValue<string>());
         Assert.Equal("Renamed", patched["SCEName"]!.GetValue<string>());
         Assert.Equal("TG001", patched["SCECode"]!.GetValue<string>());
+    }
+
+    [Fact]
+    public void SCE_catalogue_seed_is_the_same_each_time_the_model_is_built()
+    {
+        // Each context gets its own service provider, so each builds the model again, as a later
+        // migration would.
+        ManagementOfChangeDbContext NewContext() => new(new DbContextOptionsBuilder<ManagementOfChangeDbContext>()
+            .UseNpgsql("Host=localhost;Database=moc_test").EnableServiceProviderCaching(false).Options);
+        using var first = NewContext();
+        using var second = NewContext();
+
+        var differences = first.GetService<IMigrationsModelDiffer>().GetDifferences(
+            first.GetService<IDesignTimeModel>().Model.GetRelationalModel(), second.GetService<IDesignTimeModel>().Model.GetRelationalModel());
+
+        Assert.Empty(differences);
     }
 
     [Fact]
