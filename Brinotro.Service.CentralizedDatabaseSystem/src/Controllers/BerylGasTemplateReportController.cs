@@ -93,17 +93,16 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Controllers
         }
 
         /// <summary>
-        /// This patch takes a full entity rather than a Delta and calls UpdateAsync, so properties
-        /// missing from the body are sent as their default values, exactly as a PUT would.
+        /// Only the properties present in the Delta are applied to the stored report.
         /// </summary>
         [HttpPatch]
         [EnableQuery]
 
         [ProducesResponseType(typeof(BerylGasTemplateReport), StatusCodes.Status200OK)]
         [ProducesResponseType(typeof(void), StatusCodes.Status204NoContent)]
-        public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] BerylGasTemplateReport berylGasTemplateReport, [FromHeader(Name = "Prefer")] string prefer = "return=representation")
+        public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] Microsoft.AspNetCore.OData.Deltas.Delta<BerylGasTemplateReport> berylGasTemplateReport, [FromHeader(Name = "Prefer")] string prefer = "return=representation")
         {
-            var existingDto = await _genericService.UpdateAsync(berylGasTemplateReport, key);
+            var existingDto = await _genericService.PatchAsync(key, berylGasTemplateReport);
 
             return Updated(existingDto);
         }

@@ -2,6 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.OData.Deltas;
 using Microsoft.AspNetCore.OData.Formatter;
 using Microsoft.AspNetCore.OData.Query;
 using Microsoft.AspNetCore.OData.Results;
@@ -91,13 +92,13 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Controllers
         [ProducesResponseType(typeof(void), 204)]
         public async Task<IActionResult> PatchAsync(
             [FromODataUri][Required] long key,
-            [FromBody] HelangGasTemplateReport helangGasTemplateReport,
+            [FromBody] Delta<HelangGasTemplateReport> helangGasTemplateReport,
             [FromHeader(Name = "Prefer")] string prefer = "return=representation")
         {
             /* Update Partial Helang Gas Template Reports */
-            var entity = await _genericService.UpdateAsync(helangGasTemplateReport, key);
-            // PATCH takes a whole entity and calls the same UpdateAsync as PUT, so properties the
-            // client omits are sent with their default values.
+            var entity = await _genericService.PatchAsync(key, helangGasTemplateReport);
+            // Only the properties present in the Delta change; properties the client omits keep
+            // their stored values.
             return Updated(entity);
         }
 

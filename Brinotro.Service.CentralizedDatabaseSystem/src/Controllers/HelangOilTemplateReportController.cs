@@ -2,6 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.OData.Deltas;
 using Microsoft.AspNetCore.OData.Formatter;
 using Microsoft.AspNetCore.OData.Query;
 using Microsoft.AspNetCore.OData.Results;
@@ -91,13 +92,13 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Controllers
         [ProducesResponseType(typeof(void), 204)]
         public async Task<IActionResult> PatchAsync(
             [FromODataUri][Required] long key,
-            [FromBody] HelangOilTemplateReport helangOilTemplateReport,
+            [FromBody] Delta<HelangOilTemplateReport> helangOilTemplateReport,
             [FromHeader(Name = "Prefer")] string prefer = "return=representation")
         {
             /* Update Partial Helang Oil Template Reports */
-            var entity = await _genericService.UpdateAsync(helangOilTemplateReport, key);
-            // PATCH calls the full UpdateAsync with a whole entity, so omitted properties go
-            // through with their default values.
+            var entity = await _genericService.PatchAsync(key, helangOilTemplateReport);
+            // Only the properties present in the Delta change; omitted properties keep their
+            // stored values.
             return Updated(entity);
         }
 

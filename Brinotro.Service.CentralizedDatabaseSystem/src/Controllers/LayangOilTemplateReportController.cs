@@ -82,11 +82,11 @@ public class LayangOilTemplateReportController : ODataControllerBase
     [EnableQuery()]
     [ProducesResponseType(typeof(LayangOilTemplateReport), 200)]
     [ProducesResponseType(typeof(void), 204)]
-    public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] LayangOilTemplateReport layangOilTemplateReport, [FromHeader(Name = "Prefer")] string prefer = "return=representation")
+    public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] Delta<LayangOilTemplateReport> layangOilTemplateReport, [FromHeader(Name = "Prefer")] string prefer = "return=representation")
     {
-        // This takes a whole report rather than a Delta, so it goes through the same full update
-        // as Put, and omitted properties are sent with their default values.
-        var entity = await _genericService.UpdateAsync(layangOilTemplateReport, key);
+        // Only the properties present in the Delta change; omitted properties keep their stored
+        // values.
+        var entity = await _genericService.PatchAsync(key, layangOilTemplateReport);
 
         // Updated answers 200 with the report or 204 with no body, as the request's Prefer header
         // asks.

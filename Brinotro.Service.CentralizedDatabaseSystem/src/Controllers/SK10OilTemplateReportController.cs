@@ -2,6 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.OData.Deltas;
 using Microsoft.AspNetCore.OData.Formatter;
 using Microsoft.AspNetCore.OData.Query;
 using Microsoft.AspNetCore.OData.Results;
@@ -84,19 +85,19 @@ public class SK10OilTemplateReportController : ODataControllerBase
     }
 
     /// <summary>
-    /// Patch method, it will update the original record with the given Entity
+    /// Patch method, it will apply the delta Entity to original record
     /// </summary>
     /// <param name="key">Target entity id</param>
     [HttpPatch]
     [EnableQuery]
     [ProducesResponseType(typeof(SK10OilTemplateReport), StatusCodes.Status200OK)]
     [ProducesResponseType(StatusCodes.Status204NoContent)]
-    public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] SK10OilTemplateReport sk10OilTemplateReport,
+    public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] Delta<SK10OilTemplateReport> sk10OilTemplateReport,
         [FromHeader(Name = "Prefer")] string prefer = "return=representation")
     {
-        // This body is a whole entity, not a Delta, so PATCH here behaves like PUT. Properties the
-        // client leaves out are sent to UpdateAsync with their default values.
-        var updated = await _genericService.UpdateAsync(sk10OilTemplateReport, key);
+        // Only the properties present in the Delta change; properties the client leaves out keep
+        // their stored values.
+        var updated = await _genericService.PatchAsync(key, sk10OilTemplateReport);
 
         return Updated(updated);
     }
