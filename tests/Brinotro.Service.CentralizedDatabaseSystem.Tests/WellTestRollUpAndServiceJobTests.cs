@@ -89,6 +89,32 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
     }
 
     /// <summary>
+    /// A raw test moved to another test name joins that name's daily well test, and the one it left
+    /// is averaged again without it; once its last raw test has moved, it keeps no figures.
+    /// </summary>
+    [Fact]
+    public async Task Raw_well_test_moved_to_another_test_name_leaves_the_old_daily_well_test()
+    {
+        await MigrateAsync();
+        var date = RandomDate();
+        var well = "W-" + Guid.NewGuid().ToString("N")[..8];
+        var first = await PostRawTestAsync(well, "T1", date, "PT8H", "PT9H", 80m);
+        var second = await PostRawTestAsync(well, "T1", date, "PT9H", "PT10H", 90m);
+        var oldTest = $"odata/DailyWellTest({first.GetProperty("DailyWellTestId").GetInt64()})";
+
+        var response = await _client.PatchAsync(Base + $"odata/DailyRawWellTest({second.GetProperty("Id").GetInt64()})", JsonContent.Create(new { WellTestName = "T2" }));
+
+        Assert.True(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
+        var moved = await GetAsync($"odata/DailyRawWellTest({second.GetProperty("Id").GetInt64()})");
+        Assert.Equal("T2", (await GetAsync($"odata/DailyWellTest({moved.GetProperty("DailyWellTestId").GetInt64()})")).GetProperty("WellTestName").GetString());
+        Assert.Equal(80m, (await GetAsync(oldTest)).GetProperty("WHP").GetDecimal());
+        response = await _client.PatchAsync(Base + $"odata/DailyRawWellTest({first.GetProperty("Id").GetInt64()})", JsonContent.Create(new { WellTestName = "T2" }));
+        Assert.True(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
+        Assert.Equal(JsonValueKind.Null, (await GetAsync(oldTest)).GetProperty("WHP").ValueKind);
+        Assert.Equal(85m, (await GetAsync($"odata/DailyWellTest({moved.GetProperty("DailyWellTestId").GetInt64()})")).GetProperty("WHP").GetDecimal());
+    }
+
+    /// <summary>
     /// CalculateWellTestAverageData averages the raw rows lying wholly inside the window and not
     /// excluded from validation.
     /// </summary>

@@ -14,6 +14,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
         private readonly IGenericService<DailyWellTest> _dailyWellTestService;
         private readonly IGenericService<DailyRawWellTest> _dailyRawWellTestService;
         private readonly IServiceProvider _serviceProvider;
+        private DailyRawWellTest _previousDailyRawWellTest;
 
         public DailyRawWellTestHandler(
         IUniformanceService uniformanceService,
@@ -50,8 +51,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
         }
 
         /// <summary>
-        /// Runs before insert: links the raw test to the existing daily record for the same date,
-        /// well and test name, or to a new one built from this raw test.
+        /// Runs before insert, and before an update that moves the raw test to another date, well or
+        /// test name: links the raw test to the existing daily record for the same date, well and
+        /// test name, or to a new one built from this raw test.
         /// </summary>
         public override async Task OnCreateAsync(DailyRawWellTest entity)
         {
@@ -87,6 +89,15 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
             // Null test names become empty so that later equality filters match rows stored with
             // an empty name.
             entity.WellTestName = entity.WellTestName ?? string.Empty;
+            // A raw test moved to another date, well or test name is linked to that key's summary,
+            // as on create; the summary it left is recomputed once the move is saved.
+            _previousDailyRawWellTest = entityInDb == null || (entityInDb.Date == entity.Date && entityInDb.WellName == entity.WellName && (entityInDb.WellTestName ?? string.Empty) == entity.WellTestName)
+                ? null
+                : new DailyRawWellTest { Date = entityInDb.Date, WellName = entityInDb.WellName, WellTestName = entityInDb.WellTestName ?? string.Empty, RawWellTestType = entityInDb.RawWellTestType };
+            if (_previousDailyRawWellTest != null)
+            {
+                await OnCreateAsync(entity);
+            }
             // Only MPFM tests with a well name get wellhead readings from the historian, and they
             // overwrite any values entered on the raw test.
             if (entity.RawWellTestType == RawWellTestTypeEnum.MPFM
@@ -109,11 +120,19 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
         }
 
         /// <summary>
-        /// Recomputes the summary after an update so it reflects the changed raw test.
+        /// Recomputes the summary after an update so it reflects the changed raw test. When the
+        /// update moved the raw test to another date, well or test name, the summary it left is
+        /// recomputed as well.
         /// </summary>
         public override async Task OnUpdatedAsync(DailyRawWellTest entity)
         {
             await UpsertDailyWellTestDataAsync(entity);
+            var previous = _previousDailyRawWellTest;
+            _previousDailyRawWellTest = null;
+            if (previous != null)
+            {
+                await UpsertDailyWellTestDataAsync(previous);
+            }
 
             await base.OnUpdatedAsync(entity);
         }
@@ -185,7 +204,13 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
                     .FirstOrDefaultAsync();
 
                 // Insert when no summary exists for this date, well and test name; otherwise copy
-                // only measured fields, leaving Status and RawWellTestType as stored.
+                // only measured fields, leaving Status and RawWellTestType as stored. A summary left
+                // without raw rows keeps no figures, and none is made for a key without rows.
+                if (dailyWellTest == null && dailyWellTestData == null)
+                {
+                    return;
+                }
+                dailyWellTest ??= new DailyWellTest();
                 if (dailyWellTestData == null)
                 {
                     await dailyWellTestService.InsertAsync(dailyWellTest);
