@@ -115,6 +115,34 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
     }
 
     /// <summary>
+    /// With two MPFM tests on the day, DailyWellTest UpdateWellName renames one of them and only that
+    /// test's raw rows: each raw row keeps the well name of the test it belongs to.
+    /// </summary>
+    [Fact]
+    public async Task Well_test_UpdateWellName_leaves_the_raw_rows_of_the_days_other_MPFM_test()
+    {
+        await MigrateAsync();
+        var date = RandomDate();
+        var newName = "W-" + Guid.NewGuid().ToString("N")[..8];
+        var raws = new[]
+        {
+            await PostRawTestAsync("W-" + Guid.NewGuid().ToString("N")[..8], Guid.NewGuid().ToString("N"), date, "PT8H", "PT9H", 80m, type: "MPFM"),
+            await PostRawTestAsync("W-" + Guid.NewGuid().ToString("N")[..8], Guid.NewGuid().ToString("N"), date, "PT10H", "PT11H", 90m, type: "MPFM"),
+        };
+
+        var response = await _client.PostAsync(Base + "api/DailyWellTest/UpdateWellName", JsonContent.Create(new { WellName = newName, Date = date }));
+
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        var tests = new List<string>();
+        foreach (var raw in raws)
+        {
+            tests.Add((await GetAsync($"odata/DailyWellTest({raw.GetProperty("DailyWellTestId").GetInt64()})")).GetProperty("WellName").GetString());
+            Assert.Equal(tests[^1], (await GetAsync($"odata/DailyRawWellTest({raw.GetProperty("Id").GetInt64()})")).GetProperty("WellName").GetString());
+        }
+        Assert.Single(tests, newName);
+    }
+
+    /// <summary>
     /// CalculateWellTestAverageData averages the raw rows lying wholly inside the window and not
     /// excluded from validation.
     /// </summary>

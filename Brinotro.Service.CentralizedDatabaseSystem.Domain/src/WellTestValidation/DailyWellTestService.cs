@@ -46,9 +46,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
             // parent renamed but some raw rows still carrying the old name.
             await unitOfWork.SaveAsync();
 
-            // The raw rows are matched on Date rather than TestStartDate, and not on
-            // DailyWellTestId, so this can cover a different set of rows than the parent query.
-            var dailyRawWellTests = await this._dailyRawWellTestService.Get().Where(x => x.Date == updateWellTestName.Date).Where(x => x.RawWellTestType == RawWellTestTypeEnum.MPFM).ToListAsync();
+            // Only the raw rows linked to the renamed test follow it, whatever their own date.
+            var dailyRawWellTests = await this._dailyRawWellTestService.Get().Where(x => x.DailyWellTestId == dailyWellTest.Id).Where(x => x.RawWellTestType == RawWellTestTypeEnum.MPFM).ToListAsync();
             foreach (var row in dailyRawWellTests) {
                 // Each row is read again as stored: the previous row's update renames the linked raw
                 // rows through the daily well test handlers, which changes their version.
