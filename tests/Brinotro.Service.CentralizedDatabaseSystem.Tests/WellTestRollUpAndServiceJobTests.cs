@@ -3,9 +3,12 @@ using System.Net.Http.Json;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using Brinotro.Core.Domain.Handlers;
 using Brinotro.Core.Domain.RemoteProcedureCalls;
+using Brinotro.Core.Domain.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.CentralizedDatabaseSystems;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
@@ -334,6 +337,30 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
         Assert.Equal(10m, laterRow.GetProperty("CoefficientGasB").GetDecimal());
     }
 
+    /// <summary>
+    /// A well's reservoir row moved to another production zone leaves the old zone's monthly total
+    /// and comes into the new zone's. The service registers no reservoir handler, so it runs here
+    /// under a service of its own.
+    /// </summary>
+    [Fact]
+    public async Task Monthly_reservoir_row_moved_to_another_zone_leaves_the_old_zone_total()
+    {
+        await MigrateAsync();
+        var month = new DateTimeOffset(CDSFactory.NewYear(), 1, 1, 0, 0, 0, TimeSpan.Zero);
+        var (zoneA, zoneB) = ("Z-" + Guid.NewGuid().ToString("N")[..8], "Z-" + Guid.NewGuid().ToString("N")[..8]);
+        Assert.Equal(HttpStatusCode.Created, (await _client.PostAsync(Base + "odata/PEReport", JsonContent.Create(new { Date = month, Status = "Pending", LastUpdatedDateTime = month }))).StatusCode);
+        using var scope = _factory.Services.CreateScope();
+        var reservoirs = HandledService<MonthlyReservoir, MonthlyReservoirHandler>(scope.ServiceProvider);
+        await reservoirs.InsertAsync(new MonthlyReservoir { Date = month, Month = month, WellName = "HL1", ProductionZoneName = zoneA, MonthlyProductionGas = 100m });
+        var moved = await reservoirs.InsertAsync(new MonthlyReservoir { Date = month, Month = month, WellName = "HL2", ProductionZoneName = zoneA, MonthlyProductionGas = 50m });
+
+        moved.ProductionZoneName = zoneB;
+        await reservoirs.UpdateAsync(moved, moved.Id);
+
+        Assert.Equal(100m, (await GetValuesAsync($"odata/MonthlyReservoirProduction?$filter=ReservoirName eq '{zoneA}'")).Single().GetProperty("MonthlyProductionGas").GetDecimal());
+        Assert.Equal(50m, (await GetValuesAsync($"odata/MonthlyReservoirProduction?$filter=ReservoirName eq '{zoneB}'")).Single().GetProperty("MonthlyProductionGas").GetDecimal());
+    }
+
     /// <summary>Create, update and delete of an entity each leave an AuditTrail row under the caller's unique name.</summary>
     [Fact]
     public async Task Changes_leave_audit_trail_rows_under_the_callers_name()
@@ -445,6 +472,11 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
         using var scope = _factory.Services.CreateScope();
         return await scope.ServiceProvider.GetRequiredService<CentralizedDatabaseSystemMigrationDbContext>().Receipts.AsNoTracking().OrderBy(x => x.Id).FirstAsync();
     }
+
+    /// <summary>A generic service of the started host's unit of work that runs the one given handler.</summary>
+    private static GenericService<T> HandledService<T, THandler>(IServiceProvider services) where T : class where THandler : IHandler<T> =>
+        new(services.GetRequiredService<Core.Domain.UnitOfWorks.IUnitOfWork>(),
+            new HandlerFactory<T>(new ServiceCollection().AddSingleton<IHandler<T>>(ActivatorUtilities.CreateInstance<THandler>(services)).BuildServiceProvider()));
 
     private async Task MigrateAsync()
     {

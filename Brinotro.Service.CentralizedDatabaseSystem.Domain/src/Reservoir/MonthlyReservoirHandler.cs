@@ -19,6 +19,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
         private readonly Core.Domain.OData.Services.IGenericService<MonthlyReservoirProduction> _monthlyReservoirProductionService;
         private readonly Service.CentralizedDatabaseSystem.Domain.UnitOfWorks.IUnitOfWork _unitOfWork;
         private readonly DateTimeConfigurations _dateTimeConfigurations;
+        private MonthlyReservoir? _previousMonthlyReservoir;
 
         public MonthlyReservoirHandler(
             Helpers.Helper helper,
@@ -41,10 +42,25 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
             await base.OnCreatedAsync(entity);
         }
 
-        /// <inheritdoc/>
+        public override async Task OnUpdateAsync(MonthlyReservoir entity, MonthlyReservoir? entityInDb = null)
+        {
+            _previousMonthlyReservoir = entityInDb == null ? null : new MonthlyReservoir { Date = entityInDb.Date, Month = entityInDb.Month, ProductionZoneName = entityInDb.ProductionZoneName };
+            await base.OnUpdateAsync(entity, entityInDb);
+        }
+
+        /// <summary>
+        /// When the update moved the row to another zone or date, the total it left is re-summed as
+        /// well.
+        /// </summary>
         public override async Task OnUpdatedAsync(MonthlyReservoir entity)
         {
             await UpsertMonthlyReservoirProductionAsync(entity);
+            var previous = _previousMonthlyReservoir;
+            _previousMonthlyReservoir = null;
+            if (previous != null && (previous.Date != entity.Date || previous.ProductionZoneName != entity.ProductionZoneName))
+            {
+                await UpsertMonthlyReservoirProductionAsync(previous);
+            }
             await base.OnUpdatedAsync(entity);
         }
 
