@@ -361,6 +361,29 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
         Assert.Equal(50m, (await GetValuesAsync($"odata/MonthlyReservoirProduction?$filter=ReservoirName eq '{zoneB}'")).Single().GetProperty("MonthlyProductionGas").GetDecimal());
     }
 
+    /// <summary>
+    /// A zone total moved to the next month leaves the old month's contribution shares: gas 300 and
+    /// 100 share 75 and 25, and once the 100 has moved the 300 stands alone at 100 percent.
+    /// </summary>
+    [Fact]
+    public async Task Monthly_reservoir_production_moved_to_another_month_leaves_the_old_months_shares()
+    {
+        await MigrateAsync();
+        var month = new DateTimeOffset(CDSFactory.NewYear(), 1, 1, 0, 0, 0, TimeSpan.Zero);
+        var (zoneA, zoneB) = ("Z-" + Guid.NewGuid().ToString("N")[..8], "Z-" + Guid.NewGuid().ToString("N")[..8]);
+        foreach (var date in new[] { month, month.AddMonths(1) })
+            Assert.Equal(HttpStatusCode.Created, (await _client.PostAsync(Base + "odata/PEReport", JsonContent.Create(new { Date = date, Status = "Pending", LastUpdatedDateTime = date }))).StatusCode);
+        using var scope = _factory.Services.CreateScope();
+        var productions = HandledService<MonthlyReservoirProduction, MonthlyReservoirProductionHandler>(scope.ServiceProvider);
+        await productions.InsertAsync(new MonthlyReservoirProduction { Date = month, Month = month, ReservoirName = zoneA, MonthlyProductionGas = 300m });
+        var moved = await productions.InsertAsync(new MonthlyReservoirProduction { Date = month, Month = month, ReservoirName = zoneB, MonthlyProductionGas = 100m });
+
+        moved.Date = moved.Month = month.AddMonths(1);
+        await productions.UpdateAsync(moved, moved.Id);
+
+        Assert.Equal(100m, (await GetValuesAsync($"odata/MonthlyReservoirProduction?$filter=ReservoirName eq '{zoneA}'")).Single().GetProperty("ContributionGasPercentage").GetDecimal());
+    }
+
     /// <summary>Create, update and delete of an entity each leave an AuditTrail row under the caller's unique name.</summary>
     [Fact]
     public async Task Changes_leave_audit_trail_rows_under_the_callers_name()

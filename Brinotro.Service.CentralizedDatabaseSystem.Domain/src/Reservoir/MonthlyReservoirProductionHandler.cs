@@ -14,6 +14,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
         private readonly IUnitOfWork _unitOfWork;
 
         private readonly DateTimeConfigurations _dateTimeConfigurations;
+        private MonthlyReservoirProduction _previousMonthlyReservoirProduction;
         public MonthlyReservoirProductionHandler(
             Helper helper,
             IUnitOfWork unitOfWork,
@@ -26,16 +27,28 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir
 
         /// <summary>
         /// Shares are recalculated after every create or update, because a change to one row alters
-        /// every share for that month.
+        /// every share for that month. A row moved to another month recalculates the month it left
+        /// too.
         /// </summary>
         public override async Task OnCreatedAsync(MonthlyReservoirProduction entity)
         {
             await UpsertMonthlyReservoirProductionAsync(entity);
             await base.OnCreatedAsync(entity);
         }
+        public override async Task OnUpdateAsync(MonthlyReservoirProduction entity, MonthlyReservoirProduction entityInDb = null)
+        {
+            _previousMonthlyReservoirProduction = entityInDb == null ? null : new MonthlyReservoirProduction { Date = entityInDb.Date };
+            await base.OnUpdateAsync(entity, entityInDb);
+        }
         public override async Task OnUpdatedAsync(MonthlyReservoirProduction entity)
         {
             await UpsertMonthlyReservoirProductionAsync(entity);
+            var previous = _previousMonthlyReservoirProduction;
+            _previousMonthlyReservoirProduction = null;
+            if (previous != null && previous.Date != entity.Date)
+            {
+                await UpsertMonthlyReservoirProductionAsync(previous);
+            }
             await base.OnUpdatedAsync(entity);
         }
 
