@@ -10,6 +10,7 @@ using Brinotro.Service.ActionCentre.Domain.StatusHistories;
 using EPRFODataService.Brinotro.Service.EPRF.Domain.Endorsements;
 using EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms;
 using ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.ManagementOfChanges;
+using ManagementOfChangeODataService.Brinotro.Service.ManagementOfChange.Domain.OperationInstructions;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
@@ -131,6 +132,60 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
 
             Assert.Equal(new[] { "Draft", "New" }, rows.Select(x => x.Status));
             Assert.All(rows, x => Assert.Equal("ManagementOfChange", x.Type));
+        }
+        finally
+        {
+            using var scope = factory.Services.CreateScope();
+            await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
+                .Where(x => x.RecordId == recordId).ExecuteDeleteAsync();
+        }
+    }
+
+    [Fact]
+    public async Task InstructionPublishedAgain_AddsARowOnlyWhenItsStatusChanges()
+    {
+        var recordId = Random.Shared.NextInt64(4_000_000_000, 5_000_000_000);
+        var record = new OperationInstructionRecord
+        {
+            Id = recordId,
+            TitleOfChange = "Start-up of water injection pump B",
+            OperationInstructionNo = $"OI-HIP-{recordId}",
+            PreparedBy = "preparer@example.com",
+            CreatedBy = "preparer@example.com",
+            CreatedDateTime = DateTimeOffset.UtcNow
+        };
+        var client = factory.Services.GetRequiredService<IMessageQueueClient<object>>();
+        async Task<List<StatusHistory>> PublishAndRead()
+        {
+            await client.PublishAsync(record, "ManagementOfChange", nameof(OperationInstructionRecord));
+            await Task.Delay(TimeSpan.FromSeconds(2));
+            using var scope = factory.Services.CreateScope();
+            return await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
+                .Where(x => x.RecordId == recordId).OrderBy(x => x.Id).ToListAsync();
+        }
+
+        try
+        {
+            List<StatusHistory> rows = new();
+            foreach (var (status, step, text) in new[]
+            {
+                (OperationInstructionStatus.New, OperationInstructionCurrentStep.InitialCreation, "New"),
+                (OperationInstructionStatus.PendingForApproval, OperationInstructionCurrentStep.EndorsementPendingForApproval, "Endorsement - PendingForApproval")
+            })
+            {
+                record.OperationInstructionStatus = status;
+                record.OperationInstructionCurrentStep = step;
+                // The queue exists once the host has subscribed; publish again until the status is stored.
+                for (var attempt = 0; attempt < 15 && !rows.Any(x => x.Status == text); attempt++)
+                {
+                    rows = await PublishAndRead();
+                }
+                // Saved again unchanged: no new row.
+                rows = await PublishAndRead();
+            }
+
+            Assert.Equal(new[] { "New", "Endorsement - PendingForApproval" }, rows.Select(x => x.Status));
+            Assert.All(rows, x => Assert.Equal("OperationInstruction", x.Type));
         }
         finally
         {
