@@ -1,7 +1,10 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Npgsql;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
@@ -14,9 +17,15 @@ public class CreateTotalCumulativeMonthlyReservior
 {
     public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
     {
-        // This step reads the connection string as is and never applies the environment database
-        // suffix, so when the suffix is enabled it targets the unsuffixed database.
+        var environment = serviceProvider.GetRequiredService<IHostEnvironment>();
+        var environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
         var connectionString = serviceProvider.GetRequiredService<IConfiguration>().GetConnectionString("Database");
+        // Same environment suffix rule as the other migrations, so the table lands beside PEReport
+        // and Well in the environment's database.
+        if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
+        {
+            connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", environment.EnvironmentName);
+        }
         await using var connection = new NpgsqlConnection(connectionString);
 		
         // PEReport.Date and Well.Name must already exist with unique or primary key constraints,
