@@ -25,9 +25,15 @@ public class CreateWellProductionCalculation
     /// </summary>
     public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
     {
-        // This migration uses the "Database" connection string exactly as configured and never
-        // adds an environment suffix to it.
+        IHostEnvironment hostEnvironment = serviceProvider.GetRequiredService<IHostEnvironment>();
+        IOptions<EnvironmentConfigurations> environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
         string connectionString = serviceProvider.GetRequiredService<IConfiguration>().GetConnectionString("Database");
+        // Same environment suffix rule as the other migrations, so the table lands beside PEReport
+        // in the environment's database.
+        if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
+        {
+            connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", hostEnvironment.EnvironmentName);
+        }
 
         NpgsqlConnection connection = new(connectionString);
 
