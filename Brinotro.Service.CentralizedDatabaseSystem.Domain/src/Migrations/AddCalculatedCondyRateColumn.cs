@@ -19,8 +19,13 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
         /// </summary>
         public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
         {
-            // Uses the raw "Database" connection string with no environment postfix.
+            var hostEnvironment = serviceProvider.GetRequiredService<IHostEnvironment>();
+            var environmentConfiguration = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
             var connectionString = serviceProvider.GetRequiredService<IConfiguration>().GetConnectionString("Database");
+            if (environmentConfiguration.Value.IsAddEnvironmentPostFix)
+            {
+                connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", hostEnvironment.EnvironmentName);
+            }
             using var connection = new NpgsqlConnection(connectionString);
 
             var sql = @"ALTER TABLE IF EXISTS public.""WellTestValidation""
