@@ -1,20 +1,30 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Npgsql;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
 
 /// <summary>
-/// Links DailyRawWellTest rows to a DailyWellTest through a nullable DailyWellTestId. The
-/// connection string is used without the environment suffix.
+/// Links DailyRawWellTest rows to a DailyWellTest through a nullable DailyWellTestId, in the
+/// environment's database when the environment postfix is enabled.
 /// </summary>
 public class DailyRawWellTestAddDailyWellTestIdColumn
 {
     public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
     {
         IConfiguration configuration = serviceProvider.GetRequiredService<IConfiguration>();
+        IHostEnvironment environment = serviceProvider.GetRequiredService<IHostEnvironment>();
+        IOptions<EnvironmentConfigurations> environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
         string? connectionString = configuration.GetConnectionString("Database");
+        if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
+        {
+            connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", environment.EnvironmentName);
+        }
         await using var connection = new NpgsqlConnection(connectionString);
         // NOT VALID skips checking rows that already exist, and only new writes are checked.
         // The column and the constraint are guarded, so running this step again passes.
