@@ -1,6 +1,10 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Npgsql;
 using System;
 using System.Threading.Tasks;
@@ -15,7 +19,13 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
         /// </summary>
         public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
         {
+            var environment = serviceProvider.GetRequiredService<IHostEnvironment>();
+            var environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
             var connectionString = serviceProvider.GetRequiredService<IConfiguration>().GetConnectionString("Database");
+            if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
+            {
+                connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", environment.EnvironmentName);
+            }
             using var connection = new NpgsqlConnection(connectionString);
 
             // The empty-string default fills existing rows, so WellTestName is not null for rows

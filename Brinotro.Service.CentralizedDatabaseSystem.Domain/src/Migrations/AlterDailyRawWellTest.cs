@@ -1,6 +1,10 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Npgsql;
 using System;
 using System.Threading.Tasks;
@@ -12,8 +16,14 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
         public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
         {
             var configuration = serviceProvider.GetRequiredService<IConfiguration>();
+            var environment = serviceProvider.GetRequiredService<IHostEnvironment>();
+            var environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
 
             var connectionString = configuration.GetConnectionString("Database");
+            if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
+            {
+                connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", environment.EnvironmentName);
+            }
 
             var connection = new NpgsqlConnection(connectionString);
 

@@ -1,6 +1,10 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Npgsql;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
@@ -14,7 +18,13 @@ public class DailyRawWellTestAddIsExcludedValidation
     public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
     {
         IConfiguration configuration = serviceProvider.GetRequiredService<IConfiguration>();
+        IHostEnvironment environment = serviceProvider.GetRequiredService<IHostEnvironment>();
+        IOptions<EnvironmentConfigurations> environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
         string? connectionString = configuration.GetConnectionString("Database");
+        if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
+        {
+            connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", environment.EnvironmentName);
+        }
         await using var connection = new NpgsqlConnection(connectionString);
         // Both statements are guarded, so a repeat run (or a database created from the current
         // model) passes.

@@ -1,6 +1,10 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Npgsql;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
@@ -13,7 +17,13 @@ public class DailySummaryReportCumulativeTotalCreation
     public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
     {
         IConfiguration configuration = serviceProvider.GetRequiredService<IConfiguration>();
+        IHostEnvironment environment = serviceProvider.GetRequiredService<IHostEnvironment>();
+        IOptions<EnvironmentConfigurations> environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
         string? connectionString = configuration.GetConnectionString("Database");
+        if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
+        {
+            connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", environment.EnvironmentName);
+        }
         await using var connection = new NpgsqlConnection(connectionString);
         // The DROP TABLE runs first, so every startup discards all stored cumulative totals and
         // recreates the table empty. The IF NOT EXISTS on the CREATE therefore never skips

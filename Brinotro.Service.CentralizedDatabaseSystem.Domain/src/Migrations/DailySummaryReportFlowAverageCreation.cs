@@ -1,6 +1,10 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Npgsql;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
@@ -13,7 +17,13 @@ public class DailySummaryReportFlowAverageCreation
     public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
     {
         IConfiguration configuration = serviceProvider.GetRequiredService<IConfiguration>();
+        IHostEnvironment environment = serviceProvider.GetRequiredService<IHostEnvironment>();
+        IOptions<EnvironmentConfigurations> environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
         string? connectionString = configuration.GetConnectionString("Database");
+        if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
+        {
+            connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", environment.EnvironmentName);
+        }
         await using var connection = new NpgsqlConnection(connectionString);
         // DROP TABLE runs before CREATE, so each startup deletes every stored flow average row and
         // recreates the table empty. Columns match the cumulative total table apart from the

@@ -1,6 +1,10 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Npgsql;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
@@ -20,8 +24,14 @@ public class DailySummaryReportGasCompositionAverageCreation
     public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
     {
         var _configuration = serviceProvider.GetRequiredService<IConfiguration>();
+        var _environment = serviceProvider.GetRequiredService<IHostEnvironment>();
+        var _environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
 
         var connectionString = _configuration.GetConnectionString("Database");
+        if (_environmentConfigurations.Value.IsAddEnvironmentPostFix)
+        {
+            connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", _environment.EnvironmentName);
+        }
         NpgsqlConnection connection = new(connectionString);
 
         // The table is dropped before it is created, so every run deletes the existing rows. To

@@ -1,6 +1,10 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Npgsql;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
@@ -17,8 +21,14 @@ public class DailySummaryReportPeriodTotalCreation
     public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
     {
         var _configuration = serviceProvider.GetRequiredService<IConfiguration>();
+        var _environment = serviceProvider.GetRequiredService<IHostEnvironment>();
+        var _environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
 
         var connectionString = _configuration.GetConnectionString("Database");
+        if (_environmentConfigurations.Value.IsAddEnvironmentPostFix)
+        {
+            connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", _environment.EnvironmentName);
+        }
         NpgsqlConnection connection = new(connectionString);
 
         // The DROP comes first, so each run empties the table and re-creates it with this column

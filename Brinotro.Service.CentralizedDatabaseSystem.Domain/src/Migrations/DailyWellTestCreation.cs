@@ -1,6 +1,10 @@
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Configurations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Npgsql;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
@@ -17,10 +21,13 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
         public static async Task<bool> MigrateAsync(IServiceProvider serviceProvider)
         {
             var configurations = serviceProvider.GetRequiredService<IConfiguration>();
-            // This class reads the raw "Database" connection string and never applies the
-            // environment postfix, so it can target a different database than the other migrations
-            // when IsAddEnvironmentPostFix is true.
+            var environment = serviceProvider.GetRequiredService<IHostEnvironment>();
+            var environmentConfigurations = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
             var connectionString = configurations.GetConnectionString("Database");
+            if (environmentConfigurations.Value.IsAddEnvironmentPostFix)
+            {
+                connectionString = connectionString.ToConnectionStringWithEnvironmentPostFix("(Database=)([^;]+)", environment.EnvironmentName);
+            }
             var connection = new NpgsqlConnection(connectionString);
             // The unique index on WellName and Date allows at most one row per well per day;
             // because the index is ASC NULLS LAST on a nullable WellName and PostgreSQL treats

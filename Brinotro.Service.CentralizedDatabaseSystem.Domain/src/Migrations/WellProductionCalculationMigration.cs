@@ -30,8 +30,8 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations
             var environmentConf = serviceProvider.GetRequiredService<IOptions<EnvironmentConfigurations>>();
             var connectionString = configuration.GetConnectionString("Database");
 
-            // The environment postfix is applied only here; the WellTestValidation migrations use
-            // the raw connection string, so with the flag on they can target a different database.
+            // Same environment postfix rule as the other migrations, so the rows are copied within
+            // the environment's database.
             if (environmentConf.Value.IsAddEnvironmentPostFix)
             {
                 // Rewrites the value captured after "Database=" using the host environment name,
