@@ -10,8 +10,12 @@ using Brinotro.Service.CentralizedDatabaseSystem.Domain.CentralizedDatabaseSyste
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Reservoir;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Npgsql;
 using RabbitMQ.Client;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Tests;
@@ -479,6 +483,58 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
         }
     }
 
+    /// <summary>
+    /// With the environment postfix on, the service keeps its tables in "cds_test-Postfix": the
+    /// start-up migration succeeds there, and the column and table steps, run again on that
+    /// database once it lacks what they add, add it there.
+    /// </summary>
+    [Fact]
+    public async Task Migration_with_environment_postfix_alters_the_environment_database()
+    {
+        // The plain start goes first, as CDSFactory waits on the unsuffixed receipt for every host.
+        _ = _factory.Services;
+        foreach (var database in new[] { "cds_test-Postfix", "cds_migration_test-Postfix" })
+            await ExecuteAsync("postgres", $"DROP DATABASE IF EXISTS \"{database}\" WITH (FORCE)");
+        using var postfix = _factory.WithWebHostBuilder(builder => builder.UseEnvironment("Postfix").ConfigureAppConfiguration((_, config) =>
+            config.AddInMemoryCollection(new Dictionary<string, string> { ["EnvironmentConfigurations:IsAddEnvironmentPostFix"] = "true" })));
+        Receipt receipt = null;
+        for (var attempt = 0; attempt < 240 && receipt?.MigrationStatus is not (MigrationStatus.Success or MigrationStatus.Fail); attempt++)
+        {
+            try
+            {
+                receipt = await GetReceiptAsync(postfix);
+            }
+            catch (Exception)
+            {
+                // No receipt database, table or row yet.
+            }
+            await Task.Delay(500);
+        }
+        Assert.True(receipt is { LastMigrationVersion: 70, MigrationStatus: MigrationStatus.Success }, $"{receipt?.LastMigrationVersion} {receipt?.MigrationStatus} {receipt?.Message}");
+        await ExecuteAsync("cds_test-Postfix", """
+            ALTER TABLE "DailyRawWellTest" DROP COLUMN "CalculatedBottomHolePressure", DROP COLUMN "DailyWellTestId";
+            ALTER TABLE "AcceptedWellTestValidation" DROP COLUMN "DHGP2", DROP COLUMN "CalculatedCondyRate";
+            DROP TABLE "TotalCumulativeMonthlyReservoir", "WellProductionCalculation";
+            """);
+
+        using (var scope = postfix.Services.CreateScope())
+            foreach (var step in new Func<IServiceProvider, Task<bool>>[] { AcceptedWellTestValidationAddColumn.MigrateAsync, DailyRawWellTestAddColumn.MigrateAsync,
+                DailyRawWellTestAddDailyWellTestIdColumn.MigrateAsync, AddCalculatedCondyRateColumn.MigrateAsync, CreateTotalCumulativeMonthlyReservior.MigrateAsync, CreateWellProductionCalculation.MigrateAsync })
+                Assert.True(await step(scope.ServiceProvider));
+
+        foreach (var (table, column) in new[] { ("DailyRawWellTest", "CalculatedBottomHolePressure"), ("DailyRawWellTest", "DailyWellTestId"), ("AcceptedWellTestValidation", "DHGP2"),
+            ("AcceptedWellTestValidation", "CalculatedCondyRate"), ("TotalCumulativeMonthlyReservoir", "Id"), ("WellProductionCalculation", "Id") })
+            Assert.True(await ExecuteAsync("cds_test-Postfix", $"SELECT count(*) FROM information_schema.columns WHERE table_name = '{table}' AND column_name = '{column}'") is 1L, $"{table}.{column}");
+    }
+
+    private static async Task<object> ExecuteAsync(string database, string sql)
+    {
+        await using var connection = new NpgsqlConnection($"Host=localhost;Port=5432;Database={database};Username=postgres;Password=postgres");
+        await connection.OpenAsync();
+        await using var command = new NpgsqlCommand(sql, connection);
+        return await command.ExecuteScalarAsync();
+    }
+
     private async Task SetReceiptAsync(int version, MigrationStatus status, DateTimeOffset start)
     {
         using var scope = _factory.Services.CreateScope();
@@ -490,9 +546,9 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
         await context.SaveChangesAsync();
     }
 
-    private async Task<Receipt> GetReceiptAsync()
+    private async Task<Receipt> GetReceiptAsync(WebApplicationFactory<Program> factory = null)
     {
-        using var scope = _factory.Services.CreateScope();
+        using var scope = (factory ?? _factory).Services.CreateScope();
         return await scope.ServiceProvider.GetRequiredService<CentralizedDatabaseSystemMigrationDbContext>().Receipts.AsNoTracking().OrderBy(x => x.Id).FirstAsync();
     }
 
