@@ -524,14 +524,16 @@ public class WellTestRollUpAndServiceJobTests : IClassFixture<CDSFactory>
 
         foreach (var (table, column) in new[] { ("DailyRawWellTest", "CalculatedBottomHolePressure"), ("DailyRawWellTest", "DailyWellTestId"), ("AcceptedWellTestValidation", "DHGP2"),
             ("AcceptedWellTestValidation", "CalculatedCondyRate"), ("TotalCumulativeMonthlyReservoir", "Id"), ("WellProductionCalculation", "Id") })
-            Assert.True(await ExecuteAsync("cds_test-Postfix", $"SELECT count(*) FROM information_schema.columns WHERE table_name = '{table}' AND column_name = '{column}'") is 1L, $"{table}.{column}");
+            Assert.True(await ExecuteAsync("cds_test-Postfix", "SELECT count(*) FROM information_schema.columns WHERE table_name = @p0 AND column_name = @p1", table, column) is 1L, $"{table}.{column}");
     }
 
-    private static async Task<object> ExecuteAsync(string database, string sql)
+    private static async Task<object> ExecuteAsync(string database, string sql, params object[] values)
     {
         await using var connection = new NpgsqlConnection($"Host=localhost;Port=5432;Database={database};Username=postgres;Password=postgres");
         await connection.OpenAsync();
         await using var command = new NpgsqlCommand(sql, connection);
+        for (var i = 0; i < values.Length; i++)
+            command.Parameters.AddWithValue($"p{i}", values[i]);
         return await command.ExecuteScalarAsync();
     }
 
