@@ -1,19 +1,23 @@
 using System.Net;
 using System.Net.Http.Json;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
 using Brinotro.Core.Domain.MessageQueues;
 using Brinotro.Core.Domain.RemoteProcedureCalls;
 using Brinotro.Core.Infrastructure.MessageQueue.MessageQueues;
 using Brinotro.Service.Notification;
+using Microsoft.AspNetCore.Authentication.JwtBearer;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http.Connections;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.AspNetCore.SignalR.Client;
+using Microsoft.AspNetCore.TestHost;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
+using Microsoft.IdentityModel.Tokens;
 using RabbitMQ.Client;
 using RabbitMQ.Client.Events;
 
@@ -21,10 +25,14 @@ namespace Brinotro.Service.Notification.Tests;
 
 /// <summary>
 /// The Notification service started through its own Program/Startup against the local PostgreSQL
-/// and RabbitMQ, with its SMTP host pointed at a small sink in the test.
+/// and RabbitMQ, with its SMTP host pointed at a small sink in the test, and a test signing key
+/// and issuer standing in for the sign-in server whose keys the hubs check.
 /// </summary>
 public class NotificationFixture : IDisposable
 {
+    private const string Issuer = "notification-tests";
+    private static readonly byte[] SigningKey = RandomNumberGenerator.GetBytes(32);
+
     public SmtpSink Smtp { get; } = new();
     public WebApplicationFactory<Program> Factory { get; }
 
@@ -35,15 +43,21 @@ public class NotificationFixture : IDisposable
             {
                 ["EmailConfigurations:Port"] = Smtp.Port.ToString(),
                 ["ContentUpdateSubscriptionBackgroundServiceConfigurations:SubscriptionId"] = "notification-tests-" + Guid.NewGuid(),
+            })).ConfigureTestServices(s => s.PostConfigure<JwtBearerOptions>(JwtBearerDefaults.AuthenticationScheme, o =>
+            {
+                o.TokenValidationParameters.IssuerSigningKey = new SymmetricSecurityKey(SigningKey);
+                o.TokenValidationParameters.ValidIssuer = Issuer;
             })));
         Factory.CreateClient();
     }
 
-    /// <summary>A hub connection carrying an unsigned JWT whose uniqueName is the given user.</summary>
+    /// <summary>A hub connection carrying a JWT signed with the test key whose uniqueName is the given user.</summary>
     public async Task<HubConnection> ConnectAsync(string hub, string user)
     {
-        static string Part(object o) => Convert.ToBase64String(JsonSerializer.SerializeToUtf8Bytes(o)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-        var token = Part(new { alg = "none", typ = "JWT" }) + "." + Part(new { uniqueName = user, exp = DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeSeconds() }) + ".";
+        static string Url(byte[] b) => Convert.ToBase64String(b).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        static string Part(object o) => Url(JsonSerializer.SerializeToUtf8Bytes(o));
+        var content = Part(new { alg = "HS256", typ = "JWT" }) + "." + Part(new { iss = Issuer, uniqueName = user, exp = DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeSeconds() });
+        var token = content + "." + Url(HMACSHA256.HashData(SigningKey, Encoding.ASCII.GetBytes(content)));
         var connection = new HubConnectionBuilder()
             .WithUrl(new Uri(Factory.Server.BaseAddress, "/Notification-api/" + hub), o =>
             {

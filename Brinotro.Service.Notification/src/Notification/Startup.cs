@@ -24,7 +24,6 @@ using Microsoft.AspNetCore.Diagnostics.HealthChecks;
 using Asp.Versioning;
 using Microsoft.AspNetCore.HttpOverrides;
 using Microsoft.AspNetCore.OData;
-using Microsoft.IdentityModel.JsonWebTokens;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Diagnostics.HealthChecks;
 using Microsoft.OData.Edm;
@@ -286,15 +285,13 @@ namespace Brinotro.Service.Notification
         {
             var tokenValidationParameters = new TokenValidationParameters
             {
-                ValidateIssuer = false,
+                ValidateIssuer = true,
                 ValidateAudience = false,
                 ValidateIssuerSigningKey = false,
-                SignatureValidator = (token, parameters) => new JsonWebToken(token),
                 RequireExpirationTime = true,
                 ValidateLifetime = true,
                 ClockSkew = TimeSpan.Zero,
             };
-            tokenValidationParameters.RequireSignedTokens = false;
             return tokenValidationParameters;
         }
 
