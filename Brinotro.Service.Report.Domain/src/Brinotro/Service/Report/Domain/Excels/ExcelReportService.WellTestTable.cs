@@ -85,9 +85,10 @@ public partial class ExcelReportService : IExcelReportService
                             // leave it null, which gives an empty cell.
                             whspPsig = (whsp * (decimal)14.5038) ?? 0;
                         }
-                        // The result is rounded to a whole number of 64ths. A null choke is
+                        // -0.0044*x^2 + 2.4972*x - 5.6713 of the choke percentage x, rounded to a
+                        // whole number of 64ths: a choke of 50 gives 108. A null choke is
                         // treated as 0 both here and in the formula.
-                        decimal? chokePer64 = (decimal)Math.Round((-0.0044) * (Math.Pow((double)(data.Choke ?? 0), 2) + (2.4972 * (double)(data.Choke ?? 0))) - 5.6713, 0);
+                        decimal? chokePer64 = (decimal)Math.Round((-0.0044) * Math.Pow((double)(data.Choke ?? 0), 2) + (2.4972 * (double)(data.Choke ?? 0)) - 5.6713, 0);
                         // The Sand value is read from the same cell, column 3 of lastRowUsed, so
                         // it is identical for every row of this table.
                         table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).GetString(), data.Choke!, chokePer64,
@@ -155,7 +156,7 @@ public partial class ExcelReportService : IExcelReportService
                             whspPsig = (whsp * (decimal)14.5038);
                         }
 
-                        decimal? chokePer64 = (decimal)Math.Round((-0.0044) * (Math.Pow((double)(data.Choke ?? 0), 2) + (2.4972 * (double)(data.Choke ?? 0))) - 5.6713, 0);
+                        decimal? chokePer64 = (decimal)Math.Round((-0.0044) * Math.Pow((double)(data.Choke ?? 0), 2) + (2.4972 * (double)(data.Choke ?? 0)) - 5.6713, 0);
 
                         // The boolean selects which of the two downhole gauges is read. Both are
                         // fetched for every test, whatever the choke state.
@@ -406,7 +407,7 @@ public partial class ExcelReportService : IExcelReportService
                     }
                     // This uses the same rounded formula as the BU layouts, with the choke
                     // unscaled.
-                    decimal? chokePer64 = (decimal)Math.Round((-0.0044) * (Math.Pow((double)(data.Choke ?? 0), 2) + (2.4972 * (double)(data.Choke ?? 0))) - 5.6713, 0);
+                    decimal? chokePer64 = (decimal)Math.Round((-0.0044) * Math.Pow((double)(data.Choke ?? 0), 2) + (2.4972 * (double)(data.Choke ?? 0)) - 5.6713, 0);
                     table.Rows.Add(date, totalHours, worksheet.Cell(lastRowUsed, 3).GetString(), data.Choke!, chokePer64,
                           data.GasTestRate,
                           (data.GasTestRate * new decimal(1000) * (decimal)0.02831685),
