@@ -51,6 +51,7 @@ public class WellTestRowTests
     [Theory]
     [InlineData("BU", "BU-1ST1", 108)]
     [InlineData("LA", "LA-1", 108)]
+    [InlineData("HL", "HL-3", 148.9)]
     public async Task An_open_choke_of_fifty_percent_gives_its_size_in_64ths(string wellType, string wellName, double chokePer64)
     {
         using var workbook = new XLWorkbook();

@@ -253,8 +253,9 @@ public partial class ExcelReportService : IExcelReportService
                         whspPsig = (whsp * (decimal)14.5038) ?? 0;
                     }
 
-                    // In this formula the choke value goes in as it is stored, with no scaling.
-                    decimal? chokePer64 = (decimal?)(((-215.55) * Math.Pow((double)(data.Choke ?? 0), 2) + (410.15 * (double)(data.Choke ?? 0)) - 2.2843));
+                    // As in HM, the choke percentage is divided by 100 before the polynomial is
+                    // applied: a choke of 50 gives about 148.90.
+                    decimal? chokePer64 = (decimal?)(((-215.55) * Math.Pow((double)(data.Choke ?? 0) / 100, 2) + (410.15 * (double)(data.Choke ?? 0) / 100) - 2.2843));
                     decimal? chokecm = ((chokePer64 * (decimal)2.54) / SixtyFourthsPerInch);
 
                     // The HL and HM layouts add a Chokecm column after ChokePer64. They also add
