@@ -1,8 +1,17 @@
 using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
+using Brinotro.Core.Domain.OData.Services;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Migrations;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.Uniformances;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellHeads;
+using Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation;
+using Brinotro.Service.CentralizedDatabaseSystem.Infrastructure.Uniformances;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging.Abstractions;
+using Microsoft.Extensions.Options;
 
 namespace Brinotro.Service.CentralizedDatabaseSystem.Tests;
 
@@ -150,6 +159,34 @@ public class HistorianAndProsperJobTests : IClassFixture<CDSFactory>
 
         var saved = JsonDocument.Parse(await client.GetStringAsync(Base + $"odata/DailyRawWellTest({id})")).RootElement;
         Assert.Equal(62.5m, saved.GetProperty("WHT").GetDecimal());
+    }
+
+    /// <summary>
+    /// A well head saved again with its status cleared on a day the historian has no readings for:
+    /// the status check fails (UniformanceError), and the choke after it keeps the historian value
+    /// of its earlier result rather than an empty one.
+    /// </summary>
+    [Fact]
+    public async Task Failed_status_check_keeps_the_earlier_results_of_the_fields_after_it()
+    {
+        using var scope = _factory.Services.CreateScope();
+        var handler = ActivatorUtilities.CreateInstance<UniformanceValidationHandler<DailyHIPWellHeadParameter>>(scope.ServiceProvider);
+        var wellHead = new DailyHIPWellHeadParameter
+        {
+            HIPWellHeadName = "HL-1", Date = new DateTimeOffset(2024, 10, 12, 0, 0, 0, TimeSpan.Zero), ChokePercentage = 37m,
+            UniformanceResults =
+            [
+                new UniformanceResult { PropertyName = "Status", UniformanceValue = 0.8m, ValidationResult = UniformanceResultStatus.WithinTolerance, PITagNameUsed = "HL1_CHOKE_STATUS" },
+                new UniformanceResult { PropertyName = "ChokePercentage", UniformanceValue = 36.9m, ValidationResult = UniformanceResultStatus.WithinTolerance, PITagNameUsed = "GI0192H" },
+            ]
+        };
+
+        await handler.OnUpdateAsync(wellHead);
+
+        Assert.Equal(UniformanceResultStatus.UniformanceError, wellHead.UniformanceResults.Single(x => x.PropertyName == "Status").ValidationResult);
+        var choke = wellHead.UniformanceResults.Single(x => x.PropertyName == "ChokePercentage");
+        Assert.Equal(36.9m, choke.UniformanceValue);
+        Assert.Equal(UniformanceResultStatus.WithinTolerance, choke.ValidationResult);
     }
 
     private static async Task<JsonElement> GetValuesAsync(HttpClient client, string url)

@@ -154,9 +154,6 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.CombinedDailyReports
                     ValidationResult = UniformanceResultStatus.UniformanceError,
                     LastQueryDateTime = DateTimeOffset.UtcNow
                 });
-                // Keeps the entity's list pointing at this pass's list even when a check throws
-                // partway through.
-                uniformanceValidation.UniformanceResults = uniformanceResults;
             }
         }
 
