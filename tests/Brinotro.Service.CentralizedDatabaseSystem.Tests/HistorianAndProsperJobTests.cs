@@ -189,6 +189,26 @@ public class HistorianAndProsperJobTests : IClassFixture<CDSFactory>
         Assert.Equal(UniformanceResultStatus.WithinTolerance, choke.ValidationResult);
     }
 
+    /// <summary>
+    /// Glycol train A's previous-day level is checked against its own level tag (LZT_2213, read a
+    /// day earlier), the tag of its today level, not train B's LZT_9565.
+    /// </summary>
+    [Fact]
+    public async Task Glycol_train_A_previous_level_is_read_from_its_own_level_tag()
+    {
+        await _factory.Services.CreateScope().ServiceProvider.GetRequiredService<IMigrationManager>().MigrateAsync();
+        var client = _factory.CreateClient();
+        var date = new DateTimeOffset(CDSFactory.NewYear(), 6, 1, 16, 0, 0, TimeSpan.Zero);
+
+        var created = await client.PostAsync(Base + "odata/DailyGlycolTrain", JsonContent.Create(new { GlycolTrainName = "Glycol train A", Date = date, PreviousDayLevel = 80m, TodayReportLevel = 72m }));
+        var body = await created.Content.ReadAsStringAsync();
+        Assert.Equal(HttpStatusCode.Created, created.StatusCode);
+
+        var results = JsonDocument.Parse(body).RootElement.GetProperty("UniformanceResults").EnumerateArray().ToList();
+        Assert.Equal("LZT_2213", results.Single(x => x.GetProperty("PropertyName").GetString() == "PreviousDayLevel").GetProperty("PITagNameUsed").GetString());
+        Assert.Equal("LZT_2213", results.Single(x => x.GetProperty("PropertyName").GetString() == "TodayReportLevel").GetProperty("PITagNameUsed").GetString());
+    }
+
     private static async Task<JsonElement> GetValuesAsync(HttpClient client, string url)
     {
         var body = await client.GetStringAsync(Base + url);

@@ -12,11 +12,11 @@ public class GlycolTrainDictionary
     };
     
     /// <summary>
-    /// Both trains map to the same previous-level tag.
+    /// Each train's previous level is its own level tag, read one day earlier.
     /// </summary>
     public static Dictionary<string, string> GlycolTrainPreviousLevelPair = new()
     {
-        { "Glycol train A", "LZT_9565" },
+        { "Glycol train A", "LZT_2213" },
         { "Glycol train B", "LZT_9565" }
     };
     
