@@ -209,6 +209,36 @@ public class HistorianAndProsperJobTests : IClassFixture<CDSFactory>
         Assert.Equal("LZT_2213", results.Single(x => x.GetProperty("PropertyName").GetString() == "TodayReportLevel").GetProperty("PITagNameUsed").GetString());
     }
 
+    /// <summary>
+    /// The Layang MPFM job (LayangWellUniformanceService) stores a fifteen-minute slot only once the
+    /// historian has answered: with the historian unreachable no row is stored, so the slot is read
+    /// again on the next pass.
+    /// </summary>
+    [Fact]
+    public async Task Layang_MPFM_job_stores_no_slot_while_the_historian_is_unreachable()
+    {
+        await _factory.Services.CreateScope().ServiceProvider.GetRequiredService<IMigrationManager>().MigrateAsync();
+        using var scope = _factory.Services.CreateScope();
+        var rawWellTests = scope.ServiceProvider.GetRequiredService<IGenericService<DailyRawWellTest>>();
+        var unreachable = new UniformanceService(new UniformanceCurlExeAPIClient(scope.ServiceProvider.GetRequiredService<IHttpClientFactory>(),
+            Options.Create(new UniformanceConfigurations { UniformanceAPIURL = "http://localhost:1/", Username = "cds", Password = "cds" }), NullLogger<UniformanceCurlExeAPIClient>.Instance), NullLogger<UniformanceService>.Instance);
+        var slot = new DateTimeOffset(CDSFactory.NewYear(), 1, 1, 8, 0, 0, TimeSpan.Zero);
+
+        await ProcessMPFMSlotsAsync(scope, rawWellTests, unreachable, slot, slot.AddMinutes(15));
+
+        Assert.False(await rawWellTests.Get().AnyAsync(x => x.Date == slot.Date));
+    }
+
+    /// <summary>
+    /// Runs the job's catch-up over the slots from start up to end.
+    /// </summary>
+    private static Task ProcessMPFMSlotsAsync(IServiceScope scope, IGenericService<DailyRawWellTest> rawWellTests, IUniformanceService uniformanceService, DateTimeOffset start, DateTimeOffset end)
+    {
+        var job = ActivatorUtilities.CreateInstance<LayangWellUniformanceService>(scope.ServiceProvider);
+        var processSlots = typeof(LayangWellUniformanceService).GetMethod("ProcessMPFMDailyRawWellTestAsync", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!;
+        return (Task)processSlots.Invoke(job, [rawWellTests, uniformanceService, end, start])!;
+    }
+
     private static async Task<JsonElement> GetValuesAsync(HttpClient client, string url)
     {
         var body = await client.GetStringAsync(Base + url);

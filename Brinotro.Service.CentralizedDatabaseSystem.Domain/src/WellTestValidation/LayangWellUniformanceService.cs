@@ -229,8 +229,9 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
         }
 
         /// <summary>
-        /// Reads one tagged property from the historian. Errors are logged and swallowed, so a
-        /// failed tag leaves its value null and the record is still inserted.
+        /// Reads one tagged property from the historian. A failed historian call is thrown on, so
+        /// the slot is not inserted and is read again on the next pass; other errors are logged and
+        /// leave the value null.
         /// </summary>
         private async Task GetUniformanceDataAsync(PropertyInfo propertyInfo, LayangWellUniformanceData data, IUniformanceService uniformanceService)
         {
@@ -250,6 +251,12 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
                     date: data.UpdatedDateTime, isLastHour: true);
 
                 _logger.LogInformation("Method={Method} Called uniformance Property={Name} UniformanceResponse={@UniformanceResponse}", nameof(GetUniformanceDataAsync), propertyInfo.Name, uniformanceResponses);
+
+                // The uniformance service answers null when the historian call fails or times out.
+                if (uniformanceResponses == null)
+                {
+                    throw new HttpRequestException($"Historian call failed for tag {U.TagName.FirstOrDefault()}.");
+                }
 
                 // Averages all values from the first response. An empty response list makes First
                 // throw, which is caught below and leaves the value null.
@@ -277,7 +284,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception ex) when (ex is not HttpRequestException)
             {
                 _logger.LogError(ex, "Method={Method} Error={Error}", nameof(GetUniformanceDataAsync), ex.Message);
             }
