@@ -230,6 +230,30 @@ public class HistorianAndProsperJobTests : IClassFixture<CDSFactory>
     }
 
     /// <summary>
+    /// The Layang MPFM job reads each fifteen-minute slot from its own readings: 23:00 takes the
+    /// 23:00 readings (gas 12.5, condensate 850), 23:15 has none, 23:30 takes those of 23:30 (12.7).
+    /// </summary>
+    [Fact]
+    public async Task Layang_MPFM_job_reads_each_slot_from_its_own_fifteen_minutes()
+    {
+        await _factory.Services.CreateScope().ServiceProvider.GetRequiredService<IMigrationManager>().MigrateAsync();
+        using var scope = _factory.Services.CreateScope();
+        var rawWellTests = scope.ServiceProvider.GetRequiredService<IGenericService<DailyRawWellTest>>();
+        var slot = new DateTimeOffset(2024, 10, 10, 23, 0, 0, TimeSpan.Zero);
+        foreach (var old in await rawWellTests.Get().AsNoTracking().Where(x => x.Date == slot.Date && x.WellName == "" && x.TestStartTime >= slot.TimeOfDay).ToListAsync())
+        {
+            await rawWellTests.DeleteAsync(old);
+        }
+
+        await ProcessMPFMSlotsAsync(scope, rawWellTests, scope.ServiceProvider.GetRequiredService<IUniformanceService>(), slot, slot.AddMinutes(45));
+
+        var stored = await rawWellTests.Get().AsNoTracking().Where(x => x.Date == slot.Date && x.WellName == "" && x.TestStartTime >= slot.TimeOfDay && x.TestStartTime < slot.AddMinutes(45).TimeOfDay)
+            .OrderBy(x => x.TestStartTime).ToListAsync();
+        Assert.Equal(new decimal?[] { 12.5m, null, 12.7m }, stored.Select(x => x.GasTestRate));
+        Assert.Equal(850m, stored[0].CondyTestRate);
+    }
+
+    /// <summary>
     /// Runs the job's catch-up over the slots from start up to end.
     /// </summary>
     private static Task ProcessMPFMSlotsAsync(IServiceScope scope, IGenericService<DailyRawWellTest> rawWellTests, IUniformanceService uniformanceService, DateTimeOffset start, DateTimeOffset end)

@@ -248,7 +248,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Domain.WellTestValidation
 
                 var uniformanceResponses = await uniformanceService.GetDataAsync(
                     tagName: U.TagName.FirstOrDefault(),
-                    date: data.UpdatedDateTime, isLastHour: true);
+                    date: data.UpdatedDateTime, is15Mins: true);
 
                 _logger.LogInformation("Method={Method} Called uniformance Property={Name} UniformanceResponse={@UniformanceResponse}", nameof(GetUniformanceDataAsync), propertyInfo.Name, uniformanceResponses);
 
