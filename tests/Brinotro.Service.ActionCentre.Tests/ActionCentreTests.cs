@@ -105,15 +105,7 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
             CreatedDateTime = DateTimeOffset.UtcNow,
             ManagementOfChangeStatus = ManagementOfChangeStatus.Draft
         };
-        var client = factory.Services.GetRequiredService<IMessageQueueClient<object>>();
-        async Task<List<StatusHistory>> PublishAndRead()
-        {
-            await client.PublishAsync(record, "ManagementOfChange", nameof(ManagementOfChangeRecord));
-            await Task.Delay(TimeSpan.FromSeconds(2));
-            using var scope = factory.Services.CreateScope();
-            return await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
-                .Where(x => x.RecordId == recordId).OrderBy(x => x.Id).ToListAsync();
-        }
+        Task<List<StatusHistory>> PublishAndRead() => PublishAndReadAsync(record, nameof(ManagementOfChangeRecord), recordId);
 
         try
         {
@@ -154,15 +146,7 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
             CreatedBy = "preparer@example.com",
             CreatedDateTime = DateTimeOffset.UtcNow
         };
-        var client = factory.Services.GetRequiredService<IMessageQueueClient<object>>();
-        async Task<List<StatusHistory>> PublishAndRead()
-        {
-            await client.PublishAsync(record, "ManagementOfChange", nameof(OperationInstructionRecord));
-            await Task.Delay(TimeSpan.FromSeconds(2));
-            using var scope = factory.Services.CreateScope();
-            return await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
-                .Where(x => x.RecordId == recordId).OrderBy(x => x.Id).ToListAsync();
-        }
+        Task<List<StatusHistory>> PublishAndRead() => PublishAndReadAsync(record, nameof(OperationInstructionRecord), recordId);
 
         try
         {
@@ -193,6 +177,16 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
             await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
                 .Where(x => x.RecordId == recordId).ExecuteDeleteAsync();
         }
+    }
+
+    /// <summary>Publishes the record as the MOC service does and reads its history rows after a pause.</summary>
+    private async Task<List<StatusHistory>> PublishAndReadAsync(object record, string routingKey, long recordId)
+    {
+        await factory.Services.GetRequiredService<IMessageQueueClient<object>>().PublishAsync(record, "ManagementOfChange", routingKey);
+        await Task.Delay(TimeSpan.FromSeconds(2));
+        using var scope = factory.Services.CreateScope();
+        return await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
+            .Where(x => x.RecordId == recordId).OrderBy(x => x.Id).ToListAsync();
     }
 
     [Fact]
