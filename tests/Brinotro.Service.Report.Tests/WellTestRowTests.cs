@@ -41,6 +41,7 @@ public class WellTestRowTests
         Assert.Equal(12d, row["TestDuration"]);
         Assert.Equal("Sand A", row["Sand"]);
         Assert.Equal(200m * 14.5038m, row["WHSPpsig"]);
+        Assert.Equal(15000m, row["WHFPkpag"]);
         Assert.Equal(104m, row["WHTdegF"]);
         Assert.Equal(5m, row["CGRstbMMscf"]);
         Assert.Equal(0.5m, row["WGRbblMMscf"]);

@@ -16,7 +16,7 @@ public partial class ExcelReportService : IExcelReportService
         string wellType, string wellName, IXLWorksheet worksheet, int lastRowUsed, ICDSUnitOfWork unitOfWork,
         ICentralizedDatabaseSystemService cdsService)
     {
-        const int KilopascalFactor = 1000;
+        const int KilopascalFactor = 100;
         const int SixtyFourthsPerInch = 64;
 
         var table = new DataTable();
@@ -100,7 +100,7 @@ public partial class ExcelReportService : IExcelReportService
                               (data.ProdWater * new decimal(0.1589873)),
                               whspPsig,
                               (data.WHP * new decimal(14.5038)),
-                              (data.WHSP * KilopascalFactor),
+                              (data.WHP * KilopascalFactor),
                               (data.WHT * new decimal(1.8)) + 32,
                               data.WHT,
                               cgr,
@@ -192,7 +192,7 @@ public partial class ExcelReportService : IExcelReportService
                               (data.ProdWater * new decimal(0.1589873)),
                               whspPsig,
                               (data.WHP * new decimal(14.5038)),
-                              (data.WHSP * KilopascalFactor),
+                              (data.WHP * KilopascalFactor),
                               (data.WHT * new decimal(1.8)) + 32,
                               data.WHT,
                               fbhp1,
@@ -270,7 +270,7 @@ public partial class ExcelReportService : IExcelReportService
                         (data.ProdWater * new decimal(0.1589873)),
                         whspPsig,
                         (data.WHP * new decimal(14.5038)),
-                        (data.WHSP * KilopascalFactor),
+                        (data.WHP * KilopascalFactor),
                         (data.WHT * new decimal(1.8)) + 32,
                         data.WHT,
                         (data.FlowlinePressure * new decimal(14.5038)),
@@ -348,7 +348,7 @@ public partial class ExcelReportService : IExcelReportService
                         (data.ProdWater * new decimal(0.1589873)),
                         whspPsig,
                         (data.WHP * new decimal(14.5038)),
-                        (data.WHSP * KilopascalFactor),
+                        (data.WHP * KilopascalFactor),
                         (data.WHT * new decimal(1.8)) + 32,
                         data.WHT,
                         (data.FlowlinePressure * new decimal(14.5038)),
@@ -418,7 +418,7 @@ public partial class ExcelReportService : IExcelReportService
                           (data.ProdWater * new decimal(0.1589873)),
                           whspPsig,
                           (data.WHP * new decimal(14.5038)),
-                          (data.WHSP * KilopascalFactor),
+                          (data.WHP * KilopascalFactor),
                           data.WHT,
                           (data.WHT * new decimal(1.8)) + 32,
                           CGR,
