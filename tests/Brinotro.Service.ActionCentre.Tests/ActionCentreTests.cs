@@ -86,9 +86,7 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
         }
         finally
         {
-            using var scope = factory.Services.CreateScope();
-            await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
-                .Where(x => x.RecordId == recordId).ExecuteDeleteAsync();
+            await DeleteHistoryAsync(recordId);
         }
     }
 
@@ -105,7 +103,6 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
             CreatedDateTime = DateTimeOffset.UtcNow,
             ManagementOfChangeStatus = ManagementOfChangeStatus.Draft
         };
-        Task<List<StatusHistory>> PublishAndRead() => PublishAndReadAsync(record, nameof(ManagementOfChangeRecord), recordId);
 
         try
         {
@@ -113,13 +110,7 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
             foreach (var status in new[] { ManagementOfChangeStatus.Draft, ManagementOfChangeStatus.New })
             {
                 record.ManagementOfChangeStatus = status;
-                // The queue exists once the host has subscribed; publish again until the status is stored.
-                for (var attempt = 0; attempt < 15 && !rows.Any(x => x.Status == status.ToString()); attempt++)
-                {
-                    rows = await PublishAndRead();
-                }
-                // Saved again unchanged: no new row.
-                rows = await PublishAndRead();
+                rows = await PublishUntilStoredAndAgainAsync(record, nameof(ManagementOfChangeRecord), recordId, status.ToString());
             }
 
             Assert.Equal(new[] { "Draft", "New" }, rows.Select(x => x.Status));
@@ -127,9 +118,7 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
         }
         finally
         {
-            using var scope = factory.Services.CreateScope();
-            await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
-                .Where(x => x.RecordId == recordId).ExecuteDeleteAsync();
+            await DeleteHistoryAsync(recordId);
         }
     }
 
@@ -146,7 +135,6 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
             CreatedBy = "preparer@example.com",
             CreatedDateTime = DateTimeOffset.UtcNow
         };
-        Task<List<StatusHistory>> PublishAndRead() => PublishAndReadAsync(record, nameof(OperationInstructionRecord), recordId);
 
         try
         {
@@ -159,13 +147,7 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
             {
                 record.OperationInstructionStatus = status;
                 record.OperationInstructionCurrentStep = step;
-                // The queue exists once the host has subscribed; publish again until the status is stored.
-                for (var attempt = 0; attempt < 15 && !rows.Any(x => x.Status == text); attempt++)
-                {
-                    rows = await PublishAndRead();
-                }
-                // Saved again unchanged: no new row.
-                rows = await PublishAndRead();
+                rows = await PublishUntilStoredAndAgainAsync(record, nameof(OperationInstructionRecord), recordId, text);
             }
 
             Assert.Equal(new[] { "New", "Endorsement - PendingForApproval" }, rows.Select(x => x.Status));
@@ -173,9 +155,7 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
         }
         finally
         {
-            using var scope = factory.Services.CreateScope();
-            await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
-                .Where(x => x.RecordId == recordId).ExecuteDeleteAsync();
+            await DeleteHistoryAsync(recordId);
         }
     }
 
@@ -187,6 +167,27 @@ public class ActionCentreTests : IClassFixture<WebApplicationFactory<Program>>
         using var scope = factory.Services.CreateScope();
         return await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
             .Where(x => x.RecordId == recordId).OrderBy(x => x.Id).ToListAsync();
+    }
+
+    /// <summary>
+    /// Publishes the record until its status is stored (the queue exists once the host has
+    /// subscribed), then once more unchanged, and gives the history rows after that.
+    /// </summary>
+    private async Task<List<StatusHistory>> PublishUntilStoredAndAgainAsync(object record, string routingKey, long recordId, string status)
+    {
+        var rows = new List<StatusHistory>();
+        for (var attempt = 0; attempt < 15 && !rows.Any(x => x.Status == status); attempt++)
+        {
+            rows = await PublishAndReadAsync(record, routingKey, recordId);
+        }
+        return await PublishAndReadAsync(record, routingKey, recordId);
+    }
+
+    private async Task DeleteHistoryAsync(long recordId)
+    {
+        using var scope = factory.Services.CreateScope();
+        await scope.ServiceProvider.GetRequiredService<ActionCentreDbContext>().StatusHistories
+            .Where(x => x.RecordId == recordId).ExecuteDeleteAsync();
     }
 
     [Fact]

@@ -31,10 +31,8 @@ public class WellTestRowTests
             WellName = "HL-1", Date = new Microsoft.OData.Edm.Date(2024, 3, 5), Duration = TimeSpan.FromHours(12), Choke = 0,
             GasTestRate = 10m, CondyTestRate = 50m, ProdWater = 5m, WHSP = 200m, WHP = 150m, WHT = 40m, Remarks = "stable",
         };
-        var service = (ExcelReportService)RuntimeHelpers.GetUninitializedObject(typeof(ExcelReportService));
-        var method = typeof(ExcelReportService).GetMethod("GetWellTestAsync", BindingFlags.Instance | BindingFlags.NonPublic);
 
-        var table = await (Task<DataTable>)method.Invoke(service, new object[] { new List<AcceptedWellTestValidation> { test }, "HL", "HL-1", sheet, 4, null, null });
+        var table = await GetWellTestAsync(test, "HL", "HL-1", sheet, 4, null);
 
         var row = table.Rows[0];
         Assert.Equal(new DateTime(2024, 3, 5), row["Date"]);
@@ -63,12 +61,18 @@ public class WellTestRowTests
             GasTestRate = 10m, CondyTestRate = 50m, ProdWater = 5m, WHSP = 200m, WHP = 150m, WHT = 40m,
         };
         var unitOfWork = new CDSUnitOfWork(new NoEarlierTestsClientFactory(), Options.Create(new CDSConfigurations { Url = "http://cds/odata/" }));
-        var service = (ExcelReportService)RuntimeHelpers.GetUninitializedObject(typeof(ExcelReportService));
-        var method = typeof(ExcelReportService).GetMethod("GetWellTestAsync", BindingFlags.Instance | BindingFlags.NonPublic);
 
-        var table = await (Task<DataTable>)method.Invoke(service, new object[] { new List<AcceptedWellTestValidation> { test }, wellType, wellName, sheet, 1, unitOfWork, null });
+        var table = await GetWellTestAsync(test, wellType, wellName, sheet, 1, unitOfWork);
 
         Assert.Equal(chokePer64, Math.Round((double)(decimal)table.Rows[0]["ChokePer64"], 2));
+    }
+
+    /// <summary>The rows ExportToDatabase builds for the one test, below the given last used row of the sheet.</summary>
+    private static Task<DataTable> GetWellTestAsync(AcceptedWellTestValidation test, string wellType, string wellName, IXLWorksheet sheet, int lastRowUsed, ICDSUnitOfWork unitOfWork)
+    {
+        var service = (ExcelReportService)RuntimeHelpers.GetUninitializedObject(typeof(ExcelReportService));
+        var method = typeof(ExcelReportService).GetMethod("GetWellTestAsync", BindingFlags.Instance | BindingFlags.NonPublic);
+        return (Task<DataTable>)method.Invoke(service, new object[] { new List<AcceptedWellTestValidation> { test }, wellType, wellName, sheet, lastRowUsed, unitOfWork, null });
     }
 
     /// <summary>An OData client whose every query comes back with no rows.</summary>

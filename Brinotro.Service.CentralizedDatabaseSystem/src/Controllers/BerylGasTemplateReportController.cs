@@ -3,6 +3,7 @@ using Brinotro.Core.Domain.OData;
 using Brinotro.Core.Domain.OData.Services;
 using Brinotro.Service.CentralizedDatabaseSystem.Domain.Deferments;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.OData.Deltas;
 using Microsoft.AspNetCore.OData.Formatter;
 using Microsoft.AspNetCore.OData.Query;
 using Microsoft.AspNetCore.OData.Results;
@@ -100,7 +101,7 @@ namespace Brinotro.Service.CentralizedDatabaseSystem.Controllers
 
         [ProducesResponseType(typeof(BerylGasTemplateReport), StatusCodes.Status200OK)]
         [ProducesResponseType(typeof(void), StatusCodes.Status204NoContent)]
-        public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] Microsoft.AspNetCore.OData.Deltas.Delta<BerylGasTemplateReport> berylGasTemplateReport, [FromHeader(Name = "Prefer")] string prefer = "return=representation")
+        public async Task<IActionResult> PatchAsync([FromODataUri][Required] long key, [FromBody] Delta<BerylGasTemplateReport> berylGasTemplateReport, [FromHeader(Name = "Prefer")] string prefer = "return=representation")
         {
             var existingDto = await _genericService.PatchAsync(key, berylGasTemplateReport);
 
